@@ -1,0 +1,210 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Heals heroes of one side standing near the altar every effectFrequency seconds and sends fully
+/// healed bots back to their lane.
+/// </summary>
+public class AltarRegeneration : MonoBehaviour {
+	
+	private string layer;
+	private float effectFrequencyTimer = 0f;
+	
+	public float effectFrequency;
+	public int effectHP;
+		
+	public enum AltarSide {Blue, Red}
+	
+	private List<GameObject> team = new List<GameObject>();
+	
+	private float radius;
+	
+	private LaneWaypointController laneA;
+	private LaneWaypointController laneB;
+	
+	public AltarSide altarTeam = AltarSide.Blue;
+	
+	// verificar team em frames alternados, com framerate fixo, pois o trigger falha ao remover
+	private bool doFixedUpdate = false;
+	private GameObject toRemove = null;
+
+	// Use this for initialization
+	void Start ()
+	{
+		laneA = GameObject.Find("LaneA").GetComponent<LaneWaypointController>();
+		laneB = GameObject.Find("LaneB").GetComponent<LaneWaypointController>();
+		
+		if (altarTeam == AltarSide.Blue)
+		{
+			layer = "BlueSide";
+		}
+		else
+		{
+			layer = "RedSide";
+		}
+		
+		// Calculo do raio de efeito
+		radius = gameObject.GetComponent<SphereCollider>().radius * gameObject.transform.localScale.x * 1.2f;
+	}
+	
+	public void SkillPass1()
+	{
+		foreach(GameObject objectA in team)
+		{
+			// info importante: objetos removidos do team, mas que possuem trigger ainda
+			// sao removidos pelo fixed update
+			if(objectA.layer == LayerMask.NameToLayer("Morto"))
+			{
+				// This ends the whole pass, not just this hero, so heroes after a dead one in the
+				// list are not healed this tick.
+				return;
+			}
+			
+			AttributesController attb = objectA.GetComponent<AttributesController>();
+			// set hp
+			attb.ApplyHpCurrent((attb.hpMax/50) * effectHP);
+			
+			if(attb.hpCurrent >= attb.hpMax)
+			{
+				// moba-bot mode
+				if(!attb.isPlayer)
+				{
+					// muda target de acordo com a lane
+					if(attb.LaneNumber == 1)
+					{
+						if(objectA.gameObject.layer == LayerMask.NameToLayer("BlueSide"))
+						{
+							// The shared FSM target object is moved to the first waypoint of the
+							// bot's own lane and colour, then the bot switches to finding minions.
+							attb.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneA.blueWaypoints[0].transform.position;
+						}
+						else 
+						{
+							attb.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneA.redWaypoints[0].transform.position;	
+						}
+					}
+					else if(attb.LaneNumber == 2)
+					{
+						if(objectA.gameObject.layer == LayerMask.NameToLayer("BlueSide"))
+						{
+							attb.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneB.blueWaypoints[0].transform.position;
+						}
+						else 
+						{
+							attb.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneB.redWaypoints[0].transform.position;	
+						}
+					}
+					
+					// muda comportamento
+					objectA.GetComponent<Brain>().SetFindMinions();
+				}
+			}
+			else
+			{
+				// deixa personagem sem alvo
+				if(!attb.isPlayer)
+					objectA.GetComponent<Brain>().SetIdle();
+			}
+		}
+	}
+	
+	void OnTriggerEnter(Collider col)
+	{
+		// cancela execucao
+		if(!enabled)
+		{
+			return;
+		}
+		
+		if (col.gameObject.layer == LayerMask.NameToLayer(layer) && col.gameObject.tag == "Hero")
+		{
+			// manda mensagem para ativar efeitos do personagem
+			col.SendMessage("EnteredAltar", SendMessageOptions.DontRequireReceiver);
+			
+			// verifica se status é valido
+			if(col.GetComponent<AttributesController>().behavior.FsmVariables.GetFsmBool("isValid").Value)
+			{
+				if(!team.Contains(col.gameObject))
+				{
+					// efeitos visuais
+					col.gameObject.transform.Find("Graphics/altarEffect").SendMessage("Activate", SendMessageOptions.DontRequireReceiver);
+					
+					// adiciona na lista
+					team.Add(col.gameObject);
+				}
+			}
+		}
+	}
+	
+	void OnTriggerExit(Collider col)
+	{
+		// cancela execucao
+		if(!enabled)
+		{
+			return;
+		}
+				
+		// Unlike entering, leaving does not check the Hero tag.
+		if (col.gameObject.layer == LayerMask.NameToLayer(layer))
+		{
+			// verifica se status é valido
+			if(col.GetComponent<AttributesController>().behavior.FsmVariables.GetFsmBool("isValid").Value)
+			{
+				if(team.Contains(col.gameObject))
+				{
+					// efeitos visuais
+					col.gameObject.transform.Find("Graphics/altarEffect").SendMessage("Deactivate", SendMessageOptions.DontRequireReceiver);
+
+					// remove da lista
+					team.Remove(col.gameObject);
+				}
+			}
+		}
+	}
+	
+	void Update()
+	{
+		effectFrequencyTimer = effectFrequencyTimer + Time.deltaTime;
+		
+		if(effectFrequencyTimer >= effectFrequency)
+		{
+			effectFrequencyTimer = 0f;
+			
+			SkillPass1();
+		}
+	}
+	
+	void FixedUpdate()
+	{
+		if(doFixedUpdate)
+		{
+			if(team.Count > 0)
+			{
+				toRemove = null;
+				
+				foreach(GameObject objectB in team)
+				{
+					// verifica distancia
+					if(Vector3.Distance(objectB.transform.position, transform.position) > radius)
+					{
+						toRemove = objectB;
+						break;
+					}
+				}
+				
+				if(toRemove != null)
+				{
+					// efeitos visuais
+					toRemove.transform.Find("Graphics/altarEffect").SendMessage("Deactivate", SendMessageOptions.DontRequireReceiver);
+	
+					// remove da lista
+					team.Remove(toRemove);
+				}
+			}
+		}
+		
+		// Toggles every physics step, so the distance check runs on every other step and removes
+		// at most one hero per pass.
+		doFixedUpdate = !doFixedUpdate;
+	}
+}

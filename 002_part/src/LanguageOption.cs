@@ -1,0 +1,82 @@
+using UnityEngine;
+
+/// <summary>
+/// A toggle row in the language list; the statics are shared by all rows.
+/// </summary>
+public class LanguageOption : MonoBehaviour 
+{
+	public static bool changedLanguage = false;
+	public static int indexOfActiveLanguage = 0;	
+	
+	public UIScrollList languagesList;
+	
+	public int myIndex;
+	public Constants.LANGUAGES language;
+	
+	public Transform switchOn;
+	public Transform switchOff;
+	
+	// Use this for initialization
+	void Start () 
+	{
+		// Starts off, then switches on only for the row matching the active language.
+		switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -2000.0f);
+		switchOff.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);
+	
+		switch(language)
+		{
+		case Constants.LANGUAGES.ENGLISH:
+			{
+				if(Constants.LANGUAGE == Constants.LANGUAGES.ENGLISH)
+				{
+					switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);
+					switchOff.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -2000.0f);
+					indexOfActiveLanguage = myIndex;
+				}
+			}break;
+		case Constants.LANGUAGES.PORTUGUESE:
+			{
+				if(Constants.LANGUAGE == Constants.LANGUAGES.PORTUGUESE)
+				{
+					switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);
+					switchOff.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -2000.0f);
+					indexOfActiveLanguage = myIndex;
+				}
+			}break;
+		case Constants.LANGUAGES.CHINESE:
+			{
+				if(Constants.LANGUAGE == Constants.LANGUAGES.CHINESE)
+				{
+					switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);
+					switchOff.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -2000.0f);
+					indexOfActiveLanguage = myIndex;
+				}
+			}break;
+		}
+	}
+	
+	void SelectLanguage()
+	{
+		(languagesList.GetItem(indexOfActiveLanguage) as IUIObject).gameObject.GetComponent<LanguageOption>().UnselectLanguage();
+		
+		indexOfActiveLanguage = myIndex;
+		switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);
+		switchOff.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -2000.0f);
+	
+		// changedLanguage records only whether the selection differs from the language in use.
+		if(language == Constants.LANGUAGE)
+		{
+			changedLanguage = false;
+		}
+		else
+		{
+			changedLanguage = true;
+		}	
+	}
+	
+	public void UnselectLanguage()
+	{	
+		switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -2000.0f);
+		switchOff.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// No members; attaching it does nothing.
+/// </summary>
+public class SwitchHero : MonoBehaviour {
+}
