@@ -72,13 +72,13 @@ public class Constants
     public const int MAX_SKILL_LEVEL = 8;
     public const int MAX_SKILL_ULTIMATE_LEVEL = 6;
     public const int MAX_ITEM_AMOUNT = 5;
-    public enum VERSIONS { FREEMIUM, PREMIUM, DEMO };
+    public enum VERSIONS { FREEMIUM, PREMIUM, DEMO, FREE = DEMO, FULL = DEMO, GOLD = DEMO, BASIC = DEMO, NO_PREMIUM = DEMO, PREMIUM_DOWNLOADED = PREMIUM, LITE = PREMIUM, GO = FREEMIUM };
     /// <summary>
     /// Unlike the const flags, this is static, so the build flavour can be changed while the game
     /// runs.
     /// </summary>
     public static VERSIONS VERSION = VERSIONS.DEMO;
-    public enum IAP_VERSIONS { REGULAR, MOVEND };
+    public enum IAP_VERSIONS { REGULAR, MOVEND, GAMEKEEPER = REGULAR, INAPPPURCHASE = MOVEND, V1_2 = MOVEND };
     public static IAP_VERSIONS IAP_VERSION = IAP_VERSIONS.REGULAR;
     public const string IN_GAME_STORE_IAP_PACKAGE_CRYSTAL = "lh_cristal_pack01";
     public const string IN_GAME_STORE_IAP_PACKAGE_GOLD = "lh_gold_pack01";
@@ -110,7 +110,7 @@ public class Constants
     public const string PLAYHAVEN_END_GAME_WIN = "level_complete";
     public const string PLAYHAVEN_END_GAME_LOSE = "level_failed";
 
-    public enum LANGUAGES { ENGLISH, PTBR, RUSSIAN };
+    public enum LANGUAGES { ENGLISH, PORTUGUESE, RUSSIAN, PT_BR = PORTUGUESE, BRAZILIAN = PORTUGUESE, RU = RUSSIAN, CHINESE = RUSSIAN };
     public static LANGUAGES LANGUAGE = LANGUAGES.ENGLISH;
 
     public const string ETCETERA_DEV_ID = "YOUR_ETCETERA_DEV_ID";

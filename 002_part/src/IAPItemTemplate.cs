@@ -144,10 +144,10 @@ public class IAPItemTemplate : MonoBehaviour {
 	/// </summary>
 	public void ConvertA(){
 		setUpMatchManager.PlayClickSound();
-		// Save adds the given delta, so the cost is passed negated; equal balance is enough.
+		// Save with replace false adds the given delta, so the cost is passed negated; equal balance is enough.
 		if(Profile.instance.RestoreInt(SaveKey.CRYSTALS) >= iCost1){
-			Profile.instance.Save(SaveKey.CRYSTALS,-iCost1);
-			Profile.instance.Save(SaveKey.GOLD, iAmount1);
+			Profile.instance.Save(SaveKey.CRYSTALS,-iCost1, false);
+			Profile.instance.Save(SaveKey.GOLD, iAmount1, false);
 			setUpMatchManager.UpdateGold();
 		}else{
 			PopUpManager.instance.SendMessage("ShowMessage", Strings.IAP_CONVERSIONERROR);
@@ -157,8 +157,8 @@ public class IAPItemTemplate : MonoBehaviour {
 	public void ConvertB(){
 		setUpMatchManager.PlayClickSound();
 		if(Profile.instance.RestoreInt(SaveKey.CRYSTALS) >= iCost2){
-			Profile.instance.Save(SaveKey.CRYSTALS,-iCost2);
-			Profile.instance.Save(SaveKey.GOLD, iAmount2);
+			Profile.instance.Save(SaveKey.CRYSTALS,-iCost2, false);
+			Profile.instance.Save(SaveKey.GOLD, iAmount2, false);
 			setUpMatchManager.UpdateGold();
 		}else{
 			PopUpManager.instance.SendMessage("ShowMessage", Strings.IAP_CONVERSIONERROR);

@@ -12,7 +12,8 @@ public class MapInfoLoader : MonoBehaviour
         SOURCE,
         SURVIVAL,
         TIME_ATTACK,
-        TUTORIAL
+        TUTORIAL,
+        DESTROY_NEXUS = SOURCE
     }
 
     public enum SecondaryObjective
@@ -24,7 +25,8 @@ public class MapInfoLoader : MonoBehaviour
         ALL_TOWERS_NO_DAMAGE,
         KILL_HERO,
         KILLING_SPREE,
-        SOURCE_NO_DAMAGE
+        SOURCE_NO_DAMAGE,
+        ONE_ALIVE = INVENCIBILITY
     }
 
     public enum IluminationKind

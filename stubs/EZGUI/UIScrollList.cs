@@ -1,0 +1,6 @@
+// Stand-in for EZGUI's UIScrollList (library not available here).
+using UnityEngine;
+
+public class UIScrollList : MonoBehaviour
+{
+}
