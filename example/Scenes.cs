@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace Example
 {
-	public static class Scenes
+	public static partial class Scenes
 	{
 		/// The game's data folder, 002_part/Resources.
 		public static string ResourcesDir = FindResources();

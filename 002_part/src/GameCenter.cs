@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The game's side of Game Center: signs the player in and shows the leaderboards and
-/// achievements through the service.
+/// The game's side of Game Center: signs the player in, shows the leaderboards and achievements,
+/// and reports scores and reached achievements through the service.
 /// </summary>
 public class GameCenter : MonoBehaviour
 {
@@ -34,5 +34,35 @@ public class GameCenter : MonoBehaviour
 	public void GetAchievements()
 	{
 		GameCenterService.ShowAchievements();
+	}
+	
+	/// <summary>
+	/// Scores go only to a signed-in player's leaderboards.
+	/// </summary>
+	public void SendScore(string leaderboardId, int score)
+	{
+		if(!GameCenterService.isPlayerAuthenticated)
+			return;
+		
+		GameCenterService.ReportScore(leaderboardId, score);
+	}
+	
+	/// <summary>
+	/// Reports the achievement once its progress reaches its goal. The save key marks it reported,
+	/// so it is sent once; while the player is not signed in it waits for a later check.
+	/// </summary>
+	public void CheckAchievement(GameCenterAchievementData achievement)
+	{
+		if(achievement.progress < achievement.goal)
+			return;
+		
+		if(Profile.instance.RestoreInt(achievement.saveKey) == 1)
+			return;
+		
+		if(!GameCenterService.isPlayerAuthenticated)
+			return;
+		
+		GameCenterService.ReportAchievement(achievement.gcId, 100f);
+		Profile.instance.Save(achievement.saveKey, 1, true);
 	}
 }

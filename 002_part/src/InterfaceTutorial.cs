@@ -158,7 +158,7 @@ public class InterfaceTutorial : MonoBehaviour
 	{
 		// Screens under 360 px tall get a pop-up twice the screen width times 0.85, e.g. 480 wide
 		// gives 816.
-		tutorialPopUp.CreatePopUpButtons("", text, Screen.height < 360 ? Screen.width * 2 * 0.85f : Screen.width * 0.85f);
+		tutorialPopUp.CreatePopUpButtons("", text, Screen.height < 360 ? Screen.width * 2 * 0.85f : Screen.width * 0.85f,0);
 	}
 	
 	public void FixedUpdate()

@@ -1,4 +1,4 @@
-// Stand-in for EZGUI's SpriteText (library not available here): holds its text, colour, font and size; nothing is drawn.
+// Stand-in for EZGUI's SpriteText (library not available here): holds its text, colour, font, size and camera; nothing is drawn.
 using UnityEngine;
 
 public class SpriteText : MonoBehaviour
@@ -16,11 +16,13 @@ public class SpriteText : MonoBehaviour
 	public Anchor_Pos anchor;
 	public Alignment_Type alignment;
 	public bool hidden;
+	public Camera renderCamera;
 
 	public string Text { get { return text; } set { text = value ?? ""; } }
 	public void SetColor(Color c) { color = c; }
 	public void SetFont(TextAsset fontDef, Material fontMat) { font = fontDef; fontMaterial = fontMat; }
 	public void SetCharacterSize(float size) { characterSize = size; }
+	public void SetCamera(Camera c) { renderCamera = c; }
 	public void Hide(bool hide) { hidden = hide; }
 	public bool IsHidden() { return hidden; }
 	public float TextHeight { get { return characterSize * (1 + text.Split('\n').Length - 1); } }

@@ -19,6 +19,7 @@ namespace UnityEngine
 			{
 				Object copy = (Object)memberwise.Invoke(original, null);
 				copy.Renew();
+				copy.AfterCopy(original);
 				copy.name = original.name + "(Clone)";
 				return copy;
 			}

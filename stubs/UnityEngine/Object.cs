@@ -11,6 +11,8 @@ namespace UnityEngine
 		static int nextId;
 		int id = ++nextId;
 		internal void Renew() { id = ++nextId; destroyed = false; destroyPending = false; }
+		/// Called on a copy that Instantiate made of an object other than a GameObject or Component, to unshare what it holds.
+		internal virtual void AfterCopy(Object source) { }
 		string objectName = "";
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }

@@ -1,5 +1,6 @@
 // Stand-in for the engine's rendering types (engine not available here): they hold and report what is set on them; nothing is drawn.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -26,18 +27,39 @@ namespace UnityEngine
 		public Material[] materials { get { if (sharedMaterial != null && sharedMaterials.Length == 0) sharedMaterials = new[] { material }; return sharedMaterials; } set { sharedMaterials = value; if (value.Length > 0) material = value[0]; } }
 	}
 	public class MeshRenderer : Renderer { }
+	public class SkinnedMeshRenderer : Renderer { }
+	public class TrailRenderer : Renderer { }
 
 	public class Material : Object
 	{
-		public Color color = Color.white;
-		public Texture mainTexture;
-		public Vector2 mainTextureOffset;
-		public Vector2 mainTextureScale = Vector2.one;
+		const string Main = "_MainTex";
+		[NonSerialized] Dictionary<string, Color> colors = new Dictionary<string, Color>();
+		[NonSerialized] Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+		[NonSerialized] Dictionary<string, Matrix4x4> matrices = new Dictionary<string, Matrix4x4>();
 		public Shader shader;
 		public int renderQueue;
+
 		public Material() { }
-		public Material(Material source) { color = source.color; mainTexture = source.mainTexture; shader = source.shader; }
+		public Material(Material source) { shader = source.shader; CopyFrom(source); }
 		public Material(Shader shader) { this.shader = shader; }
+
+		void CopyFrom(Material source)
+		{
+			colors = new Dictionary<string, Color>(source.colors);
+			textures = new Dictionary<string, Texture>(source.textures);
+			matrices = new Dictionary<string, Matrix4x4>(source.matrices);
+		}
+		internal override void AfterCopy(Object source) { CopyFrom((Material)source); }
+
+		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
+		public Texture mainTexture { get { return GetTexture(Main); } set { SetTexture(Main, value); } }
+
+		public void SetColor(string propertyName, Color value) { colors[propertyName] = value; }
+		public Color GetColor(string propertyName) { return colors.TryGetValue(propertyName, out Color c) ? c : Color.white; }
+		public void SetTexture(string propertyName, Texture value) { textures[propertyName] = value; }
+		public Texture GetTexture(string propertyName) { return textures.TryGetValue(propertyName, out Texture t) ? t : null; }
+		public void SetMatrix(string propertyName, Matrix4x4 value) { matrices[propertyName] = value; }
+		public Matrix4x4 GetMatrix(string propertyName) { return matrices.TryGetValue(propertyName, out Matrix4x4 m) ? m : Matrix4x4.identity; }
 	}
 	public class Shader : Object
 	{
@@ -64,5 +86,28 @@ namespace UnityEngine
 		public TextAsset(string text) { content = text ?? ""; }
 		public string text { get { return content; } }
 		public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(content); } }
+	}
+
+	/// Legacy particles: the emitter holds whether it is on and emits; no particle is made.
+	public class ParticleEmitter : Component
+	{
+		public bool enabled = true;
+		public bool emit = true;
+	}
+
+	public sealed class LightmapData
+	{
+		public Texture2D lightmapFar;
+		public Texture2D lightmapNear;
+	}
+	/// The scene's lightmaps; as in the engine, reading hands out copies, so a change counts once the array is set back.
+	public static class LightmapSettings
+	{
+		static LightmapData[] current = new LightmapData[0];
+		public static LightmapData[] lightmaps { get { return Copy(current); } set { current = Copy(value ?? new LightmapData[0]); } }
+		static LightmapData[] Copy(LightmapData[] source)
+		{
+			return Array.ConvertAll(source, d => d == null ? null : new LightmapData { lightmapFar = d.lightmapFar, lightmapNear = d.lightmapNear });
+		}
 	}
 }

@@ -6,6 +6,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
+	/// Which contact message the host delivers: Enter, Stay or Exit.
+	public enum ContactPhase { Enter, Stay, Exit }
+
 	public static class UnityHost
 	{
 		static readonly List<GameObject> objects = new List<GameObject>();
@@ -38,6 +41,7 @@ namespace UnityEngine
 			scenes.Clear(); sceneOrder.Clear(); resources.Clear(); Errors.Clear(); LoadedScenes.Clear();
 			SceneLoaded = null; building = 0; fixedTime = 0f; pendingLoad = null;
 			Time.Reset(); Application.Reset(); Screen.Reset(); Input.Reset();
+			LightmapSettings.lightmaps = new LightmapData[0]; AudioListener.volume = 1f; AudioListener.pause = false;
 		}
 
 		public static void RegisterScene(string name, Action builder) { scenes[name] = builder; if (!sceneOrder.Contains(name)) sceneOrder.Add(name); }
@@ -83,7 +87,7 @@ namespace UnityEngine
 			for (float t = 0f; t < seconds - 1e-4f; t += frameTime) Step(frameTime);
 		}
 
-		/// One frame: Start, FixedUpdate, Update, due invokes and coroutines, LateUpdate, then destroys and a pending level load.
+		/// One frame: Start, FixedUpdate, Update, due invokes and coroutines, animations, LateUpdate, then destroys and a pending level load.
 		public static void Step(float frameTime = 1f / 30f)
 		{
 			Time.Advance(frameTime);
@@ -98,6 +102,9 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in Live()) if (mb.started && Runs(mb)) Messages.Call(mb, "Update");
 			RunInvokes();
 			RunCoroutines();
+			foreach (GameObject go in objects.ToArray())
+				if (go.activeSelf && !go.destroyed)
+					foreach (Component c in go.components.ToArray()) if (c is Animation a && a.enabled && a.awoken && !a.destroyed) a.Advance(Time.deltaTime);
 			foreach (MonoBehaviour mb in Live()) if (mb.started && Runs(mb)) Messages.Call(mb, "LateUpdate");
 			foreach ((Object obj, float at) d in pendingDestroy.ToArray())
 				if (d.at <= Time.time) { pendingDestroy.Remove(d); if (!d.obj.destroyed) DestroyNow(d.obj); }
@@ -124,7 +131,7 @@ namespace UnityEngine
 		internal static void ComponentAdded(Component c)
 		{
 			if (c.go.isAsset) return;
-			if (!(c is MonoBehaviour)) { c.awoken = c.go.activeSelf; return; }
+			if (!(c is Behaviour)) { c.awoken = c.go.activeSelf; return; }
 			if (building > 0) pendingAwake.Add(c);
 			else if (c.go.activeSelf) Wake(c);
 		}
@@ -151,7 +158,7 @@ namespace UnityEngine
 				if (c.destroyed) continue;
 				if (go.activeSelf)
 				{
-					if (!c.awoken) { if (building > 0) { if (!pendingAwake.Contains(c)) pendingAwake.Add(c); } else if (c is MonoBehaviour) Wake(c); else c.awoken = true; }
+					if (!c.awoken) { if (building > 0) { if (!pendingAwake.Contains(c)) pendingAwake.Add(c); } else if (c is Behaviour) Wake(c); else c.awoken = true; }
 					else if (c is Behaviour b && b.enabled) Messages.Call(c, "OnEnable");
 				}
 				else if (c.awoken && c is Behaviour b && b.enabled) Messages.Call(c, "OnDisable");
@@ -250,6 +257,49 @@ namespace UnityEngine
 				if (co.resumeFrame > Time.frameCount || co.resumeAt > Time.time) continue;
 				Advance(co);
 			}
+		}
+
+		/// Delivers a trigger contact between two colliders as the engine does: each side's scripts get OnTriggerEnter,
+		/// OnTriggerStay or OnTriggerExit with the other's collider (also those of a rigidbody's object above the collider).
+		/// Nothing is delivered if either side is gone, inactive or its collider disabled; returns whether it was delivered.
+		public static bool Trigger(Collider a, Collider b, ContactPhase phase)
+		{
+			if (!Touching(a, b)) return false;
+			SendContact(a, "OnTrigger" + phase, b);
+			SendContact(b, "OnTrigger" + phase, a);
+			return true;
+		}
+
+		/// Delivers a collision between two colliders as the engine does: each side's scripts get OnCollisionEnter,
+		/// OnCollisionStay or OnCollisionExit with a Collision naming the other collider and the contact point (the point
+		/// of the other's bounds nearest to this one's centre).
+		public static bool Collide(Collider a, Collider b, ContactPhase phase)
+		{
+			if (!Touching(a, b)) return false;
+			SendContact(a, "OnCollision" + phase, MakeCollision(a, b));
+			SendContact(b, "OnCollision" + phase, MakeCollision(b, a));
+			return true;
+		}
+
+		static bool Touching(Collider a, Collider b)
+		{
+			foreach (Collider c in new[] { a, b })
+				if (Object.IsNull(c) || !c.enabled || c.go.destroyed || !c.go.activeSelf || c.go.isAsset) return false;
+			return true;
+		}
+		static Collision MakeCollision(Collider self, Collider other)
+		{
+			Bounds ob = other.bounds;
+			Vector3 centre = self.bounds.center, point = Vector3.Max(ob.min, Vector3.Min(ob.max, centre));
+			Vector3 normal = (centre - point).sqrMagnitude > 0f ? (centre - point).normalized : (centre - ob.center).normalized;
+			ContactPoint contact = new ContactPoint { point = point, normal = normal, thisCollider = self, otherCollider = other };
+			return new Collision { collider = other, contacts = new[] { contact } };
+		}
+		static void SendContact(Collider receiver, string message, object argument)
+		{
+			Messages.Send(receiver.go, message, argument);
+			Rigidbody body = receiver.attachedRigidbody;
+			if (body != null && body.go != receiver.go && body.go.activeSelf) Messages.Send(body.go, message, argument);
 		}
 
 		internal static string SceneName(int index) { return index >= 0 && index < sceneOrder.Count ? sceneOrder[index] : ""; }

@@ -1,0 +1,92 @@
+using UnityEngine;
+
+/// <summary>
+/// A character's, tower's or source's health as its bar shows it, and its minimap marker (mapX,
+/// the child "x_minimap"). AttributesController sets the maximum and the health and reports each
+/// hit; the bar follows.
+/// </summary>
+public class HealthManager : MonoBehaviour
+{
+	public GameObject mapX;
+	public HealthBar healthBar;
+	public int MaxHealth;
+
+	private int health;
+
+	void Awake()
+	{
+		FindParts();
+	}
+
+	private void FindParts()
+	{
+		if (mapX == null && transform.Find("x_minimap") != null)
+		{
+			mapX = transform.Find("x_minimap").gameObject;
+		}
+		if (healthBar == null)
+		{
+			healthBar = GetComponentInChildren<HealthBar>();
+		}
+	}
+
+	/// <summary>
+	/// Sets the maximum and fills the bar to it.
+	/// </summary>
+	public void StartHealth(int maxHealth)
+	{
+		MaxHealth = maxHealth;
+		health = maxHealth;
+		Refresh();
+	}
+
+	public void SetHp(int hp)
+	{
+		health = Mathf.Clamp(hp, 0, MaxHealth);
+		Refresh();
+	}
+
+	/// <summary>
+	/// Takes a hit off the bar; AttributesController calls SetHp only when the hit kills.
+	/// </summary>
+	public void SetDamage(int damage)
+	{
+		SetHp(health - damage);
+	}
+
+	public void UpdateLevel(int level)
+	{
+		FindParts();
+		if (healthBar != null)
+		{
+			healthBar.SetLevel(level);
+		}
+	}
+
+	public void ShowHealthBar()
+	{
+		FindParts();
+		if (healthBar != null)
+		{
+			healthBar.SetVisible(true);
+		}
+	}
+
+	public void HideHealthBar()
+	{
+		FindParts();
+		if (healthBar != null)
+		{
+			healthBar.SetVisible(false);
+		}
+	}
+
+	private void Refresh()
+	{
+		FindParts();
+		if (healthBar != null)
+		{
+			healthBar.SetValue(MaxHealth > 0 ? (float)health / MaxHealth : 0);
+		}
+	}
+}
