@@ -99,14 +99,21 @@ namespace Example
 			keep.items = Make("Items", keep.transform);
 		}
 
+		/// The main menu: its options, language picker and pop-ups (MenuScene.cs), and the match set-up (SetUpMatchScene.cs).
 		public static void Menu()
 		{
 			Make<Camera>("MenuCamera").tag = "MainCamera";
+			BuildMenu();
+			BuildSetUpMatch();
 		}
+		static partial void BuildMenu();
+		static partial void BuildSetUpMatch();
 
+		/// The match (MatchScene.cs).
 		public static void InitialScene()
 		{
-			Make<Camera>("Main Camera").tag = "MainCamera";
+			BuildMatch();
 		}
+		static partial void BuildMatch();
 	}
 }
