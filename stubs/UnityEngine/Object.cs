@@ -63,7 +63,10 @@ namespace UnityEngine
 				foreach (Component c in go.components.ToArray())
 					if (type.IsInstanceOfType(c) && !IsNull(c)) found.Add(c);
 			}
-			return found.ToArray();
+			// As the engine does, the array is of the type asked for, so a script may cast it to that type's array.
+			Object[] result = (Object[])Array.CreateInstance(typeof(Object).IsAssignableFrom(type) ? type : typeof(Object), found.Count);
+			found.CopyTo(result);
+			return result;
 		}
 		public static Object[] FindSceneObjectsOfType(Type type) { return FindObjectsOfType(type); }
 		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
