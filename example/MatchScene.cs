@@ -123,7 +123,11 @@ namespace Example
 				player.FsmName = "Player";
 				PlayMakerFSM ai = hero.GetComponent<PlayMakerFSM>();
 				ai.FsmName = "AI";
-				foreach (PlayMakerFSM fsm in new[] { ai, player }) fsm.FsmVariables.GetFsmFloat("timeToRespawn").Value = 10f;
+				foreach (PlayMakerFSM fsm in new[] { ai, player })
+				{
+					fsm.FsmVariables.GetFsmFloat("timeToRespawn").Value = 10f;
+					fsm.FsmVariables.GetFsmBool("isValid").Value = true;
+				}
 				return hero;
 			});
 		}
@@ -197,7 +201,7 @@ namespace Example
 			unit.AddComponent<HealthManager>();
 			unit.AddComponent<SteeringAgentComponent>();
 			unit.AddComponent<ColliderAttack>();
-			unit.AddComponent<PlayMakerFSM>();
+			unit.AddComponent<PlayMakerFSM>().FsmVariables.GetFsmBool("isValid").Value = true;
 			Make<Animation>("Graphics", unit.transform).gameObject.AddComponent<SkinnedMeshRenderer>().sharedMaterial = new Material { name = name };
 			Sprite("x_minimap", unit.transform);
 			Make<AudioSource>("SoundEffect", unit.transform);
@@ -352,7 +356,7 @@ namespace Example
 			att.armor = 5;
 			att.levelCurrent = 1;
 			go.AddComponent<HealthManager>();
-			go.AddComponent<PlayMakerFSM>();
+			go.AddComponent<PlayMakerFSM>().FsmVariables.GetFsmBool("isValid").Value = true;
 			Make<Animation>("Graphics", go.transform);
 			Sprite("x_minimap", go.transform);
 			HealthBarOf(go.transform);

@@ -82,3 +82,179 @@ namespace Game.Tests
 		}
 	}
 }
+
+namespace Game.Tests
+{
+	public class CombatTests : MatchTest
+	{
+		static AttributesController[] Minions(string name)
+		{
+			return GameObject.FindGameObjectsWithTag("Minion").Where(m => m.name == name).Select(Att).ToArray();
+		}
+
+		static void StepUntil(System.Func<bool> done, float seconds)
+		{
+			for (float t = 0; t < seconds && !done(); t += 1f / 30f) UnityHost.Step();
+		}
+
+		/// What the unit's FSM does on ZeroHP: the Dead state, off the valid targets, on the dead layer.
+		static void FsmDies(AttributesController att)
+		{
+			Assert.Contains("ZeroHP", att.behavior.Fsm.EventsSent);
+			att.behavior.Fsm.ActiveStateName = "Dead";
+			att.behavior.FsmVariables.GetFsmBool("isDead").Value = true;
+			att.behavior.FsmVariables.GetFsmBool("isValid").Value = false;
+			att.gameObject.layer = LayerMask.NameToLayer("Morto");
+		}
+
+		[Fact]
+		public void MeleeHitsShotsAndTowerShotsTakeDamageLessArmourAndAKillIsCounted()
+		{
+			StartMatch();
+			AttributesController orc = Att(Scene.Heroes01[1]), minion = Minions("MinionRed")[0], walker = Minions("MinionBlue")[0];
+			// Touching an enemy makes it the opponent (ColliderAttack); the FSM's Attack state strikes: 30 less armour 2.
+			Assert.True(UnityHost.Collide(orc.collider, minion.collider, ContactPhase.Stay));
+			Assert.Same(minion.gameObject, orc.behavior.FsmVariables.GetFsmGameObject("Opponent").Value);
+			Assert.Contains("OnAttackRange", orc.behavior.Fsm.EventsSent);
+			orc.Attack(1, false);
+			Assert.Equal(80 - 28, minion.hpCurrent);
+
+			// The ranged player's shot flies to the opponent and hits on arrival.
+			minion.transform.position = Player.transform.position + new Vector3(3, 0, 4);
+			Player.behavior.FsmVariables.GetFsmGameObject("Opponent").Value = minion.gameObject;
+			Player.Attack(1, true);
+			Assert.Equal(52, minion.hpCurrent);
+			UnityHost.Run(0.5f);
+			Assert.Equal(24, minion.hpCurrent);
+			Player.Attack(2, true);
+			UnityHost.Run(0.5f);
+			Assert.Equal(0, minion.hpCurrent);
+			Assert.Equal(1, minion.totalDead);
+			Assert.Equal(1, Stats.GetMatchDeadRedMinion());
+
+			// A red tower shoots the blue minion that walks into its range: 40 less armour 1.
+			walker.transform.position = new Vector3(-17, 0, 12);
+			Assert.True(UnityHost.Trigger(GameObject.Find("TowerRedA/Radar").collider, walker.collider, ContactPhase.Enter));
+			StepUntil(() => walker.hpCurrent < walker.hpMax, 2f);
+			Assert.Equal(70 - 39, walker.hpCurrent);
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void ArmourAndItsBuffComeOffEachHitWhichDealsAtLeastOneAndHealingStopsAtTheMaximum()
+		{
+			StartMatch();
+			Player.armorBuff = 3;
+			Player.DoDamage(20);
+			Assert.Equal(400 - 12, Player.hpCurrent);
+			Player.DoDamage(5);
+			Assert.Equal(387, Player.hpCurrent);
+			Player.isInvincible = true;
+			Player.DoDamage(100);
+			Player.ApplyHpCurrent(-100);
+			Assert.Equal(387, Player.hpCurrent);
+			Player.hpMaxBuff = 10;
+			Player.ApplyHpCurrent(100);
+			Assert.Equal(410, Player.hpCurrent);
+			Assert.Equal("410/410", GameObject.Find("HeroHUDHP").GetComponent<SpriteText>().Text);
+		}
+
+		[Fact]
+		public void AKilledHeroIsCountedAndRespawnsAtItsSpawnAfterItsTimeWhichGrowsEachDeath()
+		{
+			StartMatch();
+			AttributesController paladin = Att(Scene.Heroes02[0]);
+			paladin.behavior.FsmVariables.GetFsmGameObject("Opponent").Value = Player.gameObject;
+			while (Player.hpCurrent > 0) paladin.Attack(1, false);
+			FsmDies(Player);
+			UnityHost.Step();
+			Assert.Equal(2, Stats.GetBonusInvincibility());
+			Assert.True(GameObject.Find("_PlayerSlot1/RespawnBlackScreen").active);
+			UnityHost.Run(1.2f);
+			Assert.Equal(Player.hpMax, Player.hpCurrent);
+			Assert.Equal(GameObject.Find("BlueSpawn1").transform.position, Player.transform.position);
+			Assert.Equal(LayerMask.NameToLayer("BlueSide"), Player.gameObject.layer);
+			Assert.Contains("EndDead", Player.behavior.Fsm.EventsSent);
+			Assert.False(GameObject.Find("_PlayerSlot1").transform.Find("RespawnBlackScreen").gameObject.active);
+
+			// The second death waits the FSM's time to respawn, 10 s, plus 5.
+			Player.behavior.Fsm.ActiveStateName = "Idle";
+			while (Player.hpCurrent > 0) paladin.Attack(1, false);
+			FsmDies(Player);
+			UnityHost.Run(14.5f);
+			Assert.Equal(0, Player.hpCurrent);
+			UnityHost.Run(1f);
+			Assert.Equal(Player.hpMax, Player.hpCurrent);
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void TheAltarHealsItsOwnSideWhileTheyStandInIt()
+		{
+			StartMatch();
+			AttributesController paladin = Att(Scene.Heroes02[0]);
+			Collider altar = GameObject.Find("AltarRegenerationBlue").collider;
+			Player.transform.position = paladin.transform.position = altar.transform.position;
+			Player.DoDamage(205);
+			paladin.DoDamage(205);
+			UnityHost.Trigger(altar, Player.collider, ContactPhase.Enter);
+			UnityHost.Trigger(altar, paladin.collider, ContactPhase.Enter);
+			int paladinHp = paladin.hpCurrent;
+			// (hpMax / 50) * effectHP each second: 8 * 5.
+			StepUntil(() => Player.hpCurrent > 200, 1.1f);
+			Assert.Equal(240, Player.hpCurrent);
+			UnityHost.Run(1f);
+			Assert.Equal(280, Player.hpCurrent);
+			Assert.Equal(paladinHp, paladin.hpCurrent);
+		}
+
+		[Fact]
+		public void ExperienceLevelsTheHeroUpAsHeroStatsSaysUpToLevelFive()
+		{
+			StartMatch();
+			Assert.Equal(100, Player.xpNextLevel);
+			// A kill's experience reaches the next level: the FSM levels the hero up.
+			Player.SetCurrentXP(100);
+			Player.IncreaseLevel();
+			UnityHost.Step();
+			Assert.Equal(2, Player.levelCurrent);
+			Assert.Equal(new[] { 440f, 33, 6, 355 }, new[] { Player.hpMax, Player.damage, Player.armor, Player.movement });
+			Assert.Equal(33, Player.behavior.FsmVariables.GetFsmInt("damage").Value);
+			Assert.Equal(300, Player.xpNextLevel);
+			Assert.Equal(2, Player.skillPoints);
+			Assert.True(GameObject.Find("Skill01Slot/LevelUp").active);
+			Assert.Equal("Lv.2", GameObject.Find("_PlayerSlot1/BackgroundLevel/HeroLevel").GetComponent<SpriteText>().Text);
+			Assert.Equal(2, PlayerPrefs.GetInt("Soultaker" + SaveKey.HERO_CURRENT_LEVEL));
+			Player.SetLevel(9);
+			Assert.Equal(5, Player.levelCurrent);
+			Player.SetCurrentXP(5000);
+			Assert.Equal(Player.xpNextLevel - 1, Player.xpCurrent);
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void MinionWavesSpawnOnTheirLanesAndWalkTheirWaypointsToTheEnemyNexus()
+		{
+			StartMatch();
+			// Each minion's FSM, waiting to spawn, says it is ready.
+			foreach (GameObject m in GameObject.FindGameObjectsWithTag("Minion")) Att(m).SetReadyToSpawn();
+			UnityHost.Run(14f);
+			Assert.Equal(new[] { 2, 2, 2, 2 }, new[] { Stats.blueMinionsInLaneA.Count, Stats.blueMinionsInLaneB.Count, Stats.redMinionsInLaneA.Count, Stats.redMinionsInLaneB.Count });
+			AttributesController minion = Stats.blueMinionsInLaneA[0];
+			Assert.Contains("Spawn", minion.behavior.Fsm.EventsSent);
+			Assert.Equal(LayerMask.NameToLayer("BlueSide"), minion.gameObject.layer);
+			Assert.Equal(-36, minion.transform.position.z);
+			LaneWaypointController lane = GameObject.Find("LaneA").GetComponent<LaneWaypointController>();
+			Assert.Equal(lane.blueWaypoints[0].transform.position, minion.target.transform.position);
+			// Its steering walks it to each target in turn; each waypoint it reaches sends it on to the next.
+			for (int i = 0; i < 5; i++)
+			{
+				minion.transform.position = minion.target.transform.position;
+				UnityHost.Trigger(lane.blueWaypoints[i].collider, minion.collider, ContactPhase.Stay);
+				Assert.Equal(i, minion.laneWayPoint);
+			}
+			Assert.Equal(GameObject.Find("NexusRed").transform.position, minion.target.transform.position);
+			Assert.Empty(UnityHost.Errors);
+		}
+	}
+}
