@@ -13,6 +13,26 @@ namespace Game.Tests
 		protected static AttributesController Att(GameObject go) { return go.GetComponent<AttributesController>(); }
 		protected static AttributesController Player { get { return Att(Scene.Heroes01[0]); } }
 		protected static AIStats Stats { get { return GameObject.Find("AIStats").GetComponent<AIStats>(); } }
+		protected static void Tap(string path) { GameObject.Find(path).GetComponent<UIButton>().Tap(); UnityHost.Step(); }
+		protected static string Text(string path) { return GameObject.Find(path).GetComponent<SpriteText>().Text; }
+		protected static int Saved(string key) { return PlayerPrefs.GetInt(key); }
+		protected static string MapKey(string key) { return SaveKey.MAP_PREFIX + 4 + key; }
+
+		/// A red minion killed by the player's side.
+		protected static void KillRedMinion()
+		{
+			AttributesController minion = GameObject.FindGameObjectsWithTag("Minion").Select(Att).First(m => m.name == "MinionRed");
+			minion.DoDamage(1000);
+		}
+
+		/// A nexus brought to 0 HP; its FSM's dead state destroys it, and the match hears of it 1.5 s later.
+		protected static void DestroyNexus(string name)
+		{
+			GameObject nexus = GameObject.Find(name);
+			Att(nexus).DoDamage(100000);
+			nexus.GetComponent<Nexus>().DestroyNexus();
+			UnityHost.Run(2.5f);
+		}
 
 		/// A stage as MapsAttributesController.LoadMap sets it (its enemies: a fixed Paladin, then the given ids).
 		protected static MapsAttributesController Stage(MapInfoLoader.PrimaryObjective objective, params string[] enemies)
@@ -33,6 +53,7 @@ namespace Game.Tests
 		/// Paladin; no items), loads the stage and the match behind the loading screen, and lets it start.
 		protected static void StartMatch(MapsAttributesController stage = null)
 		{
+			GameCenterService.Reset();
 			PlayerPrefs.SetInt(SaveKey.GAMEFLOW_FIRST_GAMEPLAY, 1);
 			Boot(10f);
 			PlayerPrefs.SetInt(SaveKey.PLAYER_HERO_1, 2);
@@ -77,6 +98,8 @@ namespace Game.Tests
 			Assert.True(InputController.instance.EnableInputs);
 			Assert.Same(Scene.Heroes01[0], InputController.instance.hero);
 			Assert.Same(Player.cameraTarget, Camera.main.GetComponent<SmoothFollow>().target);
+			Assert.Same(Player, ItemManager.instance.playerHero);
+			Assert.True(Stats.GetMatchTime() > 0);
 			Assert.Null(TutorialManager.instance);
 			Assert.Empty(UnityHost.Errors);
 		}
@@ -254,6 +277,129 @@ namespace Game.Tests
 				Assert.Equal(i, minion.laneWayPoint);
 			}
 			Assert.Equal(GameObject.Find("NexusRed").transform.position, minion.target.transform.position);
+			Assert.Empty(UnityHost.Errors);
+		}
+	}
+}
+
+namespace Game.Tests
+{
+	public class PauseTests : MatchTest
+	{
+		[Fact]
+		public void PauseStopsTimeAndShowsStatsObjectivesAndHintResumeRestoresAndMainMenuAsksFirst()
+		{
+			StartMatch();
+			KillRedMinion();
+			Tap("GUICamera/HUDPanel/BtnPause");
+			Assert.Equal(0f, Time.timeScale);
+			Assert.Equal(Vector3.zero, GameObject.Find("Pause").transform.localPosition);
+			Assert.False(GameObject.Find("GUICamera").transform.Find("HUDPanel").gameObject.active);
+			Assert.True(HealthBar.deactiveBar);
+			Assert.Equal("1 Minions Killed", Text("Pause/MinionsKilled"));
+			Assert.Equal("- " + Strings.LOADING_MISSION_SOURCE, Text("Pause/Objective0"));
+			Assert.Equal("No hero lost\nNo tower lost", Text("Pause/Objective1"));
+			Assert.Equal("- Push lane A", Text("Pause/Hint"));
+			float paused = Time.time;
+			UnityHost.Run(1f);
+			Assert.Equal(paused, Time.time);
+
+			Tap("Pause/BtnResume");
+			Assert.Equal(1f, Time.timeScale);
+			Assert.True(GameObject.Find("HUDPanel").active);
+			Assert.False(HealthBar.deactiveBar);
+			Assert.Equal(-20000f, GameObject.Find("Pause").transform.localPosition.z);
+
+			Tap("GUICamera/HUDPanel/BtnPause");
+			Tap("Pause/BtnMainMenu");
+			Assert.Equal(Strings.BACK_TO_MENU, Text("ConfirmationPopUp/Text"));
+			Assert.NotNull(SceneInitializer.instance);
+			Tap("ConfirmationPopUp/Buttons/02OK");
+			UnityHost.Run(3f);
+			Assert.Equal(Constants.LEVEL_MENU, Application.loadedLevelName);
+			Assert.Equal(1f, Time.timeScale);
+			Assert.Equal(0, Saved(SaveKey.GAMEFLOW_FROM_CAMPAIGN));
+			Assert.Empty(UnityHost.Errors);
+		}
+	}
+
+	public class MatchEndTests : MatchTest
+	{
+		[Fact]
+		public void DestroyingTheRedNexusWinsSavesObjectivesAndRewardsAndQuittingSavesTheTotals()
+		{
+			StartMatch();
+			KillRedMinion();
+			DestroyNexus("NexusRed");
+			Assert.True(Scene.matchOver);
+			Assert.True(Stats.GetMatchWin());
+			Assert.Equal(new[] { 1, 1, 1 }, new[] { MapKey(SaveKey.MAP_MAIN_OBJECTIVE), MapKey(SaveKey.MAP_SECONDARY_OBJECTIVE_ONE), MapKey(SaveKey.MAP_SECONDARY_OBJECTIVE_TWO) }.Select(Saved));
+			// Gold: a minion 2, victory 50, each objective met 30% of that; the first win with both objectives gives crystals.
+			Assert.Equal(2 + 50 + 15 + 15, Saved(SaveKey.GOLD));
+			Assert.Equal(5, Saved(SaveKey.CRYSTALS));
+			Assert.Equal(0f, Time.timeScale);
+			UnityHost.Run(5f);
+			Assert.Equal("82", Text("PostMatchWindow/PostMatch/totalGold"));
+			Assert.Equal("Soultaker", Text("PostMatchWindow/PostMatch/LeftSide/Hero0/Name"));
+
+			Tap("PostMatchWindow/BtnQuit");
+			Assert.Equal(1, Saved(SaveKey.WINS));
+			Assert.Equal(1, Saved(MapKey(SaveKey.MAP_MATCHS_PLAYED)));
+			Assert.Equal("campaign", PlayerPrefs.GetString(MapKey(SaveKey.MAP_GAMEMODE)));
+			Assert.True(PlayerPrefs.GetFloat(MapKey(SaveKey.MAP_BEST_TIME)) > 0);
+			Assert.Equal(1, Saved(SaveKey.TOTAL_DESTROYED_MINIONS));
+			Assert.Equal(1, Saved(SaveKey.GAMEFLOW_FROM_CAMPAIGN));
+			Assert.Contains("score:lh_total_victories:1", GameCenterService.Requests);
+			Assert.Contains("achievement:lh_gold_1:100", GameCenterService.Requests);
+			UnityHost.Run(3f);
+			Assert.Equal(Constants.LEVEL_MENU, Application.loadedLevelName);
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void LosingTheBlueNexusIsADefeatWithoutBonusesThatQuittingCounts()
+		{
+			StartMatch();
+			KillRedMinion();
+			DestroyNexus("NexusBlue");
+			Assert.True(Scene.matchOver);
+			Assert.False(Stats.GetMatchWin());
+			Assert.Equal(2, Saved(SaveKey.GOLD));
+			Assert.Equal(0, Saved(MapKey(SaveKey.MAP_MAIN_OBJECTIVE)));
+			Assert.Equal(1, Saved(SaveKey.GAMEFLOW_LOSE_LASTBATTLE));
+			DestroyNexus("NexusRed");
+			Assert.False(Stats.GetMatchWin());
+			Tap("PostMatchWindow/BtnQuit");
+			Assert.Equal(new[] { 0, 1 }, new[] { Saved(SaveKey.WINS), Saved(SaveKey.DEFEATS) });
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void InATimeAttackTheClockRunningOutLoses()
+		{
+			MapsAttributesController stage = Stage(MapInfoLoader.PrimaryObjective.TIME_ATTACK, "random");
+			stage.matchTime = 20;
+			StartMatch(stage);
+			Assert.False(Scene.matchOver);
+			UnityHost.Run(20f);
+			Assert.True(Scene.matchOver);
+			Assert.False(Stats.GetMatchWin());
+			Assert.Equal(1, Saved(SaveKey.GAMEFLOW_LOSE_LASTBATTLE));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void InASurvivalTheRedSourceHoldsAndOutlastingTheClockWins()
+		{
+			MapsAttributesController stage = Stage(MapInfoLoader.PrimaryObjective.SURVIVAL, "random");
+			stage.matchTime = 20;
+			StartMatch(stage);
+			DestroyNexus("NexusRed");
+			Assert.False(Scene.matchOver);
+			UnityHost.Run(20f);
+			Assert.True(Scene.matchOver);
+			Assert.True(Stats.GetMatchWin());
+			Assert.Equal(1, Saved(MapKey(SaveKey.MAP_MAIN_OBJECTIVE)));
 			Assert.Empty(UnityHost.Errors);
 		}
 	}
