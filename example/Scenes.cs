@@ -59,6 +59,7 @@ namespace Example
 			fonts.englishFonts = Fonts<LanguagesFontEN>("english", fonts.transform);
 			fonts.portugueseFonts = Fonts<LanguageFonts>("portuguese", fonts.transform);
 			fonts.russianFonts = Fonts<LanguagesFontRU>("russian", fonts.transform);
+			BootServices();
 			Make<LoadSplash>("LoadSplash");
 		}
 

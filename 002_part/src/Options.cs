@@ -487,6 +487,8 @@ public class Options : MonoBehaviour {
 				break;
 						
 		}
+		// The chosen language is now the one in use, so the next picker starts without a change.
+		LanguageOption.changedLanguage = false;
 
 		// The menu is reloaded so every label is rebuilt in the new language.
 		LoadingManager.instance.SetLoadingLevel(Constants.LEVEL_MENU, false, false, true);
