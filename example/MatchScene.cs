@@ -24,7 +24,6 @@ namespace Example
 		{
 			RegisterPrefabs();
 			UnityHost.RegisterScene(MapInfoLoader.unityMap, Map);
-			Services();
 
 			Make<AudioManager>("AudioManager").music = Make<AudioSource>("Music");
 			Camera main = Make<Camera>("MainCamera");
@@ -66,14 +65,6 @@ namespace Example
 			foreach (string name in HeroNames) UnityHost.RegisterResource("Heroes/" + name, Hero(name, name == "03Soultaker"));
 			UnityHost.RegisterResource("Minions/MinionBlue", Minion("MinionBlue", AIStats.MinionSide.BLUE));
 			UnityHost.RegisterResource("Minions/MinionRed", Minion("MinionRed", AIStats.MinionSide.RED));
-		}
-
-		/// The managers that live across scenes, made here when no earlier scene brought them.
-		static void Services()
-		{
-			if (GameObject.Find("Analytics") == null) Make<Analytics>("Analytics");
-			if (GameObject.Find("TapjoyManager") == null) Make<TapJoy>("TapjoyManager");
-			if (Etcetera.instance == null) Make<Etcetera>("EtceteraManager");
 		}
 
 		#region prefabs
