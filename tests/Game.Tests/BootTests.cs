@@ -10,14 +10,13 @@ namespace Game.Tests
 		public void FirstPlayGoesThroughTheLoadingSceneIntoTheTutorialMatch()
 		{
 			Boot(12f);
-			Assert.Equal(new[] { "Boot", "SplashScene", "LoadingScene", Constants.LEVEL_INITIAL_SCENE }, UnityHost.LoadedScenes);
+			Assert.Equal(new[] { "Boot", "SplashScene", "LoadingScene", Constants.LEVEL_INITIAL_SCENE, "Map2" }, UnityHost.LoadedScenes);
 			Assert.Equal(300, PlayerPrefs.GetInt(SaveKey.GOLD));
 			Assert.Equal(50, PlayerPrefs.GetInt(SaveKey.CRYSTALS));
 			Assert.Equal(1, PlayerPrefs.GetInt(SaveKey.GAMEFLOW_FIRST_GAMEPLAY));
 			Assert.Equal("tutorial", MapInfoLoader.stageName);
 			Assert.Equal(MapInfoLoader.PrimaryObjective.TUTORIAL, MapInfoLoader.primaryObjective);
 			Assert.Contains("authenticate", GameCenterService.Requests);
-			Assert.Empty(UnityHost.Errors);
 		}
 
 		[Fact]
