@@ -56,6 +56,7 @@ namespace Example
 			// The editor's list holds one entry per slot; InitializeScene puts the saved heroes in them.
 			foreach (string hero in HeroNames) init.Heroes01.Add((GameObject)Resources.Load("Heroes/" + hero));
 			Button("BtnQuit", post.transform, init, "QuitMatch");
+			SkillsScene.Build();
 		}
 
 		/// The hero and minion prefabs, registered once per run of the engine.
@@ -65,6 +66,7 @@ namespace Example
 			foreach (string name in HeroNames) UnityHost.RegisterResource("Heroes/" + name, Hero(name, name == "03Soultaker"));
 			UnityHost.RegisterResource("Minions/MinionBlue", Minion("MinionBlue", AIStats.MinionSide.BLUE));
 			UnityHost.RegisterResource("Minions/MinionRed", Minion("MinionRed", AIStats.MinionSide.RED));
+			SkillsScene.RegisterPrefabs();
 		}
 
 		#region prefabs
