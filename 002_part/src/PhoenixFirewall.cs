@@ -315,6 +315,8 @@ public class PhoenixFirewall : MonoBehaviour {
 	{
 		hero.rigidbody.isKinematic = false;
 		skill.exitSkillState = true;
+		// The wall burns on after the skill state; its own ResetScript cleans up.
+		skill.dontResetOnNextExit = true;
 		didFinish = true;
 	}
 	

@@ -51,11 +51,12 @@ public class SkillPosition : MonoBehaviour {
 
 	/// <summary>
 	/// newTarget is the opponent the player picked (InputController.targetOpponent); AI heroes aim
-	/// at their FSM's Opponent instead.
+	/// at their FSM's Opponent instead. The opponent is known from here on, before the skill is placed.
 	/// </summary>
 	public void SetTargets(GameObject newTarget, GameObject newHero) {
 		target = newTarget;
 		hero = newHero;
+		myOpponent = hero != null ? Opponent() : null;
 	}
 
 	public void SetCanUseSkill(bool canUse) {

@@ -13,14 +13,14 @@ namespace Game.Tests
 		protected static AttributesController Ally { get { return Att(Scene.Heroes01[1]); } }
 
 		/// Saves the line-up (heroes by AutoID, the items by ItemAutoID, two of each) as SetUpMatch.Next does, each
-		/// hero at level 5 with every skill at level 1, and starts the match.
-		protected static void Play(int[] heroes, params int[] items)
+		/// hero at the level with every skill at the skill level, and starts the match.
+		protected static void Play(int[] heroes, int[] items = null, int level = 5, int skills = 1)
 		{
-			string[] names = { "Orc", "Paladin", "Soultaker", "Phoenix", "Pillbug" };
-			foreach (string name in names)
+			items = items ?? new int[0];
+			foreach (string name in new[] { "Orc", "Paladin", "Soultaker", "Phoenix", "Pillbug" })
 			{
-				PlayerPrefs.SetInt(name + SaveKey.HERO_CURRENT_LEVEL, 5);
-				for (int i = 0; i < 4; i++) PlayerPrefs.SetInt(name + SaveKey.HERO_SKILL_LEVEL_PREFIX + i, 1);
+				PlayerPrefs.SetInt(name + SaveKey.HERO_CURRENT_LEVEL, level);
+				for (int i = 0; i < 4; i++) PlayerPrefs.SetInt(name + SaveKey.HERO_SKILL_LEVEL_PREFIX + i, skills);
 			}
 			PlayerPrefs.SetInt(SaveKey.GAMEFLOW_FIRST_GAMEPLAY, 1);
 			Boot(10f);
@@ -80,6 +80,10 @@ namespace Game.Tests
 			Assert.True(UnityHost.Trigger(skill.transform.Find("TargetsPosition").collider, unit.collider, ContactPhase.Enter));
 		}
 
+		protected static AttributesController[] RedMinions()
+		{
+			return GameObject.FindGameObjectsWithTag("Minion").Where(m => m.name == "MinionRed").Select(Att).ToArray();
+		}
 		protected static SkillController.state State(int index) { return Player.skillController.skillState[index]; }
 		protected static Texture Icon(int index) { return GameObject.Find("Skill0" + (index + 1) + "Slot/Icon").renderer.material.mainTexture; }
 	}
@@ -120,6 +124,169 @@ namespace Game.Tests
 			Run(3f);
 			Assert.Equal(SkillController.state.Ready, State(1));
 			Assert.Equal(Player.heroStats.skillPicture[1], Icon(1));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void SkillPointsRaiseSkillsAsTheHeroLevelAllowsUpToTheirMaximum()
+		{
+			Play(new[] { Pillbug, 0, 1 }, level: 3, skills: 0);
+			Assert.Equal(3, Player.skillPoints);
+			Tap("Skill01Slot/LevelUp");
+			Tap("Skill01Slot/LevelUp");
+			Assert.Equal(2, Player.skillController.skillLevels[0]);
+			Assert.Equal(1, Player.skillPoints);
+			Assert.Equal(2, Saved("Pillbug" + SaveKey.HERO_SKILL_LEVEL_PREFIX + 0));
+			Assert.Equal(Player.heroStats.skillPicture[0], Icon(0));
+			// A third level needs hero level 5, the ultimate's first too; the level-up button is hidden.
+			Assert.Null(GameObject.Find("Skill01Slot/LevelUp"));
+			InputController.instance.IncreaseSkillLevel(0);
+			InputController.instance.IncreaseSkillLevel(3);
+			Assert.Equal(new[] { 2, 0, 0, 0 }, Player.skillController.skillLevels);
+
+			// However high the hero, a skill stops at 8 and the ultimate at 6.
+			Player.levelCurrent = 40;
+			Player.skillController.skillLevels[0] = Constants.MAX_SKILL_LEVEL;
+			Player.skillController.skillLevels[3] = Constants.MAX_SKILL_ULTIMATE_LEVEL;
+			InputController.instance.IncreaseSkillLevel(0);
+			InputController.instance.IncreaseSkillLevel(3);
+			Assert.Equal(new[] { 8, 0, 0, 6 }, Player.skillController.skillLevels);
+			InputController.instance.IncreaseSkillLevel(1);
+			Assert.Equal(1, Player.skillController.skillLevels[1]);
+			Assert.Equal(0, Player.skillPoints);
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void TappingAnAimedSkillAgainCancelsItAndNoneIsCastWhileDead()
+		{
+			Play(new[] { Pillbug, 0, 1 });
+			Tap("Skill02Slot");
+			Tap("Skill02Slot");
+			Assert.Equal(SkillController.state.Ready, State(1));
+			Assert.Contains("OnFailSkill", Player.behavior.Fsm.EventsSent);
+			Player.behavior.Fsm.ActiveStateName = "Dead";
+			Tap("Skill02Slot");
+			Assert.Equal(SkillController.state.Ready, State(1));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void EffectsTakeTheSkillLevelsValueAndStunSparesTheInvincible()
+		{
+			Play(new[] { Pillbug, 0, 1 }, skills: 2);
+			AttributesController minion = RedMinions()[0];
+			minion.transform.position = Paladin.transform.position;
+			Paladin.isInvincible = true;
+			int paladinHp = Paladin.hpCurrent, minionHp = minion.hpCurrent;
+			GameObject bomb = Cast(1, Paladin.transform.position);
+			Enter(bomb, Paladin);
+			Enter(bomb, minion);
+			Run(1.2f);
+			Assert.Equal(minionHp - 45, minion.hpCurrent);
+			Assert.Equal(3f, minion.behavior.FsmVariables.GetFsmFloat("stunTime").Value);
+			Assert.Contains("ToStun", minion.behavior.Fsm.EventsSent);
+			Assert.Equal(paladinHp, Paladin.hpCurrent);
+			Assert.DoesNotContain("ToStun", Paladin.behavior.Fsm.EventsSent);
+			Assert.Empty(UnityHost.Errors);
+		}
+	}
+}
+
+namespace Game.Tests
+{
+	public class PhoenixTests : SkillTest
+	{
+		[Fact]
+		public void EnflameShootsTheTouchedEnemyAndBurnsItEachSecond()
+		{
+			Play(new[] { Phoenix, 0, 1 });
+			Touch(Paladin.transform.position, TouchPhase.Began);
+			Assert.Same(Paladin.gameObject, InputController.instance.targetOpponent);
+			GameObject enflame = Cast(0);
+			Enter(enflame, Paladin);
+			int hp = Paladin.hpCurrent;
+			Run(1f);
+			Assert.Equal(hp, Paladin.hpCurrent);
+			Assert.Same(Paladin.transform, enflame.GetComponent<PhoenixEnflame>().fireEffect.parent);
+			Run(1.5f);
+			Assert.Equal(hp - 20, Paladin.hpCurrent);
+			Run(1f);
+			Assert.Equal(hp - 40, Paladin.hpCurrent);
+			Run(1.5f);
+			Assert.Equal(SkillController.state.InCooldown, State(0));
+			Assert.Equal(enflame.transform, enflame.GetComponent<PhoenixEnflame>().fireEffect.parent);
+			int burnt = Paladin.hpCurrent;
+			Run(2f);
+			Assert.Equal(burnt, Paladin.hpCurrent);
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void FirewallBurnsWhatStandsInItsLineEachSecondUntilItDies()
+		{
+			Play(new[] { Phoenix, 0, 1 });
+			GameObject wall = Cast(1);
+			Enter(wall, Paladin);
+			int hp = Paladin.hpCurrent;
+			Run(1.1f);
+			Assert.Equal(hp - 15, Paladin.hpCurrent);
+			Run(1f);
+			Assert.Equal(hp - 30, Paladin.hpCurrent);
+			// After its duration the fireplaces fold; their animation's end puts the fire out.
+			Run(3f);
+			wall.SendMessage("DismissFireplace");
+			int burnt = Paladin.hpCurrent;
+			Run(3.2f);
+			Assert.Equal(burnt, Paladin.hpCurrent);
+			Assert.Equal(SkillController.state.InCooldown, State(1));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void FlameOfHopeHealsAlliesInItsAreaButNotItsCasterThenBringsThemBackToTheirMaximum()
+		{
+			Play(new[] { Phoenix, 0, 1 });
+			Ally.hpMaxBuff = 100;
+			Ally.hpCurrent = Ally.hpMax - 20;
+			Player.hpCurrent = Player.hpMax - 20;
+			GameObject flame = Cast(2);
+			Enter(flame, Ally);
+			Enter(flame, Player);
+			Run(0.6f);
+			Assert.Equal(Ally.hpMax + 40, Ally.hpCurrent);
+			Assert.Equal(Player.hpMax - 20, Player.hpCurrent);
+			Run(3f);
+			Assert.Equal(Ally.hpMax, Ally.hpCurrent);
+			Run(0.6f);
+			Assert.Equal(SkillController.state.InCooldown, State(2));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void RebirthTurnsThePhoenixIntoAnInvincibleEggThatBurstsOnItsEnemies()
+		{
+			Play(new[] { Phoenix, 0, 1 });
+			GameObject rebirth = Cast(3);
+			Enter(rebirth, Paladin);
+			Assert.True(Player.isInvincible);
+			Run(1.2f);
+			Assert.Equal(5, Player.armorBuff);
+			Run(1.4f);
+			Assert.Equal(0, Player.armorBuff);
+			Assert.True(rebirth.transform.Find("rebirth_egg").gameObject.active);
+			Assert.False(Player.heroRenderer.enabled);
+			int hp = Player.hpCurrent, paladinHp = Paladin.hpCurrent;
+			Player.DoDamage(100);
+			Run(2.8f);
+			Assert.Equal(hp, Player.hpCurrent);
+			Assert.Equal(paladinHp, Paladin.hpCurrent);
+			Run(0.3f);
+			Assert.Equal(paladinHp - 80, Paladin.hpCurrent);
+			Assert.False(Player.isInvincible);
+			Assert.True(Player.heroRenderer.enabled);
+			Run(2.1f);
+			Assert.Equal(SkillController.state.InCooldown, State(3));
 			Assert.Empty(UnityHost.Errors);
 		}
 	}
