@@ -252,6 +252,8 @@ public class SoultakerHornetNest : MonoBehaviour
         fSkillPassDuration = 0f;
         currentPass = SkillPass.SkillPass2;
         skill.exitSkillState = true;
+        // The hornets sting on after the skill state; this script's own ResetScript cleans up.
+        skill.dontResetOnNextExit = true;
         
         if (skill.sounds[1] != null)
         {

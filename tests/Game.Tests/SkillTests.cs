@@ -291,3 +291,146 @@ namespace Game.Tests
 		}
 	}
 }
+
+namespace Game.Tests
+{
+	public class PillbugTests : SkillTest
+	{
+		[Fact]
+		public void BurrowHidesThePillbugInvincibleAndFasterUnderGroundThenBringsItBack()
+		{
+			Play(new[] { Pillbug, 0, 1 });
+			Renderer body = Player.transform.Find("Graphics/PillBug").renderer;
+			float movement = Player.movement;
+			Cast(2);
+			Run(0.1f);
+			Assert.True(Player.isInvincible && Player.isInvisible && Player.cannotAttack && Player.disableSkills);
+			Run(1.7f);
+			Assert.False(body.enabled);
+			Assert.Equal(50f, Player.movementBuff);
+			int hp = Player.hpCurrent;
+			Player.DoDamage(100);
+			Assert.Equal(hp, Player.hpCurrent);
+			Run(3.6f);
+			Assert.True(body.enabled);
+			Assert.Equal(0f, Player.movementBuff);
+			Run(1.3f);
+			Assert.False(Player.isInvincible || Player.isInvisible || Player.cannotAttack || Player.disableSkills);
+			Assert.Contains("OnNavigationRequestFailed", Player.behavior.Fsm.EventsSent);
+			Assert.Equal(SkillController.state.InCooldown, State(2));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void ChakramBouncesBetweenTheEnemiesInItsAreaEndingOnTheOpponent()
+		{
+			Play(new[] { Pillbug, 0, 1 });
+			AttributesController[] minions = RedMinions();
+			minions[0].transform.position = Player.transform.position + new Vector3(2, 0, 2);
+			minions[1].transform.position = Player.transform.position + new Vector3(-2, 0, 4);
+			minions[2].transform.position = Player.transform.position + new Vector3(2, 0, 6);
+			int[] hp = { minions[0].hpCurrent, minions[1].hpCurrent, minions[2].hpCurrent, Paladin.hpCurrent };
+			Touch(Paladin.transform.position, TouchPhase.Began);
+			GameObject chakram = Cast(0);
+			Enter(chakram, minions[0]);
+			Enter(chakram, minions[1]);
+			Run(2f);
+			// The enemies in its area first, in the order they came, then the opponent; the minion outside is spared.
+			Assert.Equal(new[] { hp[0] - 25, hp[1] - 25, hp[2], hp[3] - 25 }, new[] { minions[0].hpCurrent, minions[1].hpCurrent, minions[2].hpCurrent, Paladin.hpCurrent });
+			Run(1f);
+			Assert.Equal(SkillController.state.InCooldown, State(0));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void DFirebombRollsToThePointHittingWhatItTouchesThenExplodesAndHopsBack()
+		{
+			Play(new[] { Pillbug, 0, 1 });
+			Vector3 start = Player.transform.position, aim = start + new Vector3(0, 0, 6);
+			AttributesController minion = RedMinions()[0];
+			minion.transform.position = start + new Vector3(0, 0, 3);
+			Paladin.transform.position = aim;
+			int minionHp = minion.hpCurrent, paladinHp = Paladin.hpCurrent;
+			GameObject ball = Cast(3, aim);
+			Enter(ball, Paladin);
+			Run(0.7f);
+			Assert.False(Player.collider.enabled);
+			Assert.InRange(Player.transform.position.z, start.z + 1, aim.z - 1);
+			Enter(ball, minion);
+			Assert.Equal(minionHp - 20, minion.hpCurrent);
+			Assert.Equal(paladinHp, Paladin.hpCurrent);
+			Run(0.5f);
+			Assert.Equal(minionHp - 80, minion.hpCurrent);
+			Assert.Equal(paladinHp - 60, Paladin.hpCurrent);
+			Run(1f);
+			Assert.Equal(start.z, Player.transform.position.z, 3);
+			Assert.True(Player.collider.enabled);
+			Run(1.5f);
+			Assert.Equal(SkillController.state.InCooldown, State(3));
+			Assert.Empty(UnityHost.Errors);
+		}
+	}
+
+	public class SoultakerTests : SkillTest
+	{
+		[Fact]
+		public void HornetNestLandsOnThePointAndStingsTheEnemiesThereEachSecond()
+		{
+			Play(new[] { Soultaker, 0, 1 });
+			int hp = Paladin.hpCurrent;
+			GameObject nest = Cast(0, Paladin.transform.position);
+			Enter(nest, Paladin);
+			Run(1.2f);
+			Assert.Equal(-2, Paladin.armorBuff);
+			Assert.Contains(Paladin.transform.GetComponentsInChildren<Transform>(), t => t.name.StartsWith("Hornet"));
+			Run(1.5f);
+			Assert.Equal(hp - 10, Paladin.hpCurrent);
+			Run(1f);
+			Assert.Equal(hp - 20, Paladin.hpCurrent);
+			Run(2f);
+			Assert.Equal(0, Paladin.armorBuff);
+			Assert.Equal(SkillController.state.InCooldown, State(0));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void RendingDashCarriesTheSoultakerToThePointCuttingWhatItPasses()
+		{
+			Play(new[] { Soultaker, 0, 1 });
+			Vector3 aim = Player.transform.position + new Vector3(0, 0, 6);
+			int hp = Paladin.hpCurrent;
+			GameObject dash = Cast(1, aim);
+			Run(0.5f);
+			Assert.True(Player.isInvisible);
+			Enter(dash, Paladin);
+			Assert.Equal(hp - 40, Paladin.hpCurrent);
+			Run(0.7f);
+			Assert.Equal(aim.z, Player.transform.position.z, 3);
+			Run(0.4f);
+			Assert.False(Player.isInvisible);
+			Assert.Equal(SkillController.state.InCooldown, State(1));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void SacrificialDaggerDrainsTheOpponentIntoTheSoultakerEachSecond()
+		{
+			Play(new[] { Soultaker, 0, 1 });
+			Player.hpCurrent -= 100;
+			int hp = Player.hpCurrent, paladinHp = Paladin.hpCurrent;
+			Touch(Paladin.transform.position, TouchPhase.Began);
+			Cast(2);
+			Run(1.4f);
+			Assert.Equal(new[] { paladinHp - 10, hp + 10 }, new[] { Paladin.hpCurrent, Player.hpCurrent });
+			Assert.Equal(-50f, Paladin.movementBuff);
+			Assert.Equal(5, Player.damageBuff);
+			Run(2.2f);
+			Assert.Equal(new[] { paladinHp - 30, hp + 30 }, new[] { Paladin.hpCurrent, Player.hpCurrent });
+			Assert.Equal(0f, Paladin.movementBuff);
+			Assert.Equal(0, Player.damageBuff);
+			Run(1f);
+			Assert.Equal(SkillController.state.InCooldown, State(2));
+			Assert.Empty(UnityHost.Errors);
+		}
+	}
+}
