@@ -96,6 +96,8 @@ public class TapJoy : MonoBehaviour {
     {
         if (!isStarted)
             return;
+
+        TapjoyService.ShowOffers();
     }
 
     public void Error(string error)
