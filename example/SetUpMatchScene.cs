@@ -142,6 +142,7 @@ namespace Example
 			IAP iap = Service<IAP>("StoreKitManager");
 			Service<TapJoy>("TapjoyManager");
 			Service<Analytics>("Analytics");
+			if (Object.FindObjectOfType<AudioManager>() == null) Make<AudioManager>("AudioManager");
 
 			// The main menu's panels: "MainMenu" (its options are MenuScene's) and "SetUpMatchManager".
 			UIPanelManager mainMenu = Find<UIPanelManager>("MainMenuPanelManager") ?? Make<UIPanelManager>("MainMenuPanelManager");
