@@ -104,26 +104,11 @@ namespace Example
 
 		static GameObject Prefab(GameObject go) { return UnityHost.MarkAsset(go); }
 
-		/// A pop-up card with the parts PopUpFrame finds: name, text, close button, the named buttons, and the frame.
-		public static PopUpFrame PopUp(string name, Transform parent, UIPanelManager manager, params string[] buttons)
+		/// A card of the menu's pop-up manager with the close button its CreatePopUp lays out.
+		static PopUpFrame PopUp(string name, UIPanelManager popUps, params string[] buttons)
 		{
-			PopUpFrame frame = Make<PopUpFrame>(name, parent);
-			frame.PanelManager = manager;
-			frame.PopUpPanel = frame.gameObject.AddComponent<UIPanel>();
-			frame.notInPremium = new GameObject[0];
-			Label("Name", frame.transform);
-			Label("Text", frame.transform);
+			PopUpFrame frame = Frame(name, popUps, "", buttons);
 			Drawn<UIButton>("SelectButton", frame.transform);
-			if (buttons.Length > 0)
-			{
-				Transform row = Make("Buttons", frame.transform).transform;
-				foreach (string b in buttons) Drawn<UIButton>(b, row);
-			}
-			Transform card = Make("Card", frame.transform).transform;
-			SimpleSprite background = Drawn<SimpleSprite>("Background", card);
-			Drawn<UIButton>("BlackScreen", background.transform).renderer.sharedMaterial.mainTexture = new Texture2D(64, 64);
-			foreach (string corner in new[] { "UpperLeft", "UpperRight", "BottomLeft", "BottomRight" }) Drawn<UIButton>(corner, card);
-			foreach (string edge in new[] { "Upper", "Bottom", "Left", "Right" }) Drawn<SimpleSprite>(edge, card);
 			return frame;
 		}
 
@@ -133,21 +118,14 @@ namespace Example
 			return go != null ? go.GetComponent<T>() : null;
 		}
 
-		/// A service object the menu looks up by name, kept from an earlier menu if it survived.
-		static T Service<T>(string name) where T : Component { return Find<T>(name) ?? Make<T>(name); }
-
 		static partial void BuildSetUpMatch()
 		{
 			SetUpAssets();
-			IAP iap = Service<IAP>("StoreKitManager");
-			Service<TapJoy>("TapjoyManager");
-			Service<Analytics>("Analytics");
-			if (Object.FindObjectOfType<AudioManager>() == null) Make<AudioManager>("AudioManager");
 
-			// The main menu's panels: "MainMenu" (its options are MenuScene's) and "SetUpMatchManager".
-			UIPanelManager mainMenu = Find<UIPanelManager>("MainMenuPanelManager") ?? Make<UIPanelManager>("MainMenuPanelManager");
-			Transform menuPanel = mainMenu.transform.Find("MainMenu") ?? Panel("MainMenu", mainMenu.transform).transform;
-			if (mainMenu.initialPanel == null) mainMenu.initialPanel = menuPanel.GetComponent<UIPanel>();
+			// The main menu's panels: "MainMenu" with the play buttons, and "SetUpMatchManager".
+			UIPanelManager mainMenu = Make<UIPanelManager>("MainMenuPanelManager");
+			mainMenu.initialPanel = Panel("MainMenu", mainMenu.transform);
+			Transform menuPanel = mainMenu.initialPanel.transform;
 
 			SetUpMatch setUp = Make<SetUpMatch>("SetUpMatchManager", mainMenu.transform);
 			setUp.gameObject.AddComponent<UIPanel>();
@@ -217,18 +195,17 @@ namespace Example
 			}
 			Drawn("SelectedItemSprite", itemSlots);
 
-			// Pop-ups: the skills' descriptions and the not-enough-cash card, on the menu's pop-up manager if it has one.
-			UIPanelManager popUps = Find<UIPanelManager>("PopUpManager") ?? Make<UIPanelManager>("SetUpPopUps");
-			Transform popUpRoot = Make("SetUpPopUpFrames").transform;
+			// Pop-ups on the menu's pop-up manager: the skills' descriptions and the not-enough-cash card.
+			UIPanelManager popUps = Find<UIPanelManager>("PopUpManager");
 			UIButton[] skillSlot = new UIButton[4];
 			for (int i = 0; i < 4; i++)
 			{
-				PopUpFrame skillPopUp = PopUp("SkillPopUp" + i, popUpRoot, popUps);
+				PopUpFrame skillPopUp = PopUp("SkillPopUp" + i, popUps);
 				skillSlot[i] = Button("Skill0" + (i + 1) + "Slot", heroSlots, skillPopUp, "OnSelect");
 				Drawn("Icon", skillSlot[i].transform);
 				Make<UIProgressBar>("SkillLevelBar", skillSlot[i].transform);
 			}
-			PopUp("NotEnoughCash", popUpRoot, popUps);
+			PopUp("NotEnoughCash", popUps);
 
 			// The set-up's empty line-up entries.
 			setUp.emptyPlayer = Prefab(Make("EmptyPlayer")).AddComponent<HeroStats>();
@@ -238,16 +215,12 @@ namespace Example
 			setUp.emptyItem.picture = null;
 
 			GameObject listEnd = Prefab(Make("ListEnd"));
-			FullVersionTemplate fullVersion = Make<FullVersionTemplate>("BuyFullVersionCard");
-			fullVersion.titleText = Label("Title", fullVersion.transform);
-			fullVersion.buttonText = Label("Text", Button("Button", fullVersion.transform, fullVersion, "GoToFullVersionLink").transform);
-			Prefab(fullVersion.gameObject);
 
 			MapInformation mapInfo = maps.gameObject.AddComponent<MapInformation>();
 			mapInfo.mapsFile = mapInfo.mapsPremiumFile = Text("Maps.xml");
 			mapInfo.mapTemplate = MapCard();
 			mapInfo.lastItem = listEnd;
-			mapInfo.buyFullVersionListObject = fullVersion.gameObject;
+			mapInfo.buyFullVersionListObject = FullVersionCard();
 
 			HeroInformation heroInfo = heroes.gameObject.AddComponent<HeroInformation>();
 			heroInfo.heroTemplate = HeroCard();
@@ -273,13 +246,12 @@ namespace Example
 			ListsReferences lists = Make<ListsReferences>("ListsReferences");
 			lists.heroScrollList = heroes.gameObject;
 			lists.itemScrollList = items.gameObject;
-			Options options = Object.FindObjectOfType<Options>();
-			if (options != null) lists.optionsAnchor = options.gameObject;
+			lists.optionsAnchor = GameObject.Find("Options");
 
 			InterfaceTutorial tutorial = Make<InterfaceTutorial>("InterfaceTutorial");
 			tutorial.interfaceHighLights = Make("InterfaceHighlights").transform;
 			Drawn("Mask", tutorial.interfaceHighLights);
-			tutorial.tutorialPopUp = PopUp("TutorialPopUp", popUpRoot, popUps, "Next");
+			tutorial.tutorialPopUp = PopUp("TutorialPopUp", popUps, "Next:OnSelect");
 			tutorial.tutorialPopUp.transform.Find("Buttons/Next").GetComponent<UIButton>().scriptWithMethodToInvoke = tutorial;
 			tutorial.tutorialPopUp.transform.Find("Buttons/Next").GetComponent<UIButton>().methodToInvoke = "NextPass";
 			tutorial.mapScrollList = maps;

@@ -15,20 +15,6 @@ namespace Game.Tests
 			TapjoyService.Reset();
 			Constants.unlockHeroesPriceText = Constants.unlockSingleHero = "";
 			Constants.crystalCurrency = 0f;
-			UnityHost.RegisterScene(Constants.LEVEL_MENU, () => { Scenes.Menu(); StandIns(); });
-		}
-
-		/// The menu's pop-up manager while MenuScene does not build it.
-		static void StandIns()
-		{
-			if (GameObject.Find("PopUpManager") == null)
-			{
-				PopUpManager popUps = Scenes.Make<PopUpManager>("PopUpManager");
-				UIPanelManager frames = popUps.gameObject.AddComponent<UIPanelManager>();
-				Scenes.PopUp("WaitingPopUp", popUps.transform, frames);
-				Scenes.PopUp("ConfirmationPopUp", popUps.transform, frames, "01Cancel", "02OK");
-				Scenes.PopUp("MessagePopUp", popUps.transform, frames, "OK");
-			}
 		}
 
 		/// Boots into the main menu of a player past the tutorial with this much gold and crystals.
