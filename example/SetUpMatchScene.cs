@@ -100,8 +100,6 @@ namespace Example
 
 		static UIPanel Panel(string name, Transform parent) { return Make<UIPanel>(name, parent); }
 
-		static UIScrollList List(string name, Transform parent) { return Make<UIScrollList>(name, parent); }
-
 		static GameObject Prefab(GameObject go) { return UnityHost.MarkAsset(go); }
 
 		/// A card of the menu's pop-up manager with the close button its CreatePopUp lays out.
@@ -110,12 +108,6 @@ namespace Example
 			PopUpFrame frame = Frame(name, popUps, "", buttons);
 			Drawn<UIButton>("SelectButton", frame.transform);
 			return frame;
-		}
-
-		static T Find<T>(string name) where T : Component
-		{
-			GameObject go = GameObject.Find(name);
-			return go != null ? go.GetComponent<T>() : null;
 		}
 
 		static partial void BuildSetUpMatch()
@@ -158,9 +150,9 @@ namespace Example
 			Transform store = Panel("StorePanel", setUp.storePanelManager.transform).transform;
 
 			setUp.panelManager = Make<UIPanelManager>("Panels", setupPanel.transform);
-			UIScrollList maps = List("MapScroller", Panel("MapsPanel", setUp.panelManager.transform).transform);
-			UIScrollList heroes = List("HeroScrollList", Panel("HeroesPanel", setUp.panelManager.transform).transform);
-			UIScrollList items = List("ItemScrollList", Panel("ItemsPanel", setUp.panelManager.transform).transform);
+			UIScrollList maps = Make<UIScrollList>("MapScroller", Panel("MapsPanel", setUp.panelManager.transform).transform);
+			UIScrollList heroes = Make<UIScrollList>("HeroScrollList", Panel("HeroesPanel", setUp.panelManager.transform).transform);
+			UIScrollList items = Make<UIScrollList>("ItemScrollList", Panel("ItemsPanel", setUp.panelManager.transform).transform);
 			Transform setupRoot = setupPanel.transform;
 			setUp.playNowTex = Label("PlayNowText", Button("NextButton", setupRoot, setUp, "Next").transform);
 			Button("BackButton", setupRoot, setUp, "Back");
@@ -196,7 +188,7 @@ namespace Example
 			Drawn("SelectedItemSprite", itemSlots);
 
 			// Pop-ups on the menu's pop-up manager: the skills' descriptions and the not-enough-cash card.
-			UIPanelManager popUps = Find<UIPanelManager>("PopUpManager");
+			UIPanelManager popUps = GameObject.Find("PopUpManager").GetComponent<UIPanelManager>();
 			UIButton[] skillSlot = new UIButton[4];
 			for (int i = 0; i < 4; i++)
 			{
@@ -212,7 +204,6 @@ namespace Example
 			setUp.emptyPlayer.sName = "Empty";
 			setUp.emptyItem = Item("EmptyItem", "Empty", 0, 0);
 			Prefab(setUp.emptyItem.gameObject);
-			setUp.emptyItem.picture = null;
 
 			GameObject listEnd = Prefab(Make("ListEnd"));
 
@@ -239,7 +230,7 @@ namespace Example
 				Pack(ItemPackage.Kind.LEADER, "22SymbolOfWrath", 2, "20SymbolOfCaution", 2),
 			};
 
-			IAPItemInformation storeInfo = List("IAPScrollList", store).gameObject.AddComponent<IAPItemInformation>();
+			IAPItemInformation storeInfo = Make<UIScrollList>("IAPScrollList", store).gameObject.AddComponent<IAPItemInformation>();
 			storeInfo.textItemsFile = storeInfo.textItemsFilePremium = storeInfo.textItemsFilePremiumMoveEnd = Text("IAPItems.xml");
 			storeInfo.iapItemTemplate = StoreRow();
 
@@ -251,9 +242,8 @@ namespace Example
 			InterfaceTutorial tutorial = Make<InterfaceTutorial>("InterfaceTutorial");
 			tutorial.interfaceHighLights = Make("InterfaceHighlights").transform;
 			Drawn("Mask", tutorial.interfaceHighLights);
-			tutorial.tutorialPopUp = PopUp("TutorialPopUp", popUps, "Next:OnSelect");
+			tutorial.tutorialPopUp = PopUp("TutorialPopUp", popUps, "Next:NextPass");
 			tutorial.tutorialPopUp.transform.Find("Buttons/Next").GetComponent<UIButton>().scriptWithMethodToInvoke = tutorial;
-			tutorial.tutorialPopUp.transform.Find("Buttons/Next").GetComponent<UIButton>().methodToInvoke = "NextPass";
 			tutorial.mapScrollList = maps;
 			tutorial.heroesHud = heroesHud;
 			tutorial.skillHud = skillSlot[0];
