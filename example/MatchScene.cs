@@ -16,7 +16,7 @@ namespace Example
 	public static class MatchScene
 	{
 		/// The heroes in Resources "Heroes", in the order of the heroes' AutoID (the index SetUpMatch saves).
-		public static readonly string[] HeroNames = { "01Orc", "02Paladin", "03Soultaker" };
+		public static readonly string[] HeroNames = Array.ConvertAll(Scenes.SetUpHeroes, h => h.id);
 		public static readonly string[] MinionNames = { "MinionBlue", "MinionRed" };
 
 		/// initialScene: registers the prefabs and the map's scene the first time, then builds the scene's objects.
@@ -54,7 +54,7 @@ namespace Example
 			init.xMap = new[] { new Texture2D(1, 1) { name = "xBlue" }, new Texture2D(1, 1) { name = "xRed" } };
 			init.feedbackMessagesLabel = Label("FeedbackMessages", hud.transform);
 			// The editor's list holds one entry per slot; InitializeScene puts the saved heroes in them.
-			foreach (string hero in HeroNames) init.Heroes01.Add((GameObject)Resources.Load("Heroes/" + hero));
+			for (int i = 0; i < 3; i++) init.Heroes01.Add((GameObject)Resources.Load("Heroes/" + HeroNames[i]));
 			Button("BtnQuit", post.transform, init, "QuitMatch");
 		}
 
@@ -127,7 +127,7 @@ namespace Example
 		static HeroStats HeroStatsOf(string name)
 		{
 			HeroStats s = Make<HeroStats>(name + "Stats");
-			s.sName = name.Substring(2);
+			s.sName = Array.Find(Scenes.SetUpHeroes, h => h.id == name).name;
 			s.hpMax = s.hpCurrent = 400;
 			s.hpMaxIncreasePerLevel = 40;
 			s.damage = 30;

@@ -77,7 +77,7 @@ namespace Game.Tests
 			StartMatch();
 
 			Assert.Equal(new[] { "LoadingScene", Constants.LEVEL_INITIAL_SCENE, "Map2" }, UnityHost.LoadedScenes.Skip(3));
-			Assert.Equal(new[] { "Soultaker", "Orc", "Paladin" }, Scene.Heroes01.Select(h => Att(h).sName));
+			Assert.Equal(new[] { "Soultaker", "Ravager", "Crusader" }, Scene.Heroes01.Select(h => Att(h).sName));
 			Assert.True(Player.isPlayer);
 			Assert.Equal(3, Player.levelCurrent);
 			Assert.Equal(480, Player.hpMax);
@@ -85,7 +85,7 @@ namespace Game.Tests
 			Assert.Equal(new[] { 1, 1, 0, 0 }, Player.skillController.skillLevels);
 			Assert.Equal(1, Player.skillPoints);
 			Assert.Equal(3, Scene.Heroes02.Select(h => Att(h).sName).Distinct().Count());
-			Assert.Equal("Paladin", Att(Scene.Heroes02[0]).sName);
+			Assert.Equal("Crusader", Att(Scene.Heroes02[0]).sName);
 			Assert.Equal(new[] { 4, 3, 3 }, Scene.Heroes02.Select(h => Att(h).levelCurrent));
 			// The stage's skill levels, and the points left from SetLevel spent as red heroes spend theirs.
 			Assert.All(Att(Scene.Heroes02[0]).skillController.skillLevels.Take(3), l => Assert.InRange(l, 1, 2));

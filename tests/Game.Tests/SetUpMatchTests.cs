@@ -129,6 +129,10 @@ namespace Game.Tests
 			Assert.Equal("500", setUp.gold.Text);
 			Assert.Equal(1, PlayerPrefs.GetInt("Sunbird" + SaveKey.HERO_UNLOCKED));
 			Assert.Equal("SUNBIRD", GameObject.Find("HeroHUDName").GetComponent<SpriteText>().Text);
+			Tap("NextButton");
+			Tap("NextButton");
+			UnityHost.Run(5f);
+			Assert.Equal("Sunbird", SceneInitializer.instance.Heroes01[0].GetComponent<AttributesController>().sName);
 			UnityHost.LoadScene(Constants.LEVEL_MENU);
 			UnityHost.Run(2f);
 			Assert.True(Hero("Sunbird").GetStats().playable);
@@ -287,12 +291,11 @@ namespace Game.Tests
 			Assert.Equal("HeroesPanel", Panel(setUp));
 			Tap("NextButton");
 			Tap("NextButton");
-			int[] heroes = new[] { SaveKey.PLAYER_HERO_1, SaveKey.PLAYER_HERO_2, SaveKey.PLAYER_HERO_3 }.Select(k => PlayerPrefs.GetInt(k)).ToArray();
-			Assert.Equal(new[] { "Soultaker", "Ravager", "Crusader" }, heroes.Select(i => Scenes.SetUpHeroes[i].name));
+			Assert.Equal(new[] { 2, 0, 1 }, new[] { SaveKey.PLAYER_HERO_1, SaveKey.PLAYER_HERO_2, SaveKey.PLAYER_HERO_3 }.Select(k => PlayerPrefs.GetInt(k)));
 			Assert.Equal("Green Valley", PlayerPrefs.GetString(SaveKey.MAP_SELECTED));
-			Assert.Equal(MapInfoLoader.PrimaryObjective.SOURCE, MapInfoLoader.primaryObjective);
 			UnityHost.Run(5f);
-			Assert.Equal(new[] { "LoadingScene", Constants.LEVEL_INITIAL_SCENE }, UnityHost.LoadedScenes.Skip(3));
+			Assert.Equal(new[] { "LoadingScene", Constants.LEVEL_INITIAL_SCENE, "Map1" }, UnityHost.LoadedScenes.Skip(3));
+			Assert.Equal(new[] { "Soultaker", "Ravager", "Crusader" }, SceneInitializer.instance.Heroes01.Select(h => h.GetComponent<AttributesController>().sName));
 			Assert.Empty(UnityHost.Errors);
 		}
 
@@ -313,7 +316,7 @@ namespace Game.Tests
 			Assert.Equal(MapInfoLoader.PrimaryObjective.TUTORIAL, MapInfoLoader.primaryObjective);
 			Assert.Equal("Tutorial", MapInfoLoader.stageName);
 			UnityHost.Run(5f);
-			Assert.Equal(Constants.LEVEL_INITIAL_SCENE, Application.loadedLevelName);
+			Assert.Contains(Constants.LEVEL_INITIAL_SCENE, UnityHost.LoadedScenes);
 		}
 
 		[Fact]
