@@ -51,8 +51,7 @@ namespace Example
 					s.skillPicture = new[] { new Texture2D(), new Texture2D(), new Texture2D(), new Texture2D() };
 					UnityHost.RegisterResource("HeroesStats/" + h.id, s.gameObject);
 				}
-			if (Resources.LoadAll("Items").Length == 0)
-				foreach (var i in SetUpItems) UnityHost.RegisterResource("Items/" + i.id, Item(i.id, i.name, i.gold, i.crystals).gameObject);
+			SkillsScene.RegisterItems();
 			foreach (string image in new[] { "crystals", "gold", "conversion", "offers" })
 				if (Resources.Load("IAP/" + image) == null) UnityHost.RegisterResource("IAP/" + image, new Texture2D(64, 64) { name = image });
 		}

@@ -14,41 +14,30 @@ namespace Example
 {
 	public static class SkillsScene
 	{
-		/// The items in Resources "Items", in the order of their ItemAutoID (and of Strings.ITEM_DESCRIPTION): a gold
-		/// price or else a crystal price.
-		public static readonly (string id, string name, int gold, int crystals)[] Items =
-		{
-			("01FineArmor", "Fine Armor", 100, 0), ("02SuperiorArmor", "Superior Armor", 0, 5),
-			("04MinorHealingPotion", "Minor Healing Potion", 50, 0), ("05HealingPotion", "Healing Potion", 0, 3),
-			("07FineWeapon", "Fine Weapon", 100, 0), ("08SuperiorWeapon", "Superior Weapon", 0, 5),
-			("10FineBoots", "Fine Boots", 100, 0), ("11SuperiorBoots", "Superior Boots", 0, 5),
-			("13MinorFocusPotion", "Minor Focus Potion", 150, 0), ("14FocusPotion", "Focus Potion", 0, 6),
-			("16Towngate", "Towngate", 80, 0), ("17TeleportEngine", "Teleport Engine", 0, 4),
-			("20SymbolOfCaution", "Symbol of Caution", 200, 0), ("21SymbolOfLife", "Symbol of Life", 0, 8),
-			("22SymbolOfWrath", "Symbol of Wrath", 200, 0), ("23SymbolOfSpeed", "Symbol of Speed", 200, 0),
-			("24SymbolOfFocus", "Symbol of Focus", 0, 8), ("33AcidLevel1", "Corrosive Potion", 150, 0),
-			("35EarthquakeLevel1", "Orb of Tremor", 0, 10), ("37ConcussionBomb1", "Dwarven Bomb", 250, 0),
-		};
-
-		/// Called once per run by MatchScene.RegisterPrefabs: Soultaker's own skills, the Phoenix and Pillbug heroes
-		/// after MatchScene's three (their AutoID 3 and 4), and the items unless some are there already.
+		/// Called once per run by MatchScene.RegisterPrefabs: the Soultaker's, Phoenix's and Pillbug's own skills and
+		/// bones on their prefabs, and the items unless the set-up has registered them.
 		public static void RegisterPrefabs()
 		{
-			GameObject soultaker = (GameObject)Resources.Load("Heroes/03Soultaker");
-			soultaker.GetComponent<SkillController>().skill = SoultakerSkills();
-			Outfit(soultaker, SoultakerBones);
-			UnityHost.RegisterResource("Heroes/04Phoenix", Outfit(MatchScene.Hero("04Phoenix", true, PhoenixSkills()), PhoenixBones));
-			UnityHost.RegisterResource("Heroes/05Pillbug", Outfit(MatchScene.Hero("05Pillbug", false, PillbugSkills()), PillbugBones));
+			Outfit("03Soultaker", SoultakerSkills(), SoultakerBones);
+			Outfit("04Phoenix", PhoenixSkills(), PhoenixBones);
+			Outfit("05Pillbug", PillbugSkills(), PillbugBones);
+			RegisterItems();
+		}
+
+		/// The items of Scenes.SetUpItems in Resources "Items", in that order, unless some are there already.
+		public static void RegisterItems()
+		{
 			if (Resources.LoadAll("Items").Length == 0)
-				foreach (var i in Items) UnityHost.RegisterResource("Items/" + i.id, Item(i.id, i.name, i.gold, i.crystals));
+				foreach (var i in Scenes.SetUpItems) UnityHost.RegisterResource("Items/" + i.id, Item(i.id, i.name, i.gold, i.crystals));
 		}
 
 		#region heroes
-		/// Adds the parts a hero's skill scripts look up to its prefab.
-		static GameObject Outfit(GameObject hero, Action<Transform> bones)
+		/// Gives a hero's prefab its skills and the parts its skill scripts look up.
+		static void Outfit(string hero, GameObject[] skills, Action<Transform> bones)
 		{
-			UnityHost.Build(() => { bones(hero.transform.Find("Graphics")); UnityHost.MarkAsset(hero); });
-			return hero;
+			GameObject prefab = (GameObject)Resources.Load("Heroes/" + hero);
+			prefab.GetComponent<SkillController>().skill = skills;
+			UnityHost.Build(() => { bones(prefab.transform.Find("Graphics")); UnityHost.MarkAsset(prefab); });
 		}
 
 		static void PhoenixBones(Transform g)

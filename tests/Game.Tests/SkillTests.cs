@@ -17,10 +17,10 @@ namespace Game.Tests
 		protected static void Play(int[] heroes, int[] items = null, int level = 5, int skills = 1)
 		{
 			items = items ?? new int[0];
-			foreach (string name in new[] { "Orc", "Paladin", "Soultaker", "Phoenix", "Pillbug" })
+			foreach (var hero in Example.Scenes.SetUpHeroes)
 			{
-				PlayerPrefs.SetInt(name + SaveKey.HERO_CURRENT_LEVEL, level);
-				for (int i = 0; i < 4; i++) PlayerPrefs.SetInt(name + SaveKey.HERO_SKILL_LEVEL_PREFIX + i, skills);
+				PlayerPrefs.SetInt(hero.name + SaveKey.HERO_CURRENT_LEVEL, level);
+				for (int i = 0; i < 4; i++) PlayerPrefs.SetInt(hero.name + SaveKey.HERO_SKILL_LEVEL_PREFIX + i, skills);
 			}
 			PlayerPrefs.SetInt(SaveKey.GAMEFLOW_FIRST_GAMEPLAY, 1);
 			Boot(10f);
@@ -30,7 +30,7 @@ namespace Game.Tests
 			for (int i = 0; i < 5; i++)
 			{
 				PlayerPrefs.SetInt(SaveKey.PLAYER_TAKEN_ITEM_PREFIX + i, i < items.Length ? items[i] : -1);
-				if (i < items.Length) PlayerPrefs.SetInt(SaveKey.ITEM_QUANTITY_PREFIX + Example.SkillsScene.Items[items[i]].name, 2);
+				if (i < items.Length) PlayerPrefs.SetInt(SaveKey.ITEM_QUANTITY_PREFIX + Example.Scenes.SetUpItems[items[i]].name, 2);
 			}
 			Stage(MapInfoLoader.PrimaryObjective.SOURCE).LoadMap();
 			LoadingManager.instance.SetLoadingLevel(Constants.LEVEL_INITIAL_SCENE, true, false, true);
@@ -136,7 +136,7 @@ namespace Game.Tests
 			Tap("Skill01Slot/LevelUp");
 			Assert.Equal(2, Player.skillController.skillLevels[0]);
 			Assert.Equal(1, Player.skillPoints);
-			Assert.Equal(2, Saved("Pillbug" + SaveKey.HERO_SKILL_LEVEL_PREFIX + 0));
+			Assert.Equal(2, Saved("Pill Bug" + SaveKey.HERO_SKILL_LEVEL_PREFIX + 0));
 			Assert.Equal(Player.heroStats.skillPicture[0], Icon(0));
 			// A third level needs hero level 5, the ultimate's first too; the level-up button is hidden.
 			Assert.Null(GameObject.Find("Skill01Slot/LevelUp"));
