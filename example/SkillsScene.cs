@@ -214,8 +214,8 @@ namespace Example
 			};
 		}
 
-		/// A hero's skill: MatchScene's skill prefab, with sound slots, its effects (the first, per level, as the
-		/// level's value grows by half), the hero's script beside the Skill and what that script has wired.
+		/// A hero's skill: MatchScene's skill prefab with sound slots, its effects (each level adds half the first
+		/// level's value), the hero's script beside the Skill, and what that script has wired.
 		static GameObject HeroSkill<T>(string name, Position position, Action<Skill, T> wire, params (Target target, Stat attribute, float value)[] effects) where T : Component
 		{
 			return MatchScene.Skill(name, position, go =>
