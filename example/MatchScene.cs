@@ -56,6 +56,7 @@ namespace Example
 			// The editor's list holds one entry per slot; InitializeScene puts the saved heroes in them.
 			foreach (string hero in HeroNames) init.Heroes01.Add((GameObject)Resources.Load("Heroes/" + hero));
 			Button("BtnQuit", post.transform, init, "QuitMatch");
+			TutorialScene.Build();
 		}
 
 		/// The hero and minion prefabs, registered once per run of the engine.
@@ -357,7 +358,6 @@ namespace Example
 		static void Altar(string name, AltarRegeneration.AltarSide side, Vector3 at)
 		{
 			AltarRegeneration altar = Make<AltarRegeneration>(name);
-			altar.tag = "Tower";
 			altar.altarTeam = side;
 			altar.effectFrequency = 1;
 			altar.effectHP = 5;

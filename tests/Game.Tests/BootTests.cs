@@ -17,6 +17,7 @@ namespace Game.Tests
 			Assert.Equal("tutorial", MapInfoLoader.stageName);
 			Assert.Equal(MapInfoLoader.PrimaryObjective.TUTORIAL, MapInfoLoader.primaryObjective);
 			Assert.Contains("authenticate", GameCenterService.Requests);
+			Assert.Empty(UnityHost.Errors);
 		}
 
 		[Fact]
