@@ -42,6 +42,43 @@ namespace Game.Tests
 				|| (m.transform.position - GameObject.Find(waypoint + "2").transform.position).magnitude < 0.1f).ToArray();
 		}
 
+		static void Hold(float seconds)
+		{
+			Touch(TouchPhase.Began);
+			for (float t = 2f / 30f; t < seconds - 1e-4f; t += 1f / 30f) Touch(TouchPhase.Stationary);
+			Touch(TouchPhase.Ended);
+		}
+
+		/// Taps through the welcome and the Source; during the objective the camera flies the waypoints (each waypoint's
+		/// FSM sends the next leg as the camera reaches it) and back to the hero for the walking lesson.
+		static void ToWalkingLesson()
+		{
+			Tap();
+			Assert.Equal(Strings.TUTO_LESSON_SOURCE, PopUp);
+			UnityHost.Run(2f);
+			Tap();
+			Assert.Equal(Lesson.ObjectiveLesson, Tutorial.currentLesson);
+			for (int i = 1; i < 5; i++)
+			{
+				UnityHost.Run(3.1f);
+				Assert.Equal(GameObject.Find("CameraWaypoint" + (i + 1)).transform.position, Tutorial.animatedCameraTarget.position);
+				Tutorial.MoveCameraToNextPosition();
+			}
+			UnityHost.Run(3.1f);
+			Assert.Equal(Strings.TUTO_LESSON_WALK, PopUp);
+		}
+
+		/// Walks five seconds and taps on: two red minions come to their waypoints while the camera shows them.
+		static void ToAttackLesson()
+		{
+			Hold(5.1f);
+			Assert.Equal(Strings.TUTO_LESSON_WALK_COMPLETED, PopUp);
+			Tap();
+			Assert.Equal(Strings.TUTO_LESSON_ATTACK, PopUp);
+			UnityHost.Run(8.5f);
+			Assert.Equal(2, MinionsAt("TutorialAttackMinionWaypoint").Length);
+		}
+
 		[Fact]
 		public void TheFirstBootsTutorialTeachesEachLessonAsThePlayerDoesItAndEndsBackInTheMenu()
 		{
@@ -61,36 +98,11 @@ namespace Game.Tests
 			Press("Item01Slot");
 			Assert.False(ItemManager.instance.bSelectedItem);
 			Assert.All(Tutorial.disabledButtons, b => Assert.False(b.active));
+			ToWalkingLesson();
 
-			// A tap moves on: the Source, then the objective while the camera flies the waypoints (each waypoint's FSM
-			// sends the next leg as the camera reaches it) and back to the hero.
-			Tap();
-			Assert.Equal(Strings.TUTO_LESSON_SOURCE, PopUp);
-			UnityHost.Run(2f);
-			Tap();
-			Assert.Equal(Lesson.ObjectiveLesson, Tutorial.currentLesson);
-			for (int i = 1; i < 5; i++)
-			{
-				UnityHost.Run(3.1f);
-				Assert.Equal(GameObject.Find("CameraWaypoint" + (i + 1)).transform.position, Tutorial.animatedCameraTarget.position);
-				Tutorial.MoveCameraToNextPosition();
-			}
-			UnityHost.Run(3.1f);
-			Assert.Equal(Lesson.WalkingLesson, Tutorial.currentLesson);
-			Assert.Equal(Strings.TUTO_LESSON_WALK, PopUp);
-
-			// Walking: the finger held on the ground for five seconds.
-			Touch(TouchPhase.Began);
-			for (int i = 0; i < 160; i++) Touch(TouchPhase.Stationary);
-			Touch(TouchPhase.Ended);
-			Assert.Equal(Strings.TUTO_LESSON_WALK_COMPLETED, PopUp);
-			Tap();
-
-			// Attack: two red minions come to their waypoints; tapping one sets it as the hero's opponent.
-			Assert.Equal(Strings.TUTO_LESSON_ATTACK, PopUp);
-			UnityHost.Run(8.5f);
+			// Attack: tapping a minion sets it as the hero's opponent; its FSM strikes.
+			ToAttackLesson();
 			GameObject[] minions = MinionsAt("TutorialAttackMinionWaypoint");
-			Assert.Equal(2, minions.Length);
 			Assert.Contains("Spawn", Att(minions[0]).behavior.Fsm.EventsSent);
 			Tap(OnScreen(minions[0]));
 			Assert.Same(minions[0], Player.behavior.FsmVariables.GetFsmGameObject("Opponent").Value);
@@ -162,6 +174,48 @@ namespace Game.Tests
 			UnityHost.Run(4f);
 			Assert.Equal(Constants.LEVEL_MENU, Application.loadedLevelName);
 			Assert.Equal(1f, Time.timeScale);
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void WalkingCountsOnlyWhileTheFingerIsDownAndATapMovesOnOnlyOnceTheLessonIsDone()
+		{
+			Boot(12f);
+			ToWalkingLesson();
+			Hold(3f);
+			UnityHost.Run(5f);
+			Tap();
+			Assert.Equal(Lesson.WalkingLesson, Tutorial.currentLesson);
+			Assert.Equal(Strings.TUTO_LESSON_WALK, PopUp);
+			Hold(2f);
+			Assert.Equal(Strings.TUTO_LESSON_WALK_COMPLETED, PopUp);
+			Tap();
+			Assert.Equal(Lesson.AttackLesson, Tutorial.currentLesson);
+		}
+
+		[Fact]
+		public void SkillMinionsKilledWithoutACastOnTheGroundComeBackForAnotherTry()
+		{
+			Boot(12f);
+			ToWalkingLesson();
+			ToAttackLesson();
+			foreach (GameObject m in MinionsAt("TutorialAttackMinionWaypoint")) Kill(m);
+			Tap();
+			Press("Skill02Slot/LevelUp");
+			UnityHost.Run(8.5f);
+			GameObject[] minions = MinionsAt("TutorialSkillMinionWaypoint");
+			int all = GameObject.FindGameObjectsWithTag("Minion").Length;
+			foreach (GameObject m in minions) Kill(m);
+			Assert.Equal(Strings.TUTO_LESSON_CASTSKILL_FAILED, PopUp);
+			UnityHost.Run(3.2f);
+			// The same two, whole again at their waypoints; the kills count from zero.
+			Assert.Equal(Strings.TUTO_LESSON_CASTSKILL, PopUp);
+			Assert.Equal(minions, MinionsAt("TutorialSkillMinionWaypoint"));
+			Assert.All(minions, m => Assert.Equal(Att(m).hpMax, Att(m).hpCurrent));
+			Assert.Equal(all, GameObject.FindGameObjectsWithTag("Minion").Length);
+			Kill(minions[0]);
+			Assert.Equal(Lesson.CastSkillLesson, Tutorial.currentLesson);
+			Assert.Equal(Strings.TUTO_LESSON_CASTSKILL, PopUp);
 			Assert.Empty(UnityHost.Errors);
 		}
 	}
