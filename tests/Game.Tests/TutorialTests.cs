@@ -219,4 +219,66 @@ namespace Game.Tests
 			Assert.Empty(UnityHost.Errors);
 		}
 	}
+
+	public class InterfaceTutorialTests : EngineTest
+	{
+		static void Press(string button) { GameObject.Find(button).GetComponent<UIButton>().Tap(); UnityHost.Step(); }
+		static void Press(Component button) { button.GetComponent<UIButton>().Tap(); UnityHost.Step(); }
+
+		/// The hint pop-up's Next: NextPass marks the step, which the next physics tick takes.
+		static void NextHint() { Press("TutorialPopUp/Buttons/Next"); UnityHost.Step(); }
+
+		[Fact]
+		public void TheSetUpMenuShowsEachHintOnceAndNextStepsThroughThem()
+		{
+			PlayerPrefs.SetInt(SaveKey.GAMEFLOW_FIRST_GAMEPLAY, 1);
+			Boot(10f);
+			InterfaceTutorial hints = InterfaceTutorial.instance;
+			PopUpFrame popUp = hints.tutorialPopUp;
+			SpriteText text = popUp.transform.Find("Text").GetComponent<SpriteText>();
+			MapSelectionTemplate map = hints.mapScrollList.GetItem(1).gameObject.GetComponent<MapSelectionTemplate>();
+
+			// The maps: two passes, the card's picture and then its secondary objectives, and Next closes it.
+			Press("CampaignButton");
+			Assert.True(popUp.gameObject.active);
+			Assert.Equal(Strings.TUTO_INTERFACE_MAP1, text.Text);
+			Assert.Same(map.image.transform, hints.interfaceHighLights.parent);
+			NextHint();
+			Assert.Equal(Strings.TUTO_INTERFACE_MAP2, text.Text);
+			Assert.Same(map.secondaryObjectives.transform, hints.interfaceHighLights.parent);
+			NextHint();
+			Assert.False(popUp.gameObject.active);
+			Assert.Null(hints.interfaceHighLights.parent);
+
+			Press("NextButton");
+			Assert.Equal(Strings.TUTO_INTERFACE_HEROES1, text.Text);
+			Assert.Same(hints.heroesHud.transform, hints.interfaceHighLights.parent);
+			NextHint();
+			Assert.False(popUp.gameObject.active);
+			// Picking a hero: its skills.
+			UIScrollList heroes = Object.FindObjectOfType<ListsReferences>().heroScrollList.GetComponent<UIScrollList>();
+			HeroSelectionTemplate hero = Enumerable.Range(0, heroes.Count).Select(i => heroes.GetItem(i).gameObject.GetComponent<HeroSelectionTemplate>()).First(h => h != null && h.GetStats().sName == "Soultaker");
+			Press(hero.buttonState);
+			Assert.Equal(Strings.TUTO_INTERFACE_HEROES2, text.Text);
+			Assert.Same(hints.skillHud.transform, hints.interfaceHighLights.parent);
+			NextHint();
+			Assert.False(popUp.gameObject.active);
+			Press("NextButton");
+			Assert.Equal(Strings.TUTO_INTERFACE_ITEM1, text.Text);
+			Assert.Same(hints.itemHud.transform, hints.interfaceHighLights.parent);
+			NextHint();
+			Assert.False(popUp.gameObject.active);
+			Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { SaveKey.TUTORIAL_MENU_MAP, SaveKey.TUTORIAL_MENU_CHARACTER, SaveKey.TUTORIAL_MENU_SKILLS, SaveKey.TUTORIAL_MENU_ITEMS }.Select(k => PlayerPrefs.GetInt(k)));
+
+			// Seen once, never again.
+			Press("BackButton");
+			Press("BackButton");
+			Press("BackButton");
+			Press("CampaignButton");
+			Press("NextButton");
+			Press("NextButton");
+			Assert.False(popUp.gameObject.active);
+			Assert.Empty(UnityHost.Errors);
+		}
+	}
 }
