@@ -58,13 +58,17 @@ namespace Example
 			Place(Make("TutorialSkillMinionWaypoint1", t), new Vector3(-2, 0, -32));
 			Place(Make("TutorialSkillMinionWaypoint2", t), new Vector3(2, 0, -32));
 
-			// The HUD buttons the tutorial takes over: each sends InputManager its message, which the tutorial then
-			// receives instead. The second skill is the one its lessons teach.
-			tutorial.skillLevelUp = Sends(GameObject.Find("Skill02Slot/LevelUp"), "IncreaseSkillLevel", 1);
-			tutorial.useSkill = Sends(GameObject.Find("Skill02Slot"), "UseSkill", 1);
-			Sends(GameObject.Find("Item01Slot"), "UseItem", 0);
+			// The HUD's skill, level-up, item and hero buttons send InputManager their message with the slot's index; the
+			// tutorial takes over those it teaches. Its skill lessons teach the second skill.
+			for (int i = 1; i <= 4; i++)
+			{
+				Sends(GameObject.Find("Skill0" + i + "Slot"), "UseSkill", i - 1);
+				tutorial.disabledButtons.Add(Sends(GameObject.Find("Skill0" + i + "Slot/LevelUp"), "IncreaseSkillLevel", i - 1).gameObject);
+			}
+			for (int i = 1; i <= 5; i++) Sends(GameObject.Find("Item0" + i + "Slot"), "UseItem", i - 1);
 			for (int i = 1; i <= 3; i++) tutorial.changeHeroButtons.Add(Sends(GameObject.Find("_PlayerSlot" + i + "/HeroIcon"), "Switch", i - 1));
-			for (int i = 1; i <= 4; i++) tutorial.disabledButtons.Add(Sends(GameObject.Find("Skill0" + i + "Slot/LevelUp"), "IncreaseSkillLevel", i - 1).gameObject);
+			tutorial.skillLevelUp = GameObject.Find("Skill02Slot/LevelUp").GetComponent<UIButton>();
+			tutorial.useSkill = GameObject.Find("Skill02Slot").GetComponent<UIButton>();
 
 			GameObject.Find("ItemManager").GetComponent<ItemManager>().tutorialItem = Prefab(TutorialItem);
 		}
@@ -72,20 +76,9 @@ namespace Example
 		/// The power-up the item lesson hands out: a healing potion the hero drinks where it stands.
 		static GameObject TutorialItem()
 		{
-			Skill item = Make<Skill>("TutorialPotion");
-			item.sName = "Minor Healing Potion";
-			item.isItem = true;
+			Skill item = Scenes.Item("TutorialPotion", "Minor Healing Potion", 0, 0);
 			item.positionType = Skill.typePosition.HeroLocal;
-			item.picture = new Texture2D(32, 32) { name = "TutorialPotion" };
 			item.grayPicture = new Texture2D(32, 32) { name = "TutorialPotionGray" };
-			item.sounds = new AudioClip[1];
-			item.redTeam = new List<GameObject>();
-			item.blueTeam = new List<GameObject>();
-			GameObject area = Make("TargetsPosition", item.transform);
-			area.AddComponent<SkillPosition>();
-			area.AddComponent<SphereCollider>().isTrigger = true;
-			area.AddComponent<SkillTargets>();
-			Make<SkillEffect>("Effect", Make("Effects", item.transform).transform).effectValue = new float[8];
 			return item.gameObject;
 		}
 
