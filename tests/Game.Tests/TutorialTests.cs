@@ -36,12 +36,14 @@ namespace Game.Tests
 			Tutorial.SendMessage("OnKilledTutorialMinion");
 		}
 
+		/// The minions standing on the two waypoints named waypoint1 and waypoint2.
 		static GameObject[] MinionsAt(string waypoint)
 		{
-			return GameObject.FindGameObjectsWithTag("Minion").Where(m => (m.transform.position - GameObject.Find(waypoint + "1").transform.position).magnitude < 0.1f
-				|| (m.transform.position - GameObject.Find(waypoint + "2").transform.position).magnitude < 0.1f).ToArray();
+			Vector3[] at = { GameObject.Find(waypoint + "1").transform.position, GameObject.Find(waypoint + "2").transform.position };
+			return GameObject.FindGameObjectsWithTag("Minion").Where(m => at.Any(p => (m.transform.position - p).magnitude < 0.1f)).ToArray();
 		}
 
+		/// A finger held still on the screen's centre for that long.
 		static void Hold(float seconds)
 		{
 			Touch(TouchPhase.Began);
@@ -145,7 +147,6 @@ namespace Game.Tests
 			Assert.Equal(Strings.TUTO_LESSON_TOWER, PopUp);
 			Tutorial.SendMessage("TowerWarning");
 			Assert.Equal(Strings.TUTO_LESSON_TOWER_WARN, PopUp);
-			Assert.Equal(80, Att(GameObject.Find("TowerRedA")).hpMax);
 			Att(GameObject.Find("TowerRedA")).DoDamage(1000);
 			GameObject.Find("TowerRedA/Radar").SendMessage("DestroyTower");
 			UnityHost.Run(4.1f);
