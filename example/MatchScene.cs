@@ -57,6 +57,7 @@ namespace Example
 			for (int i = 0; i < 3; i++) init.Heroes01.Add((GameObject)Resources.Load("Heroes/" + HeroNames[i]));
 			Button("BtnQuit", post.transform, init, "QuitMatch");
 			SkillsScene.Build();
+			TutorialScene.Build();
 		}
 
 		/// The hero and minion prefabs, registered once per run of the engine.
@@ -359,7 +360,6 @@ namespace Example
 		static void Altar(string name, AltarRegeneration.AltarSide side, Vector3 at)
 		{
 			AltarRegeneration altar = Make<AltarRegeneration>(name);
-			altar.tag = "Tower";
 			altar.altarTeam = side;
 			altar.effectFrequency = 1;
 			altar.effectHP = 5;

@@ -1,8 +1,8 @@
 // The heroes' skills and the items, as the game's prefabs hold them: Phoenix's, Pillbug's and Soultaker's skill prefabs
 // (the Skill with the hero's own script beside it, its area "TargetsPosition", its "Effects" with their SkillEffects
 // and SkillEffectManager), the bones and effects on the heroes that those scripts look up, the items in Resources
-// "Items", and in the match's scene the in-match store's panel and the HUD's skill, level-up and item buttons. Only
-// what the scripts look up or have wired; blank placeholders stand for art.
+// "Items", and in the match's scene the in-match store's panel and its HUD button. Only what the scripts look up or
+// have wired; blank placeholders stand for art.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -290,19 +290,10 @@ namespace Example
 		#endregion
 
 		#region scene
-		/// In initialScene, once MatchScene has built it: the HUD's skill, level-up and item buttons to the input, the
-		/// store button, and the in-match store's panel with its list, five slots, Resume and the currency pack.
+		/// In initialScene, once MatchScene has built it: the HUD's store button, and the in-match store's panel with its
+		/// list, five slots, Resume and the currency pack.
 		public static void Build()
 		{
-			GameObject input = GameObject.Find("InputManager");
-			for (int i = 0; i < 4; i++)
-			{
-				GameObject slot = GameObject.Find("Skill0" + (i + 1) + "Slot");
-				Send(slot, input, "UseSkill", i);
-				Send(slot.transform.Find("LevelUp").gameObject, input, "IncreaseSkillLevel", i);
-			}
-			for (int i = 0; i < 5; i++) Send(GameObject.Find("Item0" + (i + 1) + "Slot"), input, "UseItem", i);
-
 			InGameStoreManager store = GameObject.Find("InGameStoreManager").GetComponent<InGameStoreManager>();
 			UIButton open = GameObject.Find("GameStore/BtnStore").GetComponent<UIButton>();
 			open.scriptWithMethodToInvoke = store;
@@ -398,7 +389,7 @@ namespace Example
 			return button;
 		}
 
-		/// Makes the object a button that sends method with an int to target, as the HUD's slot buttons do.
+		/// Makes the object a button that sends method with an int to target.
 		static void Send(GameObject go, GameObject target, string method, int value)
 		{
 			EZButtonParameters parameters = go.AddComponent<EZButtonParameters>();
