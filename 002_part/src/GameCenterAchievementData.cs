@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// One achievement check: its Game Center id, the save key that marks it reported, the progress
-/// made towards its goal, and its title.
+/// One achievement check: its Game Center id, the save key that marks it reported, and the
+/// progress made towards its goal. The callers also pass its title and a flag, which nothing reads.
 /// </summary>
 public class GameCenterAchievementData
 {
@@ -10,9 +10,6 @@ public class GameCenterAchievementData
 	public string saveKey;
 	public float progress;
 	public float goal;
-	public string title;
-	// Every caller passes false; kept as given.
-	public bool flag;
 	
 	public GameCenterAchievementData(string gcId, string saveKey, float progress, float goal, string title, bool flag)
 	{
@@ -20,7 +17,5 @@ public class GameCenterAchievementData
 		this.saveKey = saveKey;
 		this.progress = progress;
 		this.goal = goal;
-		this.title = title;
-		this.flag = flag;
 	}
 }

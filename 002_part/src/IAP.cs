@@ -42,8 +42,6 @@ public class IAP : MonoBehaviour
 	// Products whose price the store gave this session.
 	private Dictionary<string, AppStoreProduct> products = new Dictionary<string, AppStoreProduct>();
 	
-	private XmlDocument xmlDoc;
-	
 	void Awake()
 	{
 		if(instance == null)
@@ -194,10 +192,7 @@ public class IAP : MonoBehaviour
 	/// </summary>
 	void SetXmlDoc(XmlDocument doc)
 	{
-		xmlDoc = doc;
-		
-		XmlNode items = xmlDoc.ChildNodes[0];
-		foreach(XmlNode item in items.ChildNodes)
+		foreach(XmlNode item in doc.ChildNodes[0].ChildNodes)
 		{
 			if(item.Attributes == null || item.Attributes["ID"] == null)
 				continue;

@@ -16,8 +16,6 @@ public class SkillTargets : MonoBehaviour {
 	private Skill skill;
 	private Skill.typeSkill skillType;
 	private bool canUseSkill;
-	private GameObject hero;
-	private GameObject target;
 	private int blueSideLayer;
 	private int redSideLayer;
 	private List<GameObject> inside = new List<GameObject>();
@@ -40,9 +38,8 @@ public class SkillTargets : MonoBehaviour {
 		skillType = type;
 	}
 
+	// Skill hands the area the opponent and the hero too; the area needs neither.
 	public void SetTargets(GameObject newTarget, GameObject newHero) {
-		target = newTarget;
-		hero = newHero;
 	}
 
 	public void SetCanUseSkill(bool canUse) {
