@@ -70,23 +70,9 @@ public class AIStats : MonoBehaviour
 	public void OnStartMatch()
 	{
 		started = true;
-		ended = false;
-		matchWin = false;
 		startTime = Time.time;
 
-		matchDeadRedHero = matchDeadBlueHero = 0;
-		matchDeadRedMinion = globalDeadRedMinion = 0;
-		matchDeadRedTower = matchDeadBlueTower = 0;
-		killingSpree = bestKillingSpree = 0;
-		objectiveHeroKills = 0;
-		blueHeroes.Clear();
-		deadBlueHeroes.Clear();
-		blueTowers.Clear();
-		damagedBlueStructures.Clear();
-		blueNexus = null;
-
 		// Deaths before the start do not count.
-		countedDeaths.Clear();
 		foreach (AttributesController ac in FindObjectsOfType(typeof(AttributesController)))
 		{
 			if (ac.bAwakened)
@@ -96,7 +82,6 @@ public class AIStats : MonoBehaviour
 		}
 		Count();
 
-		CancelInvoke("CountDown");
 		if (MapInfoLoader.primaryObjective == MapInfoLoader.PrimaryObjective.SURVIVAL ||
 			MapInfoLoader.primaryObjective == MapInfoLoader.PrimaryObjective.TIME_ATTACK)
 		{

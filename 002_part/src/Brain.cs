@@ -103,8 +103,7 @@ public class Brain : MonoBehaviour
 		{
 			// Falling back behind its minions: forward again once they lead and it is not hurt,
 			// as the lane waypoints also decide.
-			if (attributes.GetPercentualHP() > 60f && GetAIStats() != null
-				&& GetAIStats().GetMaxMinonWaypoint(attributes.LaneNumber, gameObject.layer) > attributes.laneWayPoint)
+			if (attributes.GetPercentualHP() > 60f && MinionsLead())
 			{
 				ResumeLane();
 			}
@@ -123,8 +122,7 @@ public class Brain : MonoBehaviour
 		{
 			ResumeLane();
 		}
-		else if (mode == Mode.Idle && attributes.hpCurrent >= attributes.hpMax && GetAIStats() != null
-			&& GetAIStats().GetMaxMinonWaypoint(attributes.LaneNumber, gameObject.layer) > attributes.laneWayPoint)
+		else if (mode == Mode.Idle && attributes.hpCurrent >= attributes.hpMax && MinionsLead())
 		{
 			// Waiting at the start of the lane until its minions have gone ahead.
 			ResumeLane();
@@ -241,7 +239,6 @@ public class Brain : MonoBehaviour
 	private void ReturnToAltar()
 	{
 		returningToAltar = true;
-		opponent = null;
 
 		if (attributes.target != null)
 		{
@@ -299,13 +296,16 @@ public class Brain : MonoBehaviour
 		return spawn != null ? spawn.transform.position : transform.position;
 	}
 
-	private AIStats GetAIStats()
+	/// <summary>
+	/// One of its minions in its lane is past the waypoint the hero last reached.
+	/// </summary>
+	private bool MinionsLead()
 	{
 		if (aiStats == null && GameObject.Find("AIStats") != null)
 		{
 			aiStats = GameObject.Find("AIStats").GetComponent<AIStats>();
 		}
-		return aiStats;
+		return aiStats != null && aiStats.GetMaxMinonWaypoint(attributes.LaneNumber, gameObject.layer) > attributes.laneWayPoint;
 	}
 
 	/// <summary>
@@ -314,13 +314,11 @@ public class Brain : MonoBehaviour
 	public void SetFindMinions()
 	{
 		returningToAltar = false;
-		opponent = null;
-		if (attributes == null || attributes.behavior == null)
+		if (!DropOpponent())
 		{
 			return;
 		}
 
-		attributes.behavior.FsmVariables.GetFsmGameObject(OPPONENT).Value = null;
 		if (mode != Mode.FindMinions)
 		{
 			mode = Mode.FindMinions;
@@ -334,13 +332,11 @@ public class Brain : MonoBehaviour
 	/// </summary>
 	public void SetIdle()
 	{
-		opponent = null;
-		if (attributes == null || attributes.behavior == null)
+		if (!DropOpponent())
 		{
 			return;
 		}
 
-		attributes.behavior.FsmVariables.GetFsmGameObject(OPPONENT).Value = null;
 		if (mode != Mode.Idle)
 		{
 			mode = Mode.Idle;
@@ -362,13 +358,11 @@ public class Brain : MonoBehaviour
 	/// </summary>
 	public void SetFlee()
 	{
-		opponent = null;
-		if (attributes == null || attributes.behavior == null)
+		if (!DropOpponent())
 		{
 			return;
 		}
 
-		attributes.behavior.FsmVariables.GetFsmGameObject(OPPONENT).Value = null;
 		if (mode != Mode.Flee)
 		{
 			mode = Mode.Flee;
@@ -386,6 +380,20 @@ public class Brain : MonoBehaviour
 		{
 			attributes.LaneNumber = lane;
 		}
+	}
+
+	/// <summary>
+	/// Forgets the opponent, in its FSM too; false while the hero has no FSM yet.
+	/// </summary>
+	private bool DropOpponent()
+	{
+		opponent = null;
+		if (attributes == null || attributes.behavior == null)
+		{
+			return false;
+		}
+		attributes.behavior.FsmVariables.GetFsmGameObject(OPPONENT).Value = null;
+		return true;
 	}
 
 	private void WalkToTarget()
@@ -425,9 +433,7 @@ public class Brain : MonoBehaviour
 
 	void Respawn()
 	{
-		returningToAltar = false;
-		opponent = null;
-		mode = Mode.None;
+		Death();
 		// Back at its base: the lane starts again from its first waypoint.
 		if (attributes != null)
 		{
