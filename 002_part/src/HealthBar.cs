@@ -16,11 +16,6 @@ public class HealthBar : MonoBehaviour
 
 	void Awake()
 	{
-		FindParts();
-	}
-
-	private void FindParts()
-	{
 		if (progressBar == null)
 		{
 			progressBar = GetComponentInChildren<UIProgressBar>();
@@ -36,7 +31,6 @@ public class HealthBar : MonoBehaviour
 	/// </summary>
 	public void SetValue(float value)
 	{
-		FindParts();
 		if (progressBar != null)
 		{
 			progressBar.Value = value;
@@ -45,7 +39,6 @@ public class HealthBar : MonoBehaviour
 
 	public void SetLevel(int level)
 	{
-		FindParts();
 		if (levelText != null)
 		{
 			levelText.Text = level.ToString();

@@ -15,11 +15,6 @@ public class HealthManager : MonoBehaviour
 
 	void Awake()
 	{
-		FindParts();
-	}
-
-	private void FindParts()
-	{
 		if (mapX == null && transform.Find("x_minimap") != null)
 		{
 			mapX = transform.Find("x_minimap").gameObject;
@@ -56,7 +51,6 @@ public class HealthManager : MonoBehaviour
 
 	public void UpdateLevel(int level)
 	{
-		FindParts();
 		if (healthBar != null)
 		{
 			healthBar.SetLevel(level);
@@ -65,7 +59,6 @@ public class HealthManager : MonoBehaviour
 
 	public void ShowHealthBar()
 	{
-		FindParts();
 		if (healthBar != null)
 		{
 			healthBar.SetVisible(true);
@@ -74,7 +67,6 @@ public class HealthManager : MonoBehaviour
 
 	public void HideHealthBar()
 	{
-		FindParts();
 		if (healthBar != null)
 		{
 			healthBar.SetVisible(false);
@@ -83,7 +75,6 @@ public class HealthManager : MonoBehaviour
 
 	private void Refresh()
 	{
-		FindParts();
 		if (healthBar != null)
 		{
 			healthBar.SetValue(MaxHealth > 0 ? (float)health / MaxHealth : 0);
