@@ -138,12 +138,7 @@ public class InputController : MonoBehaviour
 			ItemManager.instance.playerHero = current;
 		}
 
-		FindFollow();
-		if (follow != null && current.cameraTarget != null)
-		{
-			follow.target = current.cameraTarget;
-		}
-
+		Follow(current);
 		current.ChangeUI();
 		FeedbackLevelUp();
 		NearDeath();
@@ -175,6 +170,15 @@ public class InputController : MonoBehaviour
 					myHeroes.Add(att);
 				}
 			}
+		}
+	}
+
+	private void Follow(AttributesController att)
+	{
+		FindFollow();
+		if (follow != null && att.cameraTarget != null)
+		{
+			follow.target = att.cameraTarget;
 		}
 	}
 
@@ -316,11 +320,7 @@ public class InputController : MonoBehaviour
 
 		if (next == previous)
 		{
-			FindFollow();
-			if (follow != null && next.cameraTarget != null)
-			{
-				follow.target = next.cameraTarget;
-			}
+			Follow(next);
 			return;
 		}
 
