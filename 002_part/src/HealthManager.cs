@@ -42,7 +42,7 @@ public class HealthManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Takes a hit off the bar; AttributesController calls SetHp only when the hit kills.
+	/// Takes an attack's damage off the bar (DoDamage); a hit that kills also sets 0 through SetHp.
 	/// </summary>
 	public void SetDamage(int damage)
 	{

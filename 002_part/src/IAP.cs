@@ -125,9 +125,6 @@ public class IAP : MonoBehaviour
 		if(products.TryGetValue(Constants.IAP_FIRST_PACKAGE, out firstPackage) && crystalAmounts.TryGetValue(Constants.IAP_FIRST_PACKAGE, out crystals) && crystals > 0)
 			Constants.crystalCurrency = firstPackage.price / crystals;
 		
-		if(products.ContainsKey(Constants.IAP_ITEMPACK_ATTACKER) && products.ContainsKey(Constants.IAP_ITEMPACK_HEALER) && products.ContainsKey(Constants.IAP_ITEMPACK_REGALIA))
-			Profile.instance.Save(SaveKey.ITEMSPACK_DATA_RECEIVED, 1, true);
-		
 		SendPrices();
 	}
 	
