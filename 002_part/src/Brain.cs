@@ -87,15 +87,15 @@ public class Brain : MonoBehaviour
 			SetLane(Random.Range(1, 3));
 		}
 
-		if (!returningToAltar && attributes.GetPercentualHP() < fleeHealthPercent)
-		{
-			ReturnToAltar();
-			return;
-		}
-
 		if (returningToAltar)
 		{
 			// The altar sends it back to its lane once healed.
+			return;
+		}
+
+		if (attributes.GetPercentualHP() < fleeHealthPercent)
+		{
+			ReturnToAltar();
 			return;
 		}
 
