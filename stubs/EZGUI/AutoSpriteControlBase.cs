@@ -6,8 +6,6 @@ public class AutoSpriteControlBase : SpriteRoot, IUIObject
 	[SerializeField] protected bool m_controlIsEnabled = true;
 	protected bool deleted;
 
-	public virtual bool controlIsEnabled { get { return m_controlIsEnabled; } set { m_controlIsEnabled = value; } }
-
 	public virtual void OnInput(ref POINTER_INFO ptr) { }
 
 	public override void Copy(SpriteRoot s) { Copy(s, ControlCopyFlags.All); }

@@ -5,5 +5,4 @@ public interface IUIObject
 {
 	GameObject gameObject { get; }
 	Transform transform { get; }
-	string name { get; set; }
 }

@@ -51,11 +51,6 @@ public class SpriteRoot : MonoBehaviour
 
 	public void SetAnchor(ANCHOR_METHOD a) { anchor = a; }
 
-	public virtual void Hide(bool tf)
-	{
-		m_hidden = tf;
-		if (renderer != null) renderer.enabled = !tf;
-	}
 	public bool IsHidden() { return m_hidden; }
 
 	public virtual void Copy(SpriteRoot s)

@@ -21,12 +21,6 @@ public class UIButton : AutoSpriteControlBase
 		m_controlIsEnabled = s != CONTROL_STATE.DISABLED;
 	}
 
-	public override bool controlIsEnabled
-	{
-		get { return m_controlIsEnabled; }
-		set { SetControlState(value ? CONTROL_STATE.NORMAL : CONTROL_STATE.DISABLED); }
-	}
-
 	// A finger touching and lifting on the button: PRESS, then TAP (RELEASE when the button invokes on release).
 	// An inactive object can't be touched.
 	public void Tap()

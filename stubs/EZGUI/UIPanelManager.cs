@@ -42,9 +42,7 @@ public class UIPanelManager : MonoBehaviour
 	}
 	public void BringIn(string panelName) { BringIn(Find(panelName)); }
 	public void BringIn(int panelIndex) { BringIn(Find(panelIndex)); }
-	public void BringInImmediate(UIPanel panel) { BringIn(panel); }
 	public void BringInImmediate(string panelName) { BringIn(Find(panelName)); }
-	public void BringInImmediate(int panelIndex) { BringIn(Find(panelIndex)); }
 
 	public void Dismiss()
 	{

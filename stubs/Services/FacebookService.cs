@@ -7,5 +7,4 @@ public static class FacebookService
 	public static readonly List<string> Requests = new List<string>();
 
 	public static void Login() { Requests.Add("login"); isLoggedIn = true; }
-	public static void Reset() { Requests.Clear(); isLoggedIn = false; }
 }

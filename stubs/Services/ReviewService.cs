@@ -6,5 +6,4 @@ public static class ReviewService
 	public static readonly List<string> Requests = new List<string>();
 
 	public static void AskForReview(string title, string message, string url) { Requests.Add("review:" + title + ":" + message + ":" + url); }
-	public static void Reset() { Requests.Clear(); }
 }
