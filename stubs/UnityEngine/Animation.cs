@@ -30,7 +30,6 @@ namespace UnityEngine
 		public WrapMode wrapMode;
 
 		public float length { get { return clip == null ? 0f : clip.length; } }
-		public float normalizedTime { get { return length > 0f ? time / length : 0f; } set { time = value * length; } }
 
 		WrapMode Wrap
 		{

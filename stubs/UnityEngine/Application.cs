@@ -5,22 +5,13 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer }
-	public enum SystemLanguage { English, Portuguese, Russian, Unknown }
 
 	public static class Application
 	{
 		public static string loadedLevelName = "";
 		public static int loadedLevel;
 		public static RuntimePlatform platform = RuntimePlatform.IPhonePlayer;
-		public static bool isEditor;
-		public static bool isPlaying = true;
 		public static bool isLoadingLevel;
-		public static bool runInBackground;
-		public static int targetFrameRate = -1;
-		public static string dataPath = ".";
-		public static string persistentDataPath = ".";
-		public static string temporaryCachePath = ".";
-		public static SystemLanguage systemLanguage = SystemLanguage.English;
 		public static bool internetReachable = true;
 		/// Addresses given to OpenURL, in order.
 		public static readonly List<string> OpenedUrls = new List<string>();
@@ -32,7 +23,6 @@ namespace UnityEngine
 		public static void LoadLevelAdditive(string name) { UnityHost.RequestLoad(name, true); }
 		public static void OpenURL(string url) { OpenedUrls.Add(url); }
 		public static void Quit() { QuitRequested = true; }
-		public static void CaptureScreenshot(string filename) { }
 
 		internal static void Reset()
 		{

@@ -4,10 +4,8 @@ namespace UnityEngine
 {
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f, orthographicSize = 5f, nearClipPlane = 0.3f, farClipPlane = 1000f, depth;
+		public float fieldOfView = 60f, orthographicSize = 5f, nearClipPlane = 0.3f;
 		public bool orthographic;
-		public int cullingMask = -1;
-		public Color backgroundColor;
 		/// The part of the screen drawn on, 0 to 1.
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
 

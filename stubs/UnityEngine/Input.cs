@@ -8,11 +8,7 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
-		public Vector2 deltaPosition;
-		public float deltaTime;
-		public int tapCount;
 		public TouchPhase phase;
 	}
 
@@ -24,20 +20,12 @@ namespace UnityEngine
 		public static readonly bool[] HostMouseDown = new bool[3];
 		public static readonly bool[] HostMouseUp = new bool[3];
 		public static DeviceOrientation deviceOrientation = DeviceOrientation.LandscapeLeft;
-		public static bool multiTouchEnabled = true;
-		public static Vector3 acceleration;
 
 		public static int touchCount { get { return HostTouches.Count; } }
-		public static Touch[] touches { get { return HostTouches.ToArray(); } }
 		public static Touch GetTouch(int index) { return HostTouches[index]; }
 		public static bool GetMouseButton(int button) { return HostMouseButtons[button]; }
 		public static bool GetMouseButtonDown(int button) { return HostMouseDown[button]; }
 		public static bool GetMouseButtonUp(int button) { return HostMouseUp[button]; }
-		public static bool GetKey(KeyCode key) { return false; }
-		public static bool GetKeyDown(KeyCode key) { return false; }
-		public static bool GetKeyUp(KeyCode key) { return false; }
-		public static bool GetKeyDown(string key) { return false; }
-		public static float GetAxis(string axis) { return 0f; }
 
 		internal static void Reset()
 		{
@@ -46,6 +34,4 @@ namespace UnityEngine
 			deviceOrientation = DeviceOrientation.LandscapeLeft;
 		}
 	}
-
-	public enum KeyCode { None, Escape, Space, Return, Mouse0, Mouse1, Menu }
 }

@@ -41,10 +41,7 @@ namespace UnityEngine
 	}
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity;
 		public bool isKinematic;
-		public bool useGravity = true;
-		public float mass = 1f;
 	}
 
 	public struct ContactPoint
@@ -60,7 +57,6 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public ContactPoint[] contacts = new ContactPoint[0];
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
 		public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
 	}
 

@@ -53,7 +53,6 @@ namespace UnityEngine
 			return Store().TryGetValue(key, out JsonElement e) && e.ValueKind == JsonValueKind.String ? e.GetString() : defaultValue;
 		}
 		public static bool HasKey(string key) { return Store().ContainsKey(key); }
-		public static void DeleteKey(string key) { Store().Remove(key); Save(); }
 		public static void DeleteAll() { Store().Clear(); Save(); }
 	}
 }

@@ -8,13 +8,8 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public Material sharedMaterial;
-		public Material[] sharedMaterials = new Material[0];
 		[NonSerialized] bool ownMaterial;
-		public bool castShadows, receiveShadows;
-		public int lightmapIndex = -1;
-		public Vector4 lightmapTilingOffset;
 		public bool isVisible { get { return enabled && gameObject.active; } }
-		public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
 		public Material material
 		{
 			get
@@ -24,7 +19,6 @@ namespace UnityEngine
 			}
 			set { sharedMaterial = value; ownMaterial = true; }
 		}
-		public Material[] materials { get { if (sharedMaterial != null && sharedMaterials.Length == 0) sharedMaterials = new[] { material }; return sharedMaterials; } set { sharedMaterials = value; if (value.Length > 0) material = value[0]; } }
 	}
 	public class MeshRenderer : Renderer { }
 	public class SkinnedMeshRenderer : Renderer { }
@@ -36,12 +30,8 @@ namespace UnityEngine
 		[NonSerialized] Dictionary<string, Color> colors = new Dictionary<string, Color>();
 		[NonSerialized] Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
 		[NonSerialized] Dictionary<string, Matrix4x4> matrices = new Dictionary<string, Matrix4x4>();
-		public Shader shader;
-		public int renderQueue;
 
 		public Material() { }
-		public Material(Material source) { shader = source.shader; CopyFrom(source); }
-		public Material(Shader shader) { this.shader = shader; }
 
 		void CopyFrom(Material source)
 		{
@@ -61,37 +51,27 @@ namespace UnityEngine
 		public void SetMatrix(string propertyName, Matrix4x4 value) { matrices[propertyName] = value; }
 		public Matrix4x4 GetMatrix(string propertyName) { return matrices.TryGetValue(propertyName, out Matrix4x4 m) ? m : Matrix4x4.identity; }
 	}
-	public class Shader : Object
-	{
-		public static Shader Find(string name) { return new Shader { name = name }; }
-	}
 	public class Texture : Object
 	{
 		public int width, height;
-		public TextureWrapMode wrapMode;
-		public FilterMode filterMode;
 	}
 	public class Texture2D : Texture
 	{
 		public Texture2D() { }
 		public Texture2D(int width, int height) { this.width = width; this.height = height; }
 	}
-	public enum TextureWrapMode { Repeat, Clamp }
-	public enum FilterMode { Point, Bilinear, Trilinear }
 
 	public class TextAsset : Object
 	{
 		string content = "";
 		public TextAsset() { }
 		public TextAsset(string text) { content = text ?? ""; }
-		public string text { get { return content; } }
 		public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(content); } }
 	}
 
 	/// Legacy particles: the emitter holds whether it is on and emits; no particle is made.
 	public class ParticleEmitter : Component
 	{
-		public bool enabled = true;
 		public bool emit = true;
 	}
 

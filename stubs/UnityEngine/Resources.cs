@@ -19,6 +19,5 @@ namespace UnityEngine
 		public static Object[] LoadAll(string path) { return UnityHost.FindResources(path, true); }
 		public static Object[] LoadAll(string path, Type type) { return Array.FindAll(LoadAll(path), type.IsInstanceOfType); }
 		public static void UnloadUnusedAssets() { }
-		public static void UnloadAsset(Object asset) { }
 	}
 }

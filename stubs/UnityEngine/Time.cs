@@ -10,10 +10,7 @@ namespace UnityEngine
 		public static float realtimeSinceStartup;
 		public static float unscaledDeltaTime;
 		public static int frameCount;
-		public static float maximumDeltaTime = 0.3333333f;
 		internal static float levelLoaded;
-		public static float timeSinceLevelLoad { get { return time - levelLoaded; } }
-		public static float fixedTime { get { return time; } }
 		public static float smoothDeltaTime { get { return deltaTime; } }
 
 		internal static void Advance(float frameTime)

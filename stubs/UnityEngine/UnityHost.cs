@@ -204,10 +204,6 @@ namespace UnityEngine
 		{
 			invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
 		}
-		internal static bool IsInvoking(MonoBehaviour owner, string method)
-		{
-			return invokes.Exists(i => i.owner == (object)owner && (method == null || i.method == method));
-		}
 		static void RunInvokes()
 		{
 			List<Invocation> due = invokes.FindAll(i => i.due <= Time.time);
@@ -228,10 +224,6 @@ namespace UnityEngine
 			coroutines.Add(co);
 			Advance(co);
 			return co;
-		}
-		internal static void StopCoroutines(MonoBehaviour owner, string name)
-		{
-			foreach (Coroutine co in coroutines.FindAll(c => c.owner == (object)owner && (name == null || c.name == name))) { co.done = true; coroutines.Remove(co); }
 		}
 		static void Advance(Coroutine co)
 		{
