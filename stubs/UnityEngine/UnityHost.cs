@@ -204,6 +204,10 @@ namespace UnityEngine
 		{
 			invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
 		}
+		internal static bool IsInvoking(MonoBehaviour owner, string method)
+		{
+			return invokes.Exists(i => i.owner == (object)owner && i.method == method);
+		}
 		static void RunInvokes()
 		{
 			List<Invocation> due = invokes.FindAll(i => i.due <= Time.time);
