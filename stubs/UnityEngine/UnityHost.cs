@@ -206,7 +206,7 @@ namespace UnityEngine
 		}
 		internal static bool IsInvoking(MonoBehaviour owner, string method)
 		{
-			return invokes.Exists(i => i.owner == (object)owner && (method == null || i.method == method));
+			return invokes.Exists(i => i.owner == (object)owner && i.method == method);
 		}
 		static void RunInvokes()
 		{
@@ -228,10 +228,6 @@ namespace UnityEngine
 			coroutines.Add(co);
 			Advance(co);
 			return co;
-		}
-		internal static void StopCoroutines(MonoBehaviour owner, string name)
-		{
-			foreach (Coroutine co in coroutines.FindAll(c => c.owner == (object)owner && (name == null || c.name == name))) { co.done = true; coroutines.Remove(co); }
 		}
 		static void Advance(Coroutine co)
 		{
