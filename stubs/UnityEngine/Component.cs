@@ -31,6 +31,7 @@ namespace UnityEngine
 		public Rigidbody rigidbody { get { return go.rigidbody; } }
 		public Animation animation { get { return go.animation; } }
 		public AudioSource audio { get { return go.audio; } }
+		public Camera camera { get { return go.camera; } }
 	}
 
 	public class Behaviour : Component
