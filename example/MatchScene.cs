@@ -324,6 +324,7 @@ namespace Example
 		{
 			AttributesController att = Structure(name, "Tower", side, at, 800, 40);
 			TowerBehaviour tower = Make<TowerBehaviour>("Radar", att.transform);
+			Place(tower.gameObject, at);
 			tower.gameObject.layer = LayerMask.NameToLayer("Trigger" + side);
 			tower.gameObject.AddComponent<SphereCollider>().radius = 9;
 			tower.GetComponent<SphereCollider>().isTrigger = true;

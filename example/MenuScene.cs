@@ -27,6 +27,7 @@ namespace Example
 			audio.music = Make<AudioSource>("Music", audio.transform);
 			audio.music.clip = new AudioClip("MenuTheme", 0f);
 			audio.music.loop = true;
+			audio.music.playOnAwake = false;
 			AudioClip click = new AudioClip("Click", 0.2f), back = new AudioClip("Back", 0.2f);
 			BuildOptions(gui, click, back);
 			PopUps(gui, click, back);
@@ -138,6 +139,7 @@ namespace Example
 		{
 			PopUpManager manager = Make<PopUpManager>("PopUpManager");
 			UIPanelManager panels = manager.gameObject.AddComponent<UIPanelManager>();
+			panels.deactivateAllButInitialAtStart = true;
 			manager.GUICamera = gui;
 			manager.audioClick = click;
 			manager.audioBack = back;

@@ -97,14 +97,30 @@ namespace Example
 			return b;
 		}
 
+		/// A control's size on the screen, which the interface tutorial's mask is scaled by.
+		static T Sized<T>(T sprite, float width, float height) where T : SpriteRoot
+		{
+			sprite.width = width;
+			sprite.height = height;
+			return sprite;
+		}
+
 		static UIPanel Panel(string name, Transform parent) { return Make<UIPanel>(name, parent); }
 
 		static GameObject Prefab(GameObject go) { return UnityHost.MarkAsset(go); }
 
-		/// A card of the menu's pop-up manager with the close button its CreatePopUp lays out.
+		/// A card brought in by the menu's pop-up manager, with the close button its CreatePopUp lays out. It hangs under
+		/// the set-up's own panel manager, which hides it at start once SetUpMatch, made before it, has found it by name.
 		static PopUpFrame PopUp(string name, UIPanelManager popUps, params string[] buttons)
 		{
 			PopUpFrame frame = Frame(name, popUps, "", buttons);
+			Transform setUpPopUps = popUps.transform.Find("SetUpPopUps");
+			if (setUpPopUps == null)
+			{
+				setUpPopUps = Make<UIPanelManager>("SetUpPopUps", popUps.transform).transform;
+				setUpPopUps.GetComponent<UIPanelManager>().deactivateAllButInitialAtStart = true;
+			}
+			frame.transform.parent = setUpPopUps;
 			Drawn<UIButton>("SelectButton", frame.transform);
 			return frame;
 		}
@@ -165,7 +181,7 @@ namespace Example
 			UIPanelManager slots = Make<UIPanelManager>("SlotsPanelManager", setupRoot);
 			Panel("MapSlotsPanel", slots.transform);
 			Transform heroSlots = Drawn("HeroSlots", Panel("HeroSlotsPanel", slots.transform).transform).transform;
-			SimpleSprite heroesHud = heroSlots.gameObject.AddComponent<SimpleSprite>();
+			SimpleSprite heroesHud = Sized(heroSlots.gameObject.AddComponent<SimpleSprite>(), 360f, 120f);
 			Transform arrows = Button("HeroButtonPanel", heroSlots, setUp, "ShowHeroesPanel").transform;
 			Drawn("Up", arrows);
 			Drawn("Down", arrows);
@@ -180,7 +196,7 @@ namespace Example
 			UIButton[] itemSlot = new UIButton[5];
 			for (int i = 0; i < 5; i++)
 			{
-				itemSlot[i] = SendButton("Item0" + (i + 1) + "Slot", itemSlots, setUp.gameObject, "OnSelectItemSlot", i + 1);
+				itemSlot[i] = Sized(SendButton("Item0" + (i + 1) + "Slot", itemSlots, setUp.gameObject, "OnSelectItemSlot", i + 1), 80f, 80f);
 				Drawn("Icon", itemSlot[i].transform);
 				Label("QuantityText", itemSlot[i].transform);
 			}
@@ -192,7 +208,7 @@ namespace Example
 			for (int i = 0; i < 4; i++)
 			{
 				PopUpFrame skillPopUp = PopUp("SkillPopUp" + i, popUps);
-				skillSlot[i] = Button("Skill0" + (i + 1) + "Slot", heroSlots, skillPopUp, "OnSelect");
+				skillSlot[i] = Sized(Button("Skill0" + (i + 1) + "Slot", heroSlots, skillPopUp, "OnSelect"), 64f, 64f);
 				Drawn("Icon", skillSlot[i].transform);
 				Make<UIProgressBar>("SkillLevelBar", skillSlot[i].transform);
 			}
@@ -226,7 +242,7 @@ namespace Example
 			{
 				Pack(ItemPackage.Kind.ATTACKER, "07FineWeapon", 3, "08SuperiorWeapon", 2),
 				Pack(ItemPackage.Kind.HEALER, "04MinorHealingPotion", 3, "05HealingPotion", 2),
-				Pack(ItemPackage.Kind.LEADER, "22SymbolOfWrath", 2, "20SymbolOfCaution", 2),
+				Pack(ItemPackage.Kind.LEADER, "21SymbolOfLife", 2, "24SymbolOfFocus", 2),
 			};
 
 			IAPItemInformation storeInfo = Make<UIScrollList>("IAPScrollList", store).gameObject.AddComponent<IAPItemInformation>();
@@ -264,14 +280,14 @@ namespace Example
 			card.mapName = Label("Name", t);
 			card.objective1 = Label("Objectives", t);
 			card.subMissions = Label("SubMissions", t);
-			card.image = Drawn<SimpleSprite>("Image", t);
+			card.image = Sized(Drawn<SimpleSprite>("Image", t), 256f, 128f);
 			card.badge0 = Make<UIProgressBar>("Badge0", t);
 			card.badge1 = Make<UIProgressBar>("Badge1", t);
 			card.badge2 = Make<UIProgressBar>("Badge2", t);
 			card.objectiveTick1 = Make<UIProgressBar>("Tick1", t);
 			card.objectiveTick2 = Make<UIProgressBar>("Tick2", t);
 			card.selectButton = SelectButton(t);
-			card.secondaryObjectives = Drawn<UIButton>("SecondaryObjectives", t);
+			card.secondaryObjectives = Sized(Drawn<UIButton>("SecondaryObjectives", t), 200f, 40f);
 			card.sourceImage = new Texture2D(128, 128) { name = "source" };
 			card.timeAttackImage = new Texture2D(128, 128) { name = "timeAttack" };
 			card.survivalImage = new Texture2D(128, 128) { name = "survival" };

@@ -8,9 +8,10 @@ using UnityEngine;
 
 namespace Example
 {
-	/// Stands for the art's effect script on a tutorial highlight: it shows the sprite on Activate and hides it on Deactivate.
+	/// Stands for the art's effect script on a tutorial highlight: the sprite starts hidden, shows on Activate and hides on Deactivate.
 	public class HighlightEffect : MonoBehaviour
 	{
+		void Awake() { renderer.enabled = false; }
 		void Activate() { renderer.enabled = true; }
 		void Deactivate() { renderer.enabled = false; }
 	}

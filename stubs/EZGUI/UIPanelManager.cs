@@ -1,14 +1,21 @@
-// Stand-in for EZGUI's UIPanelManager (library not available here): brings in its panels by name, index or reference, dismissing the one in before.
+// Stand-in for EZGUI's UIPanelManager (library not available here): brings in its panels by name, index or reference, dismissing the one in before;
+// when deactivateAllButInitialAtStart is set, its panels but the initial one are hidden at start.
 using UnityEngine;
 
 public class UIPanelManager : MonoBehaviour
 {
 	public UIPanel initialPanel;
+	public bool deactivateAllButInitialAtStart;
 	UIPanel curPanel;
 
 	public UIPanel CurrentPanel { get { return curPanel; } }
 
-	void Start() { if (initialPanel != null && curPanel == null) BringIn(initialPanel); }
+	void Start()
+	{
+		if (deactivateAllButInitialAtStart)
+			foreach (UIPanel p in GetComponentsInChildren<UIPanel>(true)) if (p != initialPanel && Owns(p)) p.Dismiss();
+		if (initialPanel != null && curPanel == null) BringIn(initialPanel);
+	}
 
 	// Its panels are the UIPanels below it, active or not, that have no nearer panel manager above them.
 	bool Owns(UIPanel p)

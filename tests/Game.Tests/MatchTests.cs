@@ -155,10 +155,20 @@ namespace Game.Tests
 			Assert.Equal(1, Stats.GetMatchDeadRedMinion());
 
 			// A red tower shoots the blue minion that walks into its range: 40 less armour 1.
+			Collider radar = GameObject.Find("TowerRedA/Radar").collider;
+			AttributesController next = Minions("MinionBlue")[1];
 			walker.transform.position = new Vector3(-17, 0, 12);
-			Assert.True(UnityHost.Trigger(GameObject.Find("TowerRedA/Radar").collider, walker.collider, ContactPhase.Enter));
+			next.transform.position = new Vector3(-19, 0, 12);
+			Assert.True(UnityHost.Trigger(radar, walker.collider, ContactPhase.Enter));
+			Assert.True(UnityHost.Trigger(radar, next.collider, ContactPhase.Enter));
 			StepUntil(() => walker.hpCurrent < walker.hpMax, 2f);
 			Assert.Equal(70 - 39, walker.hpCurrent);
+			// It keeps shooting the minion standing in its radius until it dies (the FSM puts it on the dead layer), then the next.
+			StepUntil(() => walker.hpCurrent == 0, 5f);
+			Assert.Equal(0, walker.hpCurrent);
+			walker.gameObject.layer = LayerMask.NameToLayer("Morto");
+			StepUntil(() => next.hpCurrent < next.hpMax, 5f);
+			Assert.Equal(70 - 39, next.hpCurrent);
 			Assert.Empty(UnityHost.Errors);
 		}
 

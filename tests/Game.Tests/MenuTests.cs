@@ -203,12 +203,17 @@ namespace Game.Tests
 			Options options = BootMenu();
 			PopUpManager popUps = PopUpManager.instance;
 			PopUpFrame message = popUps.messagePopUp, confirmation = popUps.confirmationPopUp, waiting = popUps.waitingPopUp;
+			// None shows until asked for, and a tap on a hidden frame does nothing.
+			Assert.False(message.gameObject.active || confirmation.gameObject.active || waiting.gameObject.active);
+			Tap(confirmation, "Buttons/02OK");
+			Assert.False(confirmation.confirmed);
 			popUps.ShowMessage("Saved.");
 			Assert.Same(message.PopUpPanel, popUps.GetComponent<UIPanelManager>().CurrentPanel);
 			Assert.True(message.gameObject.active);
 			Assert.Equal("Saved.", Shown(message, "Pivot/Text"));
 			// The frame is 600 pixels wide at least, wider when its buttons need it; the pivot sits before the GUI camera.
 			Assert.Equal(600f, message.transform.Find("Pivot/Card/Background").GetComponent<SimpleSprite>().width);
+			UnityHost.Step();
 			Assert.Equal(new Vector3(0f, 0f, -900f), message.transform.Find("Pivot").position);
 			Tap(message, "Pivot/Buttons/OK");
 			Assert.False(message.gameObject.active);
