@@ -308,6 +308,7 @@ public class AttributesController : MonoBehaviour
             if (isPlayer)
             {
                 RefreshXPLabel();
+                RefreshHPLabel();
 
                 for (int i = 0; i < levelUpButton.Length; i++)
                 {
@@ -645,14 +646,14 @@ public class AttributesController : MonoBehaviour
 					}
 				}
 			}
-            // Red heroes spend their starting skill points automatically: the skill at index 3
-            // first whenever it can level, otherwise a random one from 0 to 2; a point is lost if
-            // the random pick cannot level.
+            // Red heroes spend their starting skill points automatically, one try for each point
+            // they began with: the skill at index 3 first whenever it can level, otherwise a random
+            // one from 0 to 2; the try is lost if the random pick cannot level.
             if (gameObject.tag == TAG_HERO && gameObject.layer == redLayer)
             {
                 if (skillPoints > 0)
                 {
-                    for (int i = 0; i < skillPoints; i++)
+                    for (int i = 0, startingPoints = skillPoints; i < startingPoints; i++)
                     {
                         if (skillController.CheckLevelUp(3))
                         {

@@ -48,13 +48,19 @@ namespace Game.Tests
 			return map;
 		}
 
-		/// Boots to the menu, saves the line-up and items as SetUpMatch.Next does (heroes by AutoID: Soultaker, Orc,
-		/// Paladin; no items), loads the stage and the match behind the loading screen, and lets it start.
+		/// Boots to the menu and plays the stage.
 		protected static void StartMatch(MapsAttributesController stage = null)
 		{
 			GameCenterService.Reset();
 			PlayerPrefs.SetInt(SaveKey.GAMEFLOW_FIRST_GAMEPLAY, 1);
 			Boot(10f);
+			PlayMatch(stage);
+		}
+
+		/// From the menu: saves the line-up and items as SetUpMatch.Next does (heroes by AutoID: Soultaker, Orc,
+		/// Paladin; no items), loads the stage and the match behind the loading screen, and lets it start.
+		protected static void PlayMatch(MapsAttributesController stage)
+		{
 			PlayerPrefs.SetInt(SaveKey.PLAYER_HERO_1, 2);
 			PlayerPrefs.SetInt(SaveKey.PLAYER_HERO_2, 0);
 			PlayerPrefs.SetInt(SaveKey.PLAYER_HERO_3, 1);
@@ -74,7 +80,10 @@ namespace Game.Tests
 			PlayerPrefs.SetInt("Soultaker" + SaveKey.HERO_CURRENT_EXPERIENCE, 120);
 			PlayerPrefs.SetInt("Soultaker" + SaveKey.HERO_SKILL_LEVEL_PREFIX + 0, 1);
 			PlayerPrefs.SetInt("Soultaker" + SaveKey.HERO_SKILL_LEVEL_PREFIX + 1, 1);
-			StartMatch();
+			MapsAttributesController stage = Stage(MapInfoLoader.PrimaryObjective.SOURCE, "random", "randomboss");
+			// A red hero of level 3 with its skills at 0 can put each of its two points into any of them.
+			stage.enemyHeroes[1] = new HeroConfig(new[] { 0, 0, 0, 0 }, 3, "random", "random", false);
+			StartMatch(stage);
 
 			Assert.Equal(new[] { "LoadingScene", Constants.LEVEL_INITIAL_SCENE, "Map2" }, UnityHost.LoadedScenes.Skip(3));
 			Assert.Equal(new[] { "Soultaker", "Ravager", "Crusader" }, Scene.Heroes01.Select(h => Att(h).sName));
@@ -89,6 +98,7 @@ namespace Game.Tests
 			Assert.Equal(new[] { 4, 3, 3 }, Scene.Heroes02.Select(h => Att(h).levelCurrent));
 			// The stage's skill levels, and the points left from SetLevel spent as red heroes spend theirs.
 			Assert.All(Att(Scene.Heroes02[0]).skillController.skillLevels.Take(3), l => Assert.InRange(l, 1, 2));
+			Assert.Equal(new[] { 0, 2 }, new[] { Att(Scene.Heroes02[1]).skillPoints, Att(Scene.Heroes02[1]).skillController.skillLevels.Sum() });
 			Assert.All(Scene.Heroes01.Concat(Scene.Heroes02), h => Assert.True(h.active && Att(h).bAwakened));
 			Assert.Equal(LayerMask.NameToLayer("RedSide"), Scene.Heroes02[1].layer);
 			GameObject[] minions = GameObject.FindGameObjectsWithTag("Minion");
@@ -251,6 +261,7 @@ namespace Game.Tests
 			UnityHost.Step();
 			Assert.Equal(2, Player.levelCurrent);
 			Assert.Equal(new[] { 440f, 33, 6, 355 }, new[] { Player.hpMax, Player.damage, Player.armor, Player.movement });
+			Assert.Equal("440/440", Text("HeroHUDHP"));
 			Assert.Equal(33, Player.behavior.FsmVariables.GetFsmInt("damage").Value);
 			Assert.Equal(300, Player.xpNextLevel);
 			Assert.Equal(2, Player.skillPoints);
@@ -360,8 +371,30 @@ namespace Game.Tests
 			Assert.Equal(1, Saved(SaveKey.GAMEFLOW_FROM_CAMPAIGN));
 			Assert.Contains("score:lh_total_victories:1", GameCenterService.Requests);
 			Assert.Contains("achievement:lh_gold_1:100", GameCenterService.Requests);
+			Assert.Contains("score:lh_victories_inarow:1", GameCenterService.Requests);
 			UnityHost.Run(3f);
 			Assert.Equal(Constants.LEVEL_MENU, Application.loadedLevelName);
+
+			// A second win in a row, on the maps file's Green Valley (dominance its second objective): its red hero
+			// killed four times for one death of the player meets dominance.
+			UIScrollList maps = InterfaceTutorial.instance.mapScrollList;
+			MapsAttributesController valley = Enumerable.Range(0, maps.Count).Select(i => maps.GetItem(i).gameObject.GetComponent<MapSelectionTemplate>())
+				.First(m => m != null && m.GetAttributes().id == 1).GetAttributes();
+			PlayMatch(valley);
+			AttributesController ravager = Att(Scene.Heroes02[0]);
+			for (int i = 0; i < 4; i++)
+			{
+				ravager.hpCurrent = ravager.hpMax;
+				ravager.DoDamage(100000);
+				UnityHost.Step();
+			}
+			Player.DoDamage(100000);
+			DestroyNexus("NexusRed");
+			Assert.Equal(1, Saved(SaveKey.MAP_PREFIX + 1 + SaveKey.MAP_SECONDARY_OBJECTIVE_TWO));
+			UnityHost.Run(5f);
+			Tap("PostMatchWindow/BtnQuit");
+			Assert.Equal(new[] { 2, 2 }, new[] { Saved(SaveKey.GAMEFLOW_VICTORIES_IN_A_ROW), Saved(SaveKey.LEADERBOARD_VICTORIES_IN_A_ROW) });
+			Assert.Contains("score:lh_victories_inarow:2", GameCenterService.Requests);
 			Assert.Empty(UnityHost.Errors);
 		}
 
