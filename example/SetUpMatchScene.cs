@@ -109,18 +109,12 @@ namespace Example
 
 		static GameObject Prefab(GameObject go) { return UnityHost.MarkAsset(go); }
 
-		/// A card brought in by the menu's pop-up manager, with the close button its CreatePopUp lays out. It hangs under
-		/// the set-up's own panel manager, which hides it at start once SetUpMatch, made before it, has found it by name.
-		static PopUpFrame PopUp(string name, UIPanelManager popUps, params string[] buttons)
+		/// A card brought in by the menu's pop-up manager, with the close button its CreatePopUp lays out, hung under the
+		/// set-up's own pop-ups.
+		static PopUpFrame PopUp(string name, UIPanelManager popUps, UIPanelManager setUpPopUps, params string[] buttons)
 		{
 			PopUpFrame frame = Frame(name, popUps, "", buttons);
-			Transform setUpPopUps = popUps.transform.Find("SetUpPopUps");
-			if (setUpPopUps == null)
-			{
-				setUpPopUps = Make<UIPanelManager>("SetUpPopUps", popUps.transform).transform;
-				setUpPopUps.GetComponent<UIPanelManager>().deactivateAllButInitialAtStart = true;
-			}
-			frame.transform.parent = setUpPopUps;
+			frame.transform.parent = setUpPopUps.transform;
 			Drawn<UIButton>("SelectButton", frame.transform);
 			return frame;
 		}
@@ -204,15 +198,19 @@ namespace Example
 
 			// Pop-ups on the menu's pop-up manager: the skills' descriptions and the not-enough-cash card.
 			UIPanelManager popUps = GameObject.Find("PopUpManager").GetComponent<UIPanelManager>();
+			// They hang under a panel manager of their own, made after SetUpMatch: it hides them at start, once SetUpMatch
+			// has found them by name.
+			UIPanelManager setUpPopUps = Make<UIPanelManager>("SetUpPopUps", popUps.transform);
+			setUpPopUps.deactivateAllButInitialAtStart = true;
 			UIButton[] skillSlot = new UIButton[4];
 			for (int i = 0; i < 4; i++)
 			{
-				PopUpFrame skillPopUp = PopUp("SkillPopUp" + i, popUps);
+				PopUpFrame skillPopUp = PopUp("SkillPopUp" + i, popUps, setUpPopUps);
 				skillSlot[i] = Sized(Button("Skill0" + (i + 1) + "Slot", heroSlots, skillPopUp, "OnSelect"), 64f, 64f);
 				Drawn("Icon", skillSlot[i].transform);
 				Make<UIProgressBar>("SkillLevelBar", skillSlot[i].transform);
 			}
-			PopUp("NotEnoughCash", popUps);
+			PopUp("NotEnoughCash", popUps, setUpPopUps);
 
 			// The set-up's empty line-up entries.
 			setUp.emptyPlayer = Prefab(Make("EmptyPlayer")).AddComponent<HeroStats>();
@@ -257,7 +255,7 @@ namespace Example
 			InterfaceTutorial tutorial = Make<InterfaceTutorial>("InterfaceTutorial");
 			tutorial.interfaceHighLights = Make("InterfaceHighlights").transform;
 			Drawn("Mask", tutorial.interfaceHighLights);
-			tutorial.tutorialPopUp = PopUp("TutorialPopUp", popUps, "Next:NextPass");
+			tutorial.tutorialPopUp = PopUp("TutorialPopUp", popUps, setUpPopUps, "Next:NextPass");
 			tutorial.tutorialPopUp.transform.Find("Buttons/Next").GetComponent<UIButton>().scriptWithMethodToInvoke = tutorial;
 			tutorial.mapScrollList = maps;
 			tutorial.heroesHud = heroesHud;
