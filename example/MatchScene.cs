@@ -441,7 +441,8 @@ namespace Example
 		static void PopUps(Camera gui)
 		{
 			PopUpManager manager = Make<PopUpManager>("PopUpManager", gui.transform);
-			manager.gameObject.AddComponent<UIPanelManager>();
+			// Hidden at start but in the tutorial, which finds its frames' buttons by name once the map is in.
+			manager.gameObject.AddComponent<UIPanelManager>().deactivateAllButInitialAtStart = MapInfoLoader.primaryObjective != MapInfoLoader.PrimaryObjective.TUTORIAL;
 			manager.GUICamera = gui;
 			PopUp("WaitingPopUp", "Pivot/", manager, new string[0]).transform.Find("Pivot").gameObject.AddComponent<AbstractScreenPlacement>();
 			PopUp("ConfirmationPopUp", "", manager, new[] { "01Cancel", "02OK" });

@@ -88,6 +88,7 @@ namespace Game.Tests
 			Assert.Equal(3, ItemManager.instance.lstItens.Count);
 			buy("Dwarven Bomb");
 			Assert.Equal(Strings.GOLD_NOTENOUGH, Text("MessagePopUp/Pivot/Text"));
+			Assert.True(GameObject.Find("GUICamera/PopUpManager/MessagePopUp").active);
 			Assert.Equal(50, Saved(SaveKey.GOLD));
 			// The pack asked for is of the currency last short.
 			Tap("StorePanel/BtnPack");

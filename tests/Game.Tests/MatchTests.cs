@@ -310,6 +310,12 @@ namespace Game.Tests
 		public void PauseStopsTimeAndShowsStatsObjectivesAndHintResumeRestoresAndMainMenuAsksFirst()
 		{
 			StartMatch();
+			// The match's pop-ups stay hidden until asked for, and a tap on the hidden confirmation does nothing.
+			Transform popUps = GameObject.Find("GUICamera/PopUpManager").transform;
+			Assert.All(new[] { "WaitingPopUp", "ConfirmationPopUp", "MessagePopUp", "NotEnoughCash" }, n => Assert.False(popUps.Find(n).gameObject.active));
+			PopUpFrame confirmation = popUps.Find("ConfirmationPopUp").GetComponent<PopUpFrame>();
+			confirmation.transform.Find("Buttons/02OK").GetComponent<UIButton>().Tap();
+			Assert.False(confirmation.confirmed);
 			KillRedMinion();
 			Tap("GUICamera/HUDPanel/BtnPause");
 			Assert.Equal(0f, Time.timeScale);
@@ -333,6 +339,11 @@ namespace Game.Tests
 			Tap("GUICamera/HUDPanel/BtnPause");
 			Tap("Pause/BtnMainMenu");
 			Assert.Equal(Strings.BACK_TO_MENU, Text("ConfirmationPopUp/Text"));
+			Tap("ConfirmationPopUp/Buttons/01Cancel");
+			Assert.False(confirmation.gameObject.active);
+			Assert.Equal(0f, Time.timeScale);
+			Tap("Pause/BtnMainMenu");
+			Assert.True(confirmation.gameObject.active);
 			Assert.NotNull(SceneInitializer.instance);
 			Tap("ConfirmationPopUp/Buttons/02OK");
 			UnityHost.Run(3f);
