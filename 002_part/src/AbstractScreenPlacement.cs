@@ -237,6 +237,11 @@ public class AbstractScreenPlacement : MonoBehaviour
         {
             if ( GetComponent<SimpleSprite>() != null && collider != null)
             {
+				if (GUICamera == null)
+				{
+					GUICamera = Camera.main;
+				}
+				
 				Vector3 linhaTeste1 = GUICamera.WorldToScreenPoint(new Vector3(collider.bounds.center.x + collider.bounds.extents.x, collider.bounds.center.y, collider.bounds.center.z));
 				Vector3 linhaTeste2 = GUICamera.WorldToScreenPoint(new Vector3(collider.bounds.center.x, collider.bounds.center.y + collider.bounds.extents.y, collider.bounds.center.z));
 				
@@ -304,6 +309,9 @@ public class AbstractScreenPlacement : MonoBehaviour
 				{
 					tmpY = list.viewableArea.y;
 				}
+				
+				list.SetViewableAreaPixelDimensions(GUICamera, (int)tmpX, (int)tmpY);
+				list.viewableArea = new Vector2(tmpX, tmpY);
 			}
 		}
 	}

@@ -55,9 +55,7 @@ public class AltarRegeneration : MonoBehaviour {
 			// sao removidos pelo fixed update
 			if(objectA.layer == LayerMask.NameToLayer("Morto"))
 			{
-				// This ends the whole pass, not just this hero, so heroes after a dead one in the
-				// list are not healed this tick.
-				return;
+				continue;
 			}
 			
 			AttributesController attb = objectA.GetComponent<AttributesController>();

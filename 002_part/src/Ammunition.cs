@@ -48,7 +48,7 @@ public class Ammunition : MonoBehaviour {
         if (BeginShotForward)
         {
             myTransform.LookAt(target);
-            myTransform.Translate(transform.forward * NumberOfMovesForward / 10, Space.Self);
+            myTransform.Translate(transform.forward * NumberOfMovesForward / 10, Space.World);
         }
 		
 		// Damage is rounded to a whole number, e.g. 12.5 becomes 12 (round to even).
@@ -116,7 +116,7 @@ public class Ammunition : MonoBehaviour {
 			{
 				myTransform.LookAt(target);
 				
-				myTransform.Translate(transform.forward * (speed * Time.smoothDeltaTime), Space.Self); 
+				myTransform.Translate(transform.forward * (speed * Time.smoothDeltaTime), Space.World); 
 	
 				// modificado pois estava falhando com muita velocidade
 				if (Vector3.Distance(myTransform.position, target.position) <= speed * Time.smoothDeltaTime * 2)

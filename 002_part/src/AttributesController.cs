@@ -759,9 +759,7 @@ public class AttributesController : MonoBehaviour
 
             nameSprite.Text = sName.ToUpper();
             RefreshHPLabel();
-            // This overwrites the bar set by RefreshHPLabel with a ratio that leaves out
-            // hpMaxBuff.
-            hpBar.Value = (float)hpCurrent / (float)hpMax;
+            hpBar.Value = (float)hpCurrent / (float)(hpMax + hpMaxBuff);
             RefreshXPLabel();
 
             for (int i = 0; i < 4; i++)

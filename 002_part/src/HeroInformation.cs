@@ -46,8 +46,8 @@ public class HeroInformation : MonoBehaviour
 		
 		scrollList = GetComponent<UIScrollList>();
 		
-		// Insert index for the featured card: 1 when the unlock-all card holds slot 0, so the
-		// featured hero is placed just after it; otherwise 0.
+		// Insert index for the featured card: just after the unlock-all card when it is listed,
+		// so the featured hero is placed after it; otherwise 0.
 		int unlobk = 0;
 		bool allUnlocked = false;
 		
@@ -63,7 +63,7 @@ public class HeroInformation : MonoBehaviour
 				IUIListObject obj = scrollList.CreateItem(unlockAllHeroesTemplate);
 				unlockTemplate = obj.gameObject.GetComponent<UnlockHeroesTemplate>();
 				
-				unlobk = 1;
+				unlobk = scrollList.Count;
 			}
 			else
 				allUnlocked = true;
@@ -195,6 +195,9 @@ public class HeroInformation : MonoBehaviour
 	/// </summary>
 	private void Unlockbillbug()
 	{
+		if(iap == null)
+			return;
+		
 		PopUpManager.instance.SendMessage("WaitingPopUpIAP", Strings.IAP_WAITING);
 		
 		iap.RequestProduct("lh_unlock_pillbug");
@@ -228,6 +231,9 @@ public class HeroInformation : MonoBehaviour
 	
 	private void UnlockAllHeroes()
 	{
+		if(iap == null)
+			return;
+		
 		PopUpManager.instance.SendMessage("WaitingPopUpIAP", Strings.IAP_WAITING);
 		
 		iap.RequestProduct("lh_unlock_heroes");

@@ -95,10 +95,9 @@ public class HeroSelectionTemplate : MonoBehaviour
 		myHeroStats.hpMaxIncreasePerLevel = heroStats.hpMaxIncreasePerLevel;
 		myHeroStats.xpCurrent = Profile.instance.RestoreInt(myHeroStats.sName + SaveKey.HERO_CURRENT_EXPERIENCE);
 		
-		// This uses the copy's xpPowerPerLevel before it is set from heroStats below, so the
-		// field's initializer (1.6 by default) applies. At level 2: 2^1.6 ≈ 3.03, ×10 = 30.3,
-		// rounded to 30, ×10 = 300.
-		float Xp = Mathf.Pow (myHeroStats.levelCurrent, myHeroStats.xpPowerPerLevel) * 100/10;
+		// The hero's own exponent, e.g. 1.6 at level 2: 2^1.6 ≈ 3.03, ×10 = 30.3, rounded to 30,
+		// ×10 = 300.
+		float Xp = Mathf.Pow (myHeroStats.levelCurrent, heroStats.xpPowerPerLevel) * 100/10;
 		myHeroStats.xpNextLevel = System.Convert.ToInt32(Xp) * 10;
 		
 		myHeroStats.xpPowerPerLevel = heroStats.xpPowerPerLevel;
@@ -298,9 +297,12 @@ public class HeroSelectionTemplate : MonoBehaviour
 		
 		if(Profile.instance.RestoreInt(SaveKey.CRYSTALS) >= myHeroStats.crystalLevelUp)
 		{	
-			analytics.ClearData();
-			analytics.AddData(SaveKey.FLURRY_HERO_UPGRADE, heroName.Text);
-			analytics.SendData(SaveKey.FLURRY_PURCHASE);
+			if(analytics != null)
+			{
+				analytics.ClearData();
+				analytics.AddData(SaveKey.FLURRY_HERO_UPGRADE, heroName.Text);
+				analytics.SendData(SaveKey.FLURRY_PURCHASE);
+			}
 			
 			myHeroStats.IncreaseStats();
 			

@@ -171,6 +171,8 @@ public class IAPItemTemplate : MonoBehaviour {
 	/// </summary>
 	public void BuyItemA(){
 		setUpMatchManager.PlayClickSound();
+		if(iap == null)
+			return;
 		analytics.ClearData();
 		analytics.AddData(SaveKey.FLURRY_IAP_CLICK, id1);
 		analytics.SendData(SaveKey.FLURRY_PURCHASE);
@@ -180,6 +182,8 @@ public class IAPItemTemplate : MonoBehaviour {
 	
 	public void BuyItemB(){
 		setUpMatchManager.PlayClickSound();
+		if(iap == null)
+			return;
 		analytics.ClearData();
 		analytics.AddData(SaveKey.FLURRY_IAP_CLICK, id2);
 		analytics.SendData(SaveKey.FLURRY_PURCHASE);

@@ -291,6 +291,8 @@ public class InGameStoreManager : MonoBehaviour {
 	}
 	
 	public void AskConfirmation(){
+		if(iap == null)
+			return;
 		PopUpManager.instance.SendMessage("WaitingPopUpIAP",Strings.IAP_WAITING);
 		ConfirmPurchase();
 	}

@@ -55,11 +55,12 @@ public class InterfaceTutorial : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Clears the static reference so a later instance can register.
+	/// Clears the static reference so a later instance can register; a destroyed duplicate leaves it.
 	/// </summary>
 	void OnDestroy()
 	{
-		instance = null;
+		if (instance == this)
+			instance = null;
 	}
 
 	// Use this for initialization

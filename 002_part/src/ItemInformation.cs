@@ -149,6 +149,9 @@ public class ItemInformation : MonoBehaviour {
 				
 				// We add it to a dictionary so we can more reliably access it later on
 				templateDict.Add(paths[i].name, newItem.gameObject.GetComponent<ItemTemplate>());
+			} else {
+				// A suggested item that is not listed is not featured in its place.
+				foundWinItem1 = foundWinItem2 = foundLoseItem1 = foundLoseItem2 = false;
 			}
 			
 			paths[i] = null;

@@ -238,10 +238,10 @@ public class ItemManager : MonoBehaviour {
 			{
 				for (int i = 0; i< lstItens.Count; i++)
 				{
-					// Returning early leaves isGray false, so graying is retried next frame.
+					// A slot without a gray picture keeps its icon.
 					if (grayIcons[i] == null)
 					{
-						return;
+						continue;
 					}
 					
 					ItemIcons[i].mainTexture = grayIcons[i];
@@ -349,8 +349,6 @@ public class ItemManager : MonoBehaviour {
 				return;
 			}
 			
-			bSelectedItem = true;
-			
 			//Check the team
 			if (hero.layer == blueSide && itemQuantity[index] > 0)
 			{
@@ -358,6 +356,7 @@ public class ItemManager : MonoBehaviour {
 				
 				if (!isUsingItem() && !isUsingItemIndex(index))
 				{
+					bSelectedItem = true;
 					cancelIcons[index].enabled = true;
 					
 					// The bar is emptied while the item waits; FailedItem or a cancel fills it
@@ -417,9 +416,11 @@ public class ItemManager : MonoBehaviour {
 			
 			// Analytics
 			if (MapInfoLoader.primaryObjective != MapInfoLoader.PrimaryObjective.TUTORIAL) {
-				analytics.ClearData();
-				analytics.AddData(SaveKey.FLURRY_USAGE, lstItens[itemIndex].GetComponent<Skill>().sName);
-				analytics.SendData(SaveKey.FLURRY_ITEMS);
+				if (analytics != null) {
+					analytics.ClearData();
+					analytics.AddData(SaveKey.FLURRY_USAGE, lstItens[itemIndex].GetComponent<Skill>().sName);
+					analytics.SendData(SaveKey.FLURRY_ITEMS);
+				}
 				Profile.instance.Save(SaveKey.ITEM_QUANTITY_PREFIX + lstItens[itemIndex].GetComponent<Skill>().sName, itemQuantity[itemIndex], true);
 			}
 		}
@@ -448,9 +449,11 @@ public class ItemManager : MonoBehaviour {
 			
 			// Analytics
 			if (MapInfoLoader.primaryObjective != MapInfoLoader.PrimaryObjective.TUTORIAL) {
-				analytics.ClearData();
-				analytics.AddData(SaveKey.FLURRY_USAGE, lstItens[itemIndex].GetComponent<Skill>().sName);
-				analytics.SendData(SaveKey.FLURRY_ITEMS);
+				if (analytics != null) {
+					analytics.ClearData();
+					analytics.AddData(SaveKey.FLURRY_USAGE, lstItens[itemIndex].GetComponent<Skill>().sName);
+					analytics.SendData(SaveKey.FLURRY_ITEMS);
+				}
 				Profile.instance.Save(SaveKey.ITEM_QUANTITY_PREFIX + lstItens[itemIndex].GetComponent<Skill>().sName, itemQuantity[itemIndex], true);
 			}
 		}		

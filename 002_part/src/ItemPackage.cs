@@ -34,7 +34,7 @@ public class ItemPackage : MonoBehaviour
 	public void InitializePack(ItemInformation itemInfo, int index)
 	{
 		// The IAP component exists only when a StoreKitManager object is in the scene; without it
-		// iap stays null and BuyPackage cannot request a product.
+		// iap stays null and BuyPackage does nothing.
 		if(GameObject.Find("StoreKitManager") != null)
 		{
 			iap = GameObject.Find("StoreKitManager").GetComponent<IAP>();
@@ -87,6 +87,9 @@ public class ItemPackage : MonoBehaviour
 	
 	public void BuyPackage()
 	{
+		if(iap == null)
+			return;
+		
 		PopUpManager.instance.SendMessage("WaitingPopUpIAP", Strings.IAP_WAITING);
 		
 		switch(packKind)

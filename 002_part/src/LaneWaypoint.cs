@@ -227,9 +227,8 @@ public class LaneWaypoint : MonoBehaviour
 				// Get back to his altar
 				else
 				{
-					// Not reached with indexBlue 0 unless returningToAltar is true, where
-					// indexBlue-1 is out of range.
-					behavior.FsmVariables.GetFsmGameObject(TARGET).Value.transform.position = blueWaypoints[indexBlue-1].transform.position;		
+					// At waypoint 0 (returning to the altar) the altar itself is next.
+					behavior.FsmVariables.GetFsmGameObject(TARGET).Value.transform.position = indexBlue > 0 ? blueWaypoints[indexBlue-1].transform.position : altarBlue.transform.position;		
 					// Back to flee state
 					brain.SetFlee();
 				}
@@ -294,7 +293,7 @@ public class LaneWaypoint : MonoBehaviour
 				// Get back to his altar
 				else
 				{
-					behavior.FsmVariables.GetFsmGameObject(TARGET).Value.transform.position = redWaypoints[indexRed-1].transform.position;		
+					behavior.FsmVariables.GetFsmGameObject(TARGET).Value.transform.position = indexRed > 0 ? redWaypoints[indexRed-1].transform.position : altarRed.transform.position;		
 					// Back to flee state
 					brain.SetFlee();
 				}

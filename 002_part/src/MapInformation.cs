@@ -433,9 +433,7 @@ public class MapInformation : MonoBehaviour {
                     listItem.gameObject.GetComponent<MapSelectionTemplate>().SetMap(mapAttr);
 
 					// Maps only to appear on a full version
-					if (mapAttr.id == 2) {
-						// If buyFullVersionListObject is not assigned, null is passed to
-						// CreateItem here.
+					if (mapAttr.id == 2 && this.buyFullVersionListObject != null) {
 						this.scrollList.CreateItem(this.buyFullVersionListObject);
 					}
                 }

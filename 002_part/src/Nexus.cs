@@ -26,14 +26,12 @@ public class Nexus : MonoBehaviour {
 		// Ignored once the match is over, so a second destruction cannot report the loss again.
 		if(!SceneInitializer.instance.matchOver)
 		{
-			// The health bar is hidden before the survival check, so a protected red core also
-			// loses its bar.
-			this.GetComponent<HealthManager>().healthBar.GetComponent<Renderer>().enabled = false;
 			// Protege a source vermelha do jogador na survival
 			if(MapInfoLoader.primaryObjective == MapInfoLoader.PrimaryObjective.SURVIVAL && this.gameObject.layer == LayerMask.NameToLayer("RedStructures"))
 			{
 				return;
 			}
+			this.GetComponent<HealthManager>().healthBar.GetComponent<Renderer>().enabled = false;
 			if(nexusDestroyedAudio != null)
 			{
 				nexusDestroyedAudio.dopplerLevel = 1;

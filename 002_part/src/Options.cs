@@ -529,9 +529,11 @@ public class Options : MonoBehaviour {
 	}
 	
 	void DisableBanner() {
+		// Without a StoreKitManager (iap null) nothing is asked.
+		if(iap == null)
+			return;
 		PopUpManager.instance.SendMessage("WaitingPopUpIAP", Strings.IAP_WAITING);
-		// The waiting popup stays up until the store answers; iap is null if no StoreKitManager
-		// was found.
+		// The waiting popup stays up until the store answers.
 		iap.RequestProduct("lh_no_ads");
 	}
 	

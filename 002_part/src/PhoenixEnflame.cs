@@ -93,6 +93,7 @@ public class PhoenixEnflame : MonoBehaviour {
 			
         hero.GetComponent<SkillController>().skillState[indexSkill] = SkillController.state.Using;
         isUsed = true;
+        skillIndex = indexSkill;
         
         didPass1 = false;
 		didFinish = false;
@@ -120,8 +121,6 @@ public class PhoenixEnflame : MonoBehaviour {
 		heroTransform.LookAt(target);
 		
 		effectFrequencyTimer = 0;
-
-		skillIndex = indexSkill;
 		
 		skillTargets.SetCanUseSkill(true);
 		
@@ -233,7 +232,18 @@ public class PhoenixEnflame : MonoBehaviour {
 				SkillPass1();
 			if(timeToSkill > timeToFinish && !didFinish)
 				Finished();
-			if(didShot)
+			// The opponent may be destroyed while the shot flies: the shot is dropped and the skill
+			// finishes and resets as when no opponent was set.
+			if(didShot && target == null)
+			{
+				didShot = false;
+				shot.position = disposePosition;
+				trail.gameObject.active = false;
+				if(!didFinish)
+					Finished();
+				ResetScript();
+			}
+			else if(didShot)
 			{
 				shot.LookAt(target);
 				// Here speed is distance per frame, with no deltaTime, unlike the firewall shot.

@@ -169,8 +169,10 @@ public class PillbugChakram : MonoBehaviour {
 		holdingChakram.enabled = false;
 		chakram.parent = null;
 		chakram.position = heroTransform.position;
-		// The opponent is appended last and then the first queued entry is taken; with an empty
-		// queue the opponent becomes the first target.
+		// The opponent is moved to the end of the queue (once, even if it was queued in the area)
+		// and then the first queued entry is taken; with an empty queue the opponent becomes the
+		// first target.
+		targets.Remove(skillPosition.myOpponent.transform);
 		targets.Add(skillPosition.myOpponent.transform);
 		currTarget = targets[0];
 		targets.RemoveAt(0);

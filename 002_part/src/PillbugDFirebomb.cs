@@ -27,6 +27,7 @@ public class PillbugDFirebomb : MonoBehaviour {
 	private SkillEffectManager skillEffectManager;
 	private Collider heroCollider;
 	private Transform ultimatePivot;
+	private Vector3 ultimatePivotLocalPosition;
 	private Renderer pillbugBall, ballTrail, yellowBall;
 	private Animation arcBall;
 	private Vector3 arcBallOriginalScale;
@@ -79,6 +80,7 @@ public class PillbugDFirebomb : MonoBehaviour {
 		skillEffectManager = GetComponentInChildren<SkillEffectManager> ();
 		heroCollider = hero.GetComponent<Collider> ();
 		ultimatePivot = heroTransform.FindChild ("Graphics/ultimate_ball");
+		ultimatePivotLocalPosition = ultimatePivot.localPosition;
 		pillbugBall = heroTransform.FindChild ("Graphics/Pillbug_UltimatePilBugBall").renderer;
 		pillbugBall.material = heroRenderer.material;
 		yellowBall = heroTransform.FindChild ("Graphics/ultimate_ball/Pillbug_UltimateBall").renderer;
@@ -230,6 +232,7 @@ public class PillbugDFirebomb : MonoBehaviour {
 			return;
 
 		ultimatePivot.parent = heroAnimation.transform;
+		ultimatePivot.localPosition = ultimatePivotLocalPosition;
 		pillbugBall.enabled = false;
 		arcBall.renderer.enabled = false;
 		heroCollider.enabled = true;

@@ -252,7 +252,7 @@ public class PopUpFrame : MonoBehaviour
 		popUpName.Text = title;
 		text.Text = description;
 		
-		height = popUpName.TextHeight+text.TextHeight+localUnitsPerPixel*6*SPACE;
+		height = popUpName.TextHeight+text.TextHeight+6*SPACE;
 		// closeBtn must exist. This path has no null check for SelectButton.
 		height += closeBtn.height*localUnitsPerPixel+SPACE;
 

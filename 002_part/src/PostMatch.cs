@@ -388,7 +388,8 @@ public class PostMatch : MonoBehaviour {
 			maxVictoryBonus = MapInfoLoader.victoryBonus;
 			Objective1 = "Victory";
 
-			// A win stores 0 and a loss stores 1 here. SendLeaderboards reads this key later.
+			// A win stores 0 and a loss stores 1 here, and a loss ends the win streak.
+			// SendLeaderboards reads these keys later.
 			Profile.instance.Save( SaveKey.GAMEFLOW_LOSE_LASTBATTLE , 0 , true );
 		}
 		else
@@ -397,6 +398,7 @@ public class PostMatch : MonoBehaviour {
 			Objective1 = "Defeat";
 
 			Profile.instance.Save( SaveKey.GAMEFLOW_LOSE_LASTBATTLE , 1 , true );
+			Profile.instance.Save( SaveKey.GAMEFLOW_VICTORIES_IN_A_ROW , 0 , true );
 		}
 
 		// This subtotal is the base for both objective bonuses. It does not include the objective
@@ -600,7 +602,7 @@ public class PostMatch : MonoBehaviour {
 				GameCenter.instance.CheckAchievement(new GameCenterAchievementData("lh_bossmap_completed_1", SaveKey.ACHIEVEMENT_BOSSMAP_1, 1, 1, Strings.ACHIEVEMENT_BOSSMAP_1, false));
 
 				if (Objective2 == "1" && Objective3 == "1")
-					GameCenter.instance.CheckAchievement(new GameCenterAchievementData("lh_bossmap_all_objectives_1", SaveKey.ACHIEVEMENT_BOSSMAP_ALL_1, 1, 1, Strings.ACHIEVEMENT_BOSSMAP_1, false));
+					GameCenter.instance.CheckAchievement(new GameCenterAchievementData("lh_bossmap_all_objectives_1", SaveKey.ACHIEVEMENT_BOSSMAP_ALL_1, 1, 1, Strings.ACHIEVEMENT_BOSSMAP_ALL_1, false));
 
 			} else if (MapInfoLoader.id == 10) {
 				GameCenter.instance.CheckAchievement(new GameCenterAchievementData("lh_bossmap_completed_2", SaveKey.ACHIEVEMENT_BOSSMAP_2, 1, 1, Strings.ACHIEVEMENT_BOSSMAP_2, false));

@@ -255,7 +255,7 @@ public class SceneInitializer : MonoBehaviour {
 			if(i < Heroes02.Count && Heroes02[i] != null){
 				
 				if (i == 0) {
-					firstRedLane = UnityEngine.Random.Range(1, 2);
+					firstRedLane = UnityEngine.Random.Range(1, 3);
 					Heroes02[i].GetComponent<AttributesController>().laneWayPoint = firstRedLane;
 				}
 				

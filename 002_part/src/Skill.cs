@@ -131,6 +131,7 @@ public class Skill : MonoBehaviour {
 	/// SkillController is not touched here.
 	/// </summary>
 	public void ResetScriptz() {
+		timeToFail = 0f;
 		didStartAnticipation = false;
 		didFinishAnticipation = false;
 		skillPosition.ResetScript();
@@ -502,10 +503,10 @@ public class Skill : MonoBehaviour {
 			
 			tmpPosType = positionType;
 			
-			// The event is sent before the index is written to the FSM, so states entered on this
-			// event read the previous index.
-			hero.GetComponent<AttributesController>().behavior.Fsm.Event(Skill.ON_TAP_SKILL);
+			// The index is written to the FSM before the event, so states entered on it read this
+			// slot's index.
 			hero.GetComponent<AttributesController>().behavior.Fsm.GetFsmInt(Skill.INDEX_SKILL).Value = args.Value;
+			hero.GetComponent<AttributesController>().behavior.Fsm.Event(Skill.ON_TAP_SKILL);
 			skillPosition.SetPositionType(tmpPosType);
 			skillPosition.SetTargets(target, hero);
 			skillTargets.SetTargets(target, hero);

@@ -43,9 +43,8 @@ public class SpawnMinion : MonoBehaviour {
 		blueSideLayer = LayerMask.NameToLayer("BlueSide");
 		redSideLayer = LayerMask.NameToLayer("RedSide");
 		
-		// maxMinions/2 is integer division before CeilToInt, so the ceiling never rounds up: 10
-		// gives 5 per lane, 11 also gives 5 and the eleventh slot has no spawn point.
-		int aux = Mathf.CeilToInt(maxMinions/2);
+		// Half of maxMinions per lane, rounded up: 10 gives 5 per lane, 11 gives 6.
+		int aux = Mathf.CeilToInt(maxMinions/2f);
 		
 		laneA_Red = new Transform[aux];
 		laneA_Blue = new Transform[aux];
@@ -67,7 +66,7 @@ public class SpawnMinion : MonoBehaviour {
 	
 	/// <summary>
 	/// totalReady is the slot index inside the chosen lane's spawn-point array and must be below
-	/// its length (maxMinions/2); lane 1 means lane A, any other value lane B.
+	/// its length (maxMinions/2, rounded up); lane 1 means lane A, any other value lane B.
 	/// </summary>
 	public void Spawn(AttributesController minion, bool blueSide, int lane, int totalReady){
 	
@@ -124,10 +123,10 @@ public class SpawnMinion : MonoBehaviour {
 	/// counted.
 	/// </summary>
 	public int PopulaMinion(AttributesController minion){
-		totalSpawns = Mathf.CeilToInt(maxMinions/2);
+		totalSpawns = Mathf.CeilToInt(maxMinions/2f);
 		if(minion.minionSide == (int)AIStats.MinionSide.RED){
 			if (totalRedReady < maxMinions && minion.readyToSpawn){
-				if (totalRedReady < maxMinions / 2){
+				if (totalRedReady < totalSpawns){
 					Spawn(minion, false, 1, totalRedReady);
 				} else if (totalRedReady >= totalSpawns && totalRedReady < maxMinions){
 					Spawn(minion, false, 2, totalRedReady-totalSpawns);
@@ -137,7 +136,7 @@ public class SpawnMinion : MonoBehaviour {
 		}
 		else if(minion.minionSide == (int)AIStats.MinionSide.BLUE){
 			if (totalBlueReady < maxMinions && minion.readyToSpawn){
-				if (totalBlueReady < maxMinions / 2){
+				if (totalBlueReady < totalSpawns){
 					Spawn(minion, true, 1, totalBlueReady);
 				} else if (totalBlueReady >= totalSpawns && totalBlueReady < maxMinions){
 					Spawn(minion, true, 2, totalBlueReady-totalSpawns);
@@ -154,7 +153,7 @@ public class SpawnMinion : MonoBehaviour {
 	public void PopulaSpawnPoints() {
 
 		// GetComponentsInChildren includes the parent itself at index 0, so copying starts at
-		// index 1; each group needs at least maxMinions/2 child points or this throws.
+		// index 1; each group needs at least maxMinions/2 (rounded up) child points or this throws.
 		Transform[] transf = transform.Find(SPAWN_POINTS_LANE_BLUE_A).GetComponentsInChildren<Transform>();
 		for (int i = 1; i <= laneA_Blue.Length; i++) {
 			laneA_Blue[i-1] = transf[i];
@@ -197,16 +196,6 @@ public class SpawnMinion : MonoBehaviour {
 			}
 		}
 		contMinions++;
-		//caso já tenha percorrido toda a lista ele zera o contador para começar novamente
-		if(contMinions >= totalMinions.Length){
-			canTimerSpawn = false;
-			contMinions = 0;
-			timerToSpawn = 0;
-			totalRedReady = 0;
-			totalBlueReady = 0;
-			redMinionsReady = 0;
-			blueMinionsReady = 0;
-		}
 		
 		if (redMinionsReady > (maxMinions-1) && blueMinionsReady > (maxMinions-1)){
 			canTimerSpawn = false;
@@ -217,6 +206,17 @@ public class SpawnMinion : MonoBehaviour {
 			redMinionsReady = 0;
 			blueMinionsReady = 0;
 			canSpawn = true;
+		}
+		
+		//caso já tenha percorrido toda a lista ele zera o contador para começar novamente
+		if(contMinions >= totalMinions.Length){
+			canTimerSpawn = false;
+			contMinions = 0;
+			timerToSpawn = 0;
+			totalRedReady = 0;
+			totalBlueReady = 0;
+			redMinionsReady = 0;
+			blueMinionsReady = 0;
 		}
 	}
 
