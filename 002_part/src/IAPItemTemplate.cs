@@ -33,7 +33,8 @@ public class IAPItemTemplate : MonoBehaviour {
 
 	/// <summary>
 	/// Only SetUpMatchManager is required here; analytics, IAP and Tapjoy stay null when their
-	/// objects are absent, and the handlers that use them assume they exist.
+	/// objects are absent. The handlers skip analytics, the buys do nothing without IAP, and the
+	/// offer wall assumes Tapjoy exists.
 	/// </summary>
 	void Awake () {
 		setUpMatchManager = GameObject.Find("SetUpMatchManager").GetComponent<SetUpMatch>();
@@ -173,9 +174,11 @@ public class IAPItemTemplate : MonoBehaviour {
 		setUpMatchManager.PlayClickSound();
 		if(iap == null)
 			return;
-		analytics.ClearData();
-		analytics.AddData(SaveKey.FLURRY_IAP_CLICK, id1);
-		analytics.SendData(SaveKey.FLURRY_PURCHASE);
+		if(analytics != null){
+			analytics.ClearData();
+			analytics.AddData(SaveKey.FLURRY_IAP_CLICK, id1);
+			analytics.SendData(SaveKey.FLURRY_PURCHASE);
+		}
 		PopUpManager.instance.SendMessage("WaitingPopUpIAP",Strings.IAP_WAITING);
 		iap.RequestProduct(id1);
 	}
@@ -184,18 +187,22 @@ public class IAPItemTemplate : MonoBehaviour {
 		setUpMatchManager.PlayClickSound();
 		if(iap == null)
 			return;
-		analytics.ClearData();
-		analytics.AddData(SaveKey.FLURRY_IAP_CLICK, id2);
-		analytics.SendData(SaveKey.FLURRY_PURCHASE);
+		if(analytics != null){
+			analytics.ClearData();
+			analytics.AddData(SaveKey.FLURRY_IAP_CLICK, id2);
+			analytics.SendData(SaveKey.FLURRY_PURCHASE);
+		}
 		PopUpManager.instance.SendMessage("WaitingPopUpIAP",Strings.IAP_WAITING);
 		iap.RequestProduct(id2);
 	}
 	
 	public void TJShowOfferWall(){
 		setUpMatchManager.PlayClickSound();
-		analytics.ClearData();
-		analytics.AddData(SaveKey.FLURRY_TAPJOY, SaveKey.FLURRY_CLICK);
-		analytics.SendData(SaveKey.FLURRY_FREE_CRYSTALS);
+		if(analytics != null){
+			analytics.ClearData();
+			analytics.AddData(SaveKey.FLURRY_TAPJOY, SaveKey.FLURRY_CLICK);
+			analytics.SendData(SaveKey.FLURRY_FREE_CRYSTALS);
+		}
 		// The banner is removed before the offer wall is opened.
 		tapjoy.DestroyBanner();
 		tapjoy.ShowOfferWall();

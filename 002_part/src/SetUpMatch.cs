@@ -613,21 +613,24 @@ public class SetUpMatch : MonoBehaviour
 				selectedMap.LoadMap();
 			}
 			
-			// ClearData is called only before the first event. Each SendData fires a separate
-			// FLURRY_START_MATCH event: one per hero, then one for the map.
-			analytics.ClearData();
-			analytics.AddData("Character Chosen", selectedHeroes[0].sName);
-			analytics.SendData(SaveKey.FLURRY_START_MATCH);
+			if(analytics != null)
+			{
+				// ClearData is called only before the first event. Each SendData fires a separate
+				// FLURRY_START_MATCH event: one per hero, then one for the map.
+				analytics.ClearData();
+				analytics.AddData("Character Chosen", selectedHeroes[0].sName);
+				analytics.SendData(SaveKey.FLURRY_START_MATCH);
 			
-			analytics.AddData("Character Chosen", selectedHeroes[1].sName);
-			analytics.SendData(SaveKey.FLURRY_START_MATCH);
+				analytics.AddData("Character Chosen", selectedHeroes[1].sName);
+				analytics.SendData(SaveKey.FLURRY_START_MATCH);
 			
-			analytics.AddData("Character Chosen", selectedHeroes[2].sName);
-			analytics.SendData(SaveKey.FLURRY_START_MATCH);
+				analytics.AddData("Character Chosen", selectedHeroes[2].sName);
+				analytics.SendData(SaveKey.FLURRY_START_MATCH);
 			
-			// MapInfoLoader.stageName is read only after LoadMap has run above.
-			analytics.AddData("Map Chosen", MapInfoLoader.stageName);
-			analytics.SendData(SaveKey.FLURRY_START_MATCH);
+				// MapInfoLoader.stageName is read only after LoadMap has run above.
+				analytics.AddData("Map Chosen", MapInfoLoader.stageName);
+				analytics.SendData(SaveKey.FLURRY_START_MATCH);
+			}
 			
 			Profile.instance.Save(SaveKey.MAP_SELECTED, MapInfoLoader.stageName, true);
 			
