@@ -223,6 +223,37 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void EnflameCastWithNoOpponentCoolsDownItsOwnSlot()
+		{
+			Play(new[] { Phoenix, 0, 1 });
+			// No enemy touched: nothing is fired, and the enflame's own slot goes to cooldown.
+			Assert.Null(InputController.instance.targetOpponent);
+			Cast(0);
+			Run(0.1f);
+			Assert.Equal(SkillController.state.InCooldown, State(0));
+			Assert.Equal(new[] { SkillController.state.Ready, SkillController.state.Ready, SkillController.state.Ready }, new[] { State(1), State(2), State(3) });
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void EnflameWhoseOpponentIsDestroyedMidFlightDropsTheShotAndCoolsDown()
+		{
+			Play(new[] { Phoenix, 0, 1 });
+			AttributesController paladin = Paladin;
+			Touch(paladin.transform.position, TouchPhase.Began);
+			GameObject enflame = Cast(0);
+			Run(0.6f);
+			Assert.True(enflame.GetComponent<PhoenixEnflame>().didShot);
+			// The opponent is gone while the shot flies: the shot is dropped and the slot cools down at once.
+			Object.Destroy(paladin.gameObject);
+			Run(1f);
+			Assert.False(enflame.GetComponent<PhoenixEnflame>().didShot);
+			Assert.Equal("Idle", Player.behavior.ActiveStateName);
+			Assert.Equal(SkillController.state.InCooldown, State(0));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
 		public void FirewallBurnsWhatStandsInItsLineEachSecondUntilItDies()
 		{
 			Play(new[] { Phoenix, 0, 1 });
@@ -343,6 +374,27 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ChakramHitsItsOpponentOnceThoughItCameIntoTheAreaToo()
+		{
+			Play(new[] { Pillbug, 0, 1 });
+			AttributesController minion = RedMinions()[0];
+			minion.transform.position = Player.transform.position + new Vector3(4, 0, 0);
+			int[] hp = { minion.hpCurrent, Paladin.hpCurrent };
+			Touch(Paladin.transform.position, TouchPhase.Began);
+			GameObject chakram = Cast(0);
+			Enter(chakram, Paladin);
+			Enter(chakram, minion);
+			// The minion first, then the opponent last, once.
+			Run(1.3f);
+			Assert.Equal(new[] { hp[0] - 25, hp[1] }, new[] { minion.hpCurrent, Paladin.hpCurrent });
+			Run(0.7f);
+			Assert.Equal(new[] { hp[0] - 25, hp[1] - 25 }, new[] { minion.hpCurrent, Paladin.hpCurrent });
+			Run(1f);
+			Assert.Equal(SkillController.state.InCooldown, State(0));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
 		public void DFirebombRollsToThePointHittingWhatItTouchesThenExplodesAndHopsBack()
 		{
 			Play(new[] { Pillbug, 0, 1 });
@@ -351,6 +403,7 @@ namespace Game.Tests
 			minion.transform.position = start + new Vector3(0, 0, 3);
 			Paladin.transform.position = aim;
 			int minionHp = minion.hpCurrent, paladinHp = Paladin.hpCurrent;
+			Vector3 pivot = Player.transform.Find("Graphics/ultimate_ball").localPosition;
 			GameObject ball = Cast(3, aim);
 			Enter(ball, Paladin);
 			Run(0.7f);
@@ -367,6 +420,8 @@ namespace Game.Tests
 			Assert.True(Player.collider.enabled);
 			Run(1.5f);
 			Assert.Equal(SkillController.state.InCooldown, State(3));
+			// The ball's pivot, left at the blast, is back in its place on the hero for the next use.
+			Assert.Equal(pivot, Player.transform.Find("Graphics/ultimate_ball").localPosition);
 			Assert.Empty(UnityHost.Errors);
 		}
 	}
