@@ -163,6 +163,13 @@ namespace Game.Tests
 			Assert.Equal(0, minion.hpCurrent);
 			Assert.Equal(1, minion.totalDead);
 			Assert.Equal(1, Stats.GetMatchDeadRedMinion());
+			// A shot at a target behind the shooter (world -z) flies back to it as well.
+			AttributesController behind = Minions("MinionRed")[1];
+			behind.transform.position = Player.transform.position + new Vector3(0, 0, -4);
+			Player.behavior.FsmVariables.GetFsmGameObject("Opponent").Value = behind.gameObject;
+			Player.Attack(1, true);
+			UnityHost.Run(0.5f);
+			Assert.Equal(80 - 28, behind.hpCurrent);
 
 			// A red tower shoots the blue minion that walks into its range: 40 less armour 1.
 			Collider radar = GameObject.Find("TowerRedA/Radar").collider;
@@ -234,20 +241,27 @@ namespace Game.Tests
 		public void TheAltarHealsItsOwnSideWhileTheyStandInIt()
 		{
 			StartMatch();
-			AttributesController paladin = Att(Scene.Heroes02[0]);
+			AttributesController paladin = Att(Scene.Heroes02[0]), orc = Att(Scene.Heroes01[1]);
 			Collider altar = GameObject.Find("AltarRegenerationBlue").collider;
-			Player.transform.position = paladin.transform.position = altar.transform.position;
+			Player.transform.position = paladin.transform.position = orc.transform.position = altar.transform.position;
 			Player.DoDamage(205);
 			paladin.DoDamage(205);
+			orc.DoDamage(205);
+			UnityHost.Trigger(altar, orc.collider, ContactPhase.Enter);
 			UnityHost.Trigger(altar, Player.collider, ContactPhase.Enter);
 			UnityHost.Trigger(altar, paladin.collider, ContactPhase.Enter);
 			int paladinHp = paladin.hpCurrent;
 			// (hpMax / 50) * effectHP each second: 8 * 5.
 			StepUntil(() => Player.hpCurrent > 200, 1.1f);
 			Assert.Equal(240, Player.hpCurrent);
-			UnityHost.Run(1f);
+			// The ally that came in first dies there; the next pass skips it and still heals the player.
+			UnityHost.Run(0.5f);
+			orc.DoDamage(100000);
+			FsmDies(orc);
+			UnityHost.Run(0.5f);
 			Assert.Equal(280, Player.hpCurrent);
 			Assert.Equal(paladinHp, paladin.hpCurrent);
+			Assert.Empty(UnityHost.Errors);
 		}
 
 		[Fact]
@@ -297,6 +311,30 @@ namespace Game.Tests
 				Assert.Equal(i, minion.laneWayPoint);
 			}
 			Assert.Equal(GameObject.Find("NexusRed").transform.position, minion.target.transform.position);
+			// The four left on each side are still ready; the next count, completed by the last of the list, sends them out.
+			UnityHost.Run(16f);
+			Assert.Equal(new[] { 4, 4, 4, 4 }, new[] { Stats.blueMinionsInLaneA.Count, Stats.blueMinionsInLaneB.Count, Stats.redMinionsInLaneA.Count, Stats.redMinionsInLaneB.Count });
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
+		public void AnAIHeroGoingBackToHealThatReachesTheFirstWaypointOfItsLaneHeadsOnToItsAltar()
+		{
+			StartMatch();
+			LaneWaypointController lane = GameObject.Find("LaneA").GetComponent<LaneWaypointController>();
+			// A bot of each side, finding minions on lane A with none of its own ahead, sent back to heal.
+			foreach (AttributesController bot in new[] { Att(Scene.Heroes01[1]), Att(Scene.Heroes02[0]) })
+			{
+				bool blue = bot.gameObject.layer == LayerMask.NameToLayer("BlueSide");
+				GameObject first = blue ? lane.blueWaypoints[0] : lane.redWaypoints[0];
+				bot.LaneNumber = 1;
+				bot.behavior.Fsm.ActiveStateName = "Find Minions";
+				bot.GetComponent<Brain>().returningToAltar = true;
+				bot.transform.position = first.transform.position;
+				UnityHost.Trigger(first.collider, bot.collider, ContactPhase.Stay);
+				Assert.Equal(GameObject.Find(blue ? "AltarRegenerationBlue" : "AltarRegenerationRed").transform.position, bot.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position);
+				Assert.Contains("AIFlee", bot.behavior.Fsm.EventsSent);
+			}
 			Assert.Empty(UnityHost.Errors);
 		}
 	}
@@ -412,6 +450,7 @@ namespace Game.Tests
 		[Fact]
 		public void LosingTheBlueNexusIsADefeatWithoutBonusesThatQuittingCounts()
 		{
+			PlayerPrefs.SetInt(SaveKey.GAMEFLOW_VICTORIES_IN_A_ROW, 2);
 			StartMatch();
 			KillRedMinion();
 			DestroyNexus("NexusBlue");
@@ -420,10 +459,19 @@ namespace Game.Tests
 			Assert.Equal(2, Saved(SaveKey.GOLD));
 			Assert.Equal(0, Saved(MapKey(SaveKey.MAP_MAIN_OBJECTIVE)));
 			Assert.Equal(1, Saved(SaveKey.GAMEFLOW_LOSE_LASTBATTLE));
+			// The loss ends the win streak.
+			Assert.Equal(0, Saved(SaveKey.GAMEFLOW_VICTORIES_IN_A_ROW));
 			DestroyNexus("NexusRed");
 			Assert.False(Stats.GetMatchWin());
 			Tap("PostMatchWindow/BtnQuit");
 			Assert.Equal(new[] { 0, 1 }, new[] { Saved(SaveKey.WINS), Saved(SaveKey.DEFEATS) });
+
+			// The next win, from the menu, starts a new streak.
+			UnityHost.Run(3f);
+			PlayMatch(null);
+			DestroyNexus("NexusRed");
+			Tap("PostMatchWindow/BtnQuit");
+			Assert.Equal(1, Saved(SaveKey.GAMEFLOW_VICTORIES_IN_A_ROW));
 			Assert.Empty(UnityHost.Errors);
 		}
 
