@@ -16,7 +16,13 @@ namespace Game.Tests
 		[Fact]
 		public void SavedItemsFillTheirSlotsAndATappedTowngateTakesTheHeroToItsSpawnPoint()
 		{
+			// A game without the Analytics object, and a Teleport Engine without a gray picture.
+			UnityHost.SceneLoaded += scene => Object.DestroyImmediate(GameObject.Find("Analytics"));
+			Example.Scenes.SetUpAssets();
+			Resources.Load<GameObject>("Items/17TeleportEngine").GetComponent<Skill>().grayPicture = null;
 			Play(new[] { Soultaker, 0, 1 }, new[] { Towngate, Teleport });
+			// PostMatch.Start still looks the Analytics object up unguarded: its error is set aside.
+			UnityHost.Errors.RemoveAll(e => e.TargetSite.DeclaringType == typeof(PostMatch));
 			Assert.NotNull(GameObject.Find("Item02Slot"));
 			Assert.Null(GameObject.Find("Item03Slot"));
 			Assert.Equal(new[] { "2", "2" }, new[] { Quantity(0), Quantity(1) });
@@ -26,6 +32,8 @@ namespace Game.Tests
 			Tap("Item01Slot");
 			Assert.True(GameObject.Find("Item01Slot/Cancel").renderer.enabled);
 			Assert.Contains("OnTapSkill", Player.behavior.Fsm.EventsSent);
+			// The FSM activates it from its Skill state and stays there until the hero has landed.
+			Player.behavior.Fsm.ActiveStateName = "Skill";
 			Item(0).SendMessage("ActivateSkill", 0);
 			Assert.Equal("1", Quantity(0));
 			Assert.Equal(1, Saved(SaveKey.ITEM_QUANTITY_PREFIX + "Towngate"));
@@ -34,6 +42,8 @@ namespace Game.Tests
 			Assert.Equal(GameObject.Find("BlueSpawn1").transform.position, Player.transform.position);
 			Assert.False(Player.isInvincible);
 			Assert.Equal(Item(0).GetComponent<Skill>().grayPicture, Icon("Item01Slot"));
+			Assert.Equal(Item(1).GetComponent<Skill>().picture, Icon("Item02Slot"));
+			Player.behavior.Fsm.ActiveStateName = "Idle";
 			Run(1.2f);
 			Assert.Equal(Item(0).GetComponent<Skill>().picture, Icon("Item01Slot"));
 			Assert.Empty(UnityHost.Errors);

@@ -85,6 +85,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void WithoutItsFullVersionCardTheMapsListIsBuiltWithoutAnError()
+		{
+			// The menu as built, with the maps list's full-version card left unassigned.
+			UnityHost.RegisterScene(Constants.LEVEL_MENU, () => { Scenes.Menu(); UnityEngine.Object.FindObjectOfType<MapInformation>().buyFullVersionListObject = null; });
+			Debug.Messages.Clear();
+			Menu();
+			Assert.Equal(new[] { "Green Valley", "Night Siege", "Red Canyon" }, new[] { 1, 2, 3 }.Select(id => Map(id).mapName.Text));
+			Assert.DoesNotContain(Debug.Messages, m => m.StartsWith("Error: "));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
 		public void LockedMapsRefuseWhenShortAndTheDemoKeepsMapsPastTwoLocked()
 		{
 			PlayerPrefs.SetInt(SaveKey.MAP_PREFIX + 3 + SaveKey.MAP_MAIN_OBJECTIVE, 1);
@@ -143,6 +155,8 @@ namespace Game.Tests
 		[Fact]
 		public void HeroesBuyWithCrystalsRefuseWhenShortAndLevelUpWithCrystals()
 		{
+			// A game without the Analytics object.
+			UnityHost.SceneLoaded += scene => UnityEngine.Object.DestroyImmediate(GameObject.Find("Analytics"));
 			Menu(gold: 1499, crystals: 160);
 			Tap("CampaignButton");
 			Tap("NextButton");
@@ -160,6 +174,7 @@ namespace Game.Tests
 			Assert.True(Shows(Strings.CRYSTALS_NOTENOUGH));
 			Assert.Equal(2, Hero("Ravager").GetStats().levelCurrent);
 			Assert.Equal(1499, PlayerPrefs.GetInt(SaveKey.GOLD));
+			Assert.Empty(UnityHost.Errors);
 		}
 
 		[Fact]
@@ -264,6 +279,20 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void WithoutTheStoreObjectAPacksBuyAsksNothing()
+		{
+			// A game without the StoreKitManager object.
+			UnityHost.SceneLoaded += scene => UnityEngine.Object.DestroyImmediate(GameObject.Find("StoreKitManager"));
+			Menu();
+			Tap("CampaignButton");
+			Tap("NextButton");
+			Tap("NextButton");
+			Tap(Card<ItemPackage>(Lists.itemScrollList.GetComponent<UIScrollList>(), p => p.packKind == ItemPackage.Kind.HEALER).transform.Find("BuyButton"));
+			Assert.False(PopUpManager.instance.waitingPopUp.gameObject.active);
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
 		public void APaidStorePurchaseGivesTheAmountItsXmlNames()
 		{
 			AppStoreService.Products[Constants.IN_GAME_STORE_IAP_PACKAGE_GOLD] = new AppStoreProduct(Constants.IN_GAME_STORE_IAP_PACKAGE_GOLD, 0.99f, "$");
@@ -280,10 +309,14 @@ namespace Game.Tests
 		public void NextSavesTheLineUpAndLoadsTheMatch()
 		{
 			SetUpMatch setUp = Menu();
+			// A GUI camera at two world units a pixel.
+			GameObject.Find("GUICamera").GetComponent<Camera>().orthographicSize *= 2f;
 			Tap("CampaignButton");
 			Tap("NextButton");
 			Assert.Equal("HeroesPanel", Panel(setUp));
 			Tap(Hero("Soultaker").buttonState);
+			// The first skill's frame: its title, 7 text lines and 7 spaces of 40 pixels (80 units), doubled, at 2 units a pixel.
+			Assert.Equal(2f * 2f * (1f + 7f + 7f * 80f), PopUpManager.instance.transform.Find("SetUpPopUps/SkillPopUp0/Card/Background").GetComponent<SimpleSprite>().height);
 			Tap("NextButton");
 			Assert.Equal("ItemsPanel", Panel(setUp));
 			Assert.Equal(Strings.MENU_PLAY_NOW, setUp.playNowTex.Text);

@@ -272,15 +272,19 @@ namespace Game.Tests
 			Assert.Empty(UnityHost.Errors);
 		}
 
-		[Fact]
-		public void FullScreenSpriteGrowsUntilItReachesTheScreensEdgesAndSimpleSpriteLanguageLeavesItsSprite()
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void FullScreenSpriteGrowsUntilItReachesTheScreensEdgesAndSimpleSpriteLanguageLeavesItsSprite(bool cameraAssigned)
 		{
 			Camera cam = GuiCamera();
 			MeshRenderer back = Shown("Background");
 			SimpleSprite sprite = back.gameObject.AddComponent<SimpleSprite>();
 			back.gameObject.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 1f);
 			AbstractScreenPlacement place = back.gameObject.AddComponent<AbstractScreenPlacement>();
-			place.GUICamera = cam;
+			// Without a camera assigned it takes the main camera.
+			if (cameraAssigned) place.GUICamera = cam;
+			else cam.tag = "MainCamera";
 			place.FullScreen = true;
 			Material shown = back.sharedMaterial;
 			back.gameObject.AddComponent<SimpleSpriteLanguage>();
