@@ -108,7 +108,9 @@ public class PostMatch : MonoBehaviour {
 		rewardTitle.Text = Strings.POSTMATCH_REWARDS;
 		allQuestsText.Text = Strings.POSTMATCH_ALL_QUESTS;
 
-		analytics = GameObject.Find("Analytics").GetComponent<Analytics>();
+		if (GameObject.Find("Analytics") != null) {
+			analytics = GameObject.Find("Analytics").GetComponent<Analytics>();
+		}
 
 		if (GameObject.Find("TapjoyManager") != null) {
 			tapjoy = GameObject.Find("TapjoyManager").GetComponent<TapJoy>();
@@ -419,14 +421,16 @@ public class PostMatch : MonoBehaviour {
 			maxObjGold2 = (int)(maxTotalGold * 0.3f);
 		}
 
-		analytics.ClearData();
-		analytics.AddData(MapInfoLoader.id.ToString() + MapInfoLoader.stageName, Objective1);
-		analytics.SendData(SaveKey.FLURRY_RESULT);
+		if (analytics != null) {
+			analytics.ClearData();
+			analytics.AddData(MapInfoLoader.id.ToString() + MapInfoLoader.stageName, Objective1);
+			analytics.SendData(SaveKey.FLURRY_RESULT);
 
-		// Objective2 and Objective3 are concatenated into a two-character code such as "11" or
-		// "10".
-		analytics.AddData(MapInfoLoader.id.ToString() + MapInfoLoader.stageName, Objective2 + Objective3);
-		analytics.SendData(SaveKey.FLURRY_SUBQUEST);
+			// Objective2 and Objective3 are concatenated into a two-character code such as "11" or
+			// "10".
+			analytics.AddData(MapInfoLoader.id.ToString() + MapInfoLoader.stageName, Objective2 + Objective3);
+			analytics.SendData(SaveKey.FLURRY_SUBQUEST);
+		}
 
 		// Crystals are granted only once per map. It also requires a win and both secondary
 		// objectives on that map.

@@ -21,8 +21,6 @@ namespace Game.Tests
 			Example.Scenes.SetUpAssets();
 			Resources.Load<GameObject>("Items/17TeleportEngine").GetComponent<Skill>().grayPicture = null;
 			Play(new[] { Soultaker, 0, 1 }, new[] { Towngate, Teleport });
-			// PostMatch.Start still looks the Analytics object up unguarded: its error is set aside.
-			UnityHost.Errors.RemoveAll(e => e.TargetSite.DeclaringType == typeof(PostMatch));
 			Assert.NotNull(GameObject.Find("Item02Slot"));
 			Assert.Null(GameObject.Find("Item03Slot"));
 			Assert.Equal(new[] { "2", "2" }, new[] { Quantity(0), Quantity(1) });
