@@ -171,9 +171,15 @@ public class PillbugChakram : MonoBehaviour {
 		chakram.position = heroTransform.position;
 		// The opponent is moved to the end of the queue (once, even if it was queued in the area)
 		// and then the first queued entry is taken; with an empty queue the opponent becomes the
-		// first target.
-		targets.Remove(skillPosition.myOpponent.transform);
-		targets.Add(skillPosition.myOpponent.transform);
+		// first target. With neither there is nothing to throw at, and the skill finishes.
+		if (skillPosition.myOpponent != null) {
+			targets.Remove(skillPosition.myOpponent.transform);
+			targets.Add(skillPosition.myOpponent.transform);
+		}
+		if (targets.Count == 0) {
+			FinishedSkill();
+			return;
+		}
 		currTarget = targets[0];
 		targets.RemoveAt(0);
 		chakram.LookAt(currTarget);

@@ -698,6 +698,8 @@ public class SceneInitializer : MonoBehaviour {
 		// Silences audio while the menu loads.
 		AudioListener.volume = 0;
 		
+		// A quit before the results start counting must not let them pause the game mid-fade.
+		postMatch.CancelInvoke("StartUpdate");
 		LoadingManager.instance.SetLoadingLevel(Constants.LEVEL_MENU, false, true, true);
 	}
 

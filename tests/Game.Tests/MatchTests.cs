@@ -466,12 +466,17 @@ namespace Game.Tests
 			Tap("PostMatchWindow/BtnQuit");
 			Assert.Equal(new[] { 0, 1 }, new[] { Saved(SaveKey.WINS), Saved(SaveKey.DEFEATS) });
 
-			// The next win, from the menu, starts a new streak.
+			// The next win, from the menu, starts a new streak; quit as soon as its results show, the menu still loads.
 			UnityHost.Run(3f);
 			PlayMatch(null);
-			DestroyNexus("NexusRed");
+			GameObject nexus = GameObject.Find("NexusRed");
+			Att(nexus).DoDamage(100000);
+			nexus.GetComponent<Nexus>().DestroyNexus();
+			UnityHost.Run(1.8f);
 			Tap("PostMatchWindow/BtnQuit");
 			Assert.Equal(1, Saved(SaveKey.GAMEFLOW_VICTORIES_IN_A_ROW));
+			UnityHost.Run(3f);
+			Assert.Equal(Constants.LEVEL_MENU, Application.loadedLevelName);
 			Assert.Empty(UnityHost.Errors);
 		}
 

@@ -395,6 +395,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ChakramWithNoOpponentNorEnemyInItsAreaFinishesAndCoolsDown()
+		{
+			Play(new[] { Pillbug, 0, 1 });
+			Assert.Null(InputController.instance.targetOpponent);
+			Cast(0);
+			Run(2f);
+			Assert.Equal("Idle", Player.behavior.ActiveStateName);
+			Assert.Equal(SkillController.state.InCooldown, State(0));
+			Assert.Empty(UnityHost.Errors);
+		}
+
+		[Fact]
 		public void DFirebombRollsToThePointHittingWhatItTouchesThenExplodesAndHopsBack()
 		{
 			Play(new[] { Pillbug, 0, 1 });
