@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// While disabled is true, every method below returns at once, so DataToSend always stays empty.
 /// </summary>
 public class Analytics : UnityEngine.MonoBehaviour {
-    public Etcetera2 etcetera;
+    public Etcetera etcetera;
     private string applicationKeyAndroid = "YOUR_ANALYTICS_KEY_ANDROID";
     private string applicationKeyiOS = "YOUR_ANALYTICS_KEY_IOS";
     public System.Collections.Generic.Dictionary<string, string> DataToSend = new System.Collections.Generic.Dictionary<string, string>();

@@ -110,7 +110,7 @@ public class Constants
     public const string PLAYHAVEN_END_GAME_WIN = "level_complete";
     public const string PLAYHAVEN_END_GAME_LOSE = "level_failed";
 
-    public enum LANGUAGES { ENGLISH, PORTUGUESE, RUSSIAN, PT_BR = PORTUGUESE, BRAZILIAN = PORTUGUESE, RU = RUSSIAN, CHINESE = RUSSIAN };
+    public enum LANGUAGES { ENGLISH, PTBR, RUSSIAN };
     public static LANGUAGES LANGUAGE = LANGUAGES.ENGLISH;
 
     public const string ETCETERA_DEV_ID = "YOUR_ETCETERA_DEV_ID";

@@ -41,7 +41,7 @@ public class FontManager : MonoBehaviour
 				fonts = englishFonts;
 				break;
 				
-			case Constants.LANGUAGES.PORTUGUESE:
+			case Constants.LANGUAGES.PTBR:
 				fonts = portugueseFonts;
 				break;
 				

@@ -108,7 +108,7 @@ public class IAPItemInformation : MonoBehaviour
 						{
 							switch(Constants.LANGUAGE)
 							{
-								case Constants.LANGUAGES.BRAZILIAN :
+								case Constants.LANGUAGES.PTBR :
 									if(description.Name == "BR")
 									{
 										iDescription = description.InnerText;

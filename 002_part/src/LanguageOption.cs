@@ -34,18 +34,18 @@ public class LanguageOption : MonoBehaviour
 					indexOfActiveLanguage = myIndex;
 				}
 			}break;
-		case Constants.LANGUAGES.PORTUGUESE:
+		case Constants.LANGUAGES.PTBR:
 			{
-				if(Constants.LANGUAGE == Constants.LANGUAGES.PORTUGUESE)
+				if(Constants.LANGUAGE == Constants.LANGUAGES.PTBR)
 				{
 					switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);
 					switchOff.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -2000.0f);
 					indexOfActiveLanguage = myIndex;
 				}
 			}break;
-		case Constants.LANGUAGES.CHINESE:
+		case Constants.LANGUAGES.RUSSIAN:
 			{
-				if(Constants.LANGUAGE == Constants.LANGUAGES.CHINESE)
+				if(Constants.LANGUAGE == Constants.LANGUAGES.RUSSIAN)
 				{
 					switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);
 					switchOff.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -2000.0f);

@@ -106,7 +106,7 @@ public class MapInformation : MonoBehaviour {
                         // it appears twice, the last one wins.
                         switch (Constants.LANGUAGE)
                         {
-                            case Constants.LANGUAGES.PT_BR:
+                            case Constants.LANGUAGES.PTBR:
                             {
                                 if (name.Name == "BR")
                                 {
@@ -115,7 +115,7 @@ public class MapInformation : MonoBehaviour {
                                 break;
                             }
                             
-							case Constants.LANGUAGES.RU:
+							case Constants.LANGUAGES.RUSSIAN:
 							{
                                 if (name.Name == "RU")
                                 {
@@ -142,7 +142,7 @@ public class MapInformation : MonoBehaviour {
                     {
                         switch (Constants.LANGUAGE)
                         {
-                            case Constants.LANGUAGES.PT_BR:
+                            case Constants.LANGUAGES.PTBR:
                             {
                                 if (name.Name == "BR")
                                 {
@@ -151,7 +151,7 @@ public class MapInformation : MonoBehaviour {
                                 break;
                             }
 
-                            case Constants.LANGUAGES.RU:
+                            case Constants.LANGUAGES.RUSSIAN:
                             {
                                 if (name.Name == "RU")
                                 {

@@ -476,7 +476,7 @@ public class Options : MonoBehaviour {
 			break;
 			case 1:
 				StringsPT.LoadLanguage();
-				Constants.LANGUAGE = Constants.LANGUAGES.PORTUGUESE;
+				Constants.LANGUAGE = Constants.LANGUAGES.PTBR;
 				Profile.instance.Save(SaveKey.CONFIG_LANGUAGE_PORTUGUESE, 1, true);
 				break;
 			

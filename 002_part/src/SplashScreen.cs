@@ -41,7 +41,7 @@ public class SplashScreen : MonoBehaviour {
 	}
 	
 	void LoadPortuguese(){
-		Constants.LANGUAGE = Constants.LANGUAGES.PORTUGUESE;
+		Constants.LANGUAGE = Constants.LANGUAGES.PTBR;
 		Profile.instance.Save(SaveKey.CONFIG_LANGUAGE_PORTUGUESE, 1, true);
 		LoadLanguage();
 		StartGame();
@@ -70,7 +70,7 @@ public class SplashScreen : MonoBehaviour {
 			Constants.LANGUAGE = Constants.LANGUAGES.ENGLISH;
 		}
 		else if (Profile.instance.RestoreInt(SaveKey.CONFIG_LANGUAGE_PORTUGUESE) == 1){
-			Constants.LANGUAGE = Constants.LANGUAGES.PORTUGUESE;
+			Constants.LANGUAGE = Constants.LANGUAGES.PTBR;
 		}
 		else if (Profile.instance.RestoreInt(SaveKey.CONFIG_LANGUAGE_RUSSIAN) == 1){
 			Constants.LANGUAGE = Constants.LANGUAGES.RUSSIAN;
@@ -79,7 +79,7 @@ public class SplashScreen : MonoBehaviour {
 		if(Constants.LANGUAGE == Constants.LANGUAGES.ENGLISH){
 			StringsEN.LoadLanguage();
 		}
-		else if(Constants.LANGUAGE == Constants.LANGUAGES.PORTUGUESE){
+		else if(Constants.LANGUAGE == Constants.LANGUAGES.PTBR){
 			StringsPT.LoadLanguage();
 		}
 		else if (Constants.LANGUAGE == Constants.LANGUAGES.RUSSIAN){

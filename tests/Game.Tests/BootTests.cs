@@ -28,7 +28,7 @@ namespace Game.Tests
 			PlayerPrefs.SetInt(SaveKey.CONFIG_LANGUAGE_PORTUGUESE, 1);
 			Boot(10f);
 			Assert.Equal(new[] { "Boot", "SplashScene", Constants.LEVEL_MENU }, UnityHost.LoadedScenes);
-			Assert.Equal(Constants.LANGUAGES.PORTUGUESE, Constants.LANGUAGE);
+			Assert.Equal(Constants.LANGUAGES.PTBR, Constants.LANGUAGE);
 			Assert.Equal("Carregando...", Strings.LOADING);
 			Assert.Equal(1234, PlayerPrefs.GetInt(SaveKey.GOLD));
 			// The splash faded out and destroyed itself, and the fader cleared.

@@ -168,7 +168,7 @@ namespace Game.Tests
 			UnityHost.Run(5f);
 			Assert.Equal(new[] { "LoadingScene", Constants.LEVEL_MENU }, UnityHost.LoadedScenes.Skip(3));
 			Assert.Equal(new[] { 0, 1, 0 }, LanguageFlags());
-			Assert.Equal(Constants.LANGUAGES.PORTUGUESE, Constants.LANGUAGE);
+			Assert.Equal(Constants.LANGUAGES.PTBR, Constants.LANGUAGE);
 			Options options = Object.FindObjectOfType<Options>();
 			Assert.Equal("Campanha", options.campaignText.Text);
 			Assert.Equal("portuguese", options.campaignText.font.name);
