@@ -25,7 +25,7 @@ public class UIActionBtn : UIButton
         {
             // This is re-evaluated on every input. The ray repeats only while the button is ACTIVE
             // and switches off on the first input where it isn't.
-            UIManager.instance.RayActive = (controlState == CONTROL_STATE.ACTIVE) ? UIManager.RAY_ACTIVE_STATE.Repeat : UIManager.RAY_ACTIVE_STATE.Never;
+            UIManager.instance.RayActive = (controlState == CONTROL_STATE.ACTIVE) ? UIManager.RAY_ACTIVE_STATE.Constant : UIManager.RAY_ACTIVE_STATE.Inactive;
         }
         else
         {

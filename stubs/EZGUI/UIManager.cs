@@ -3,10 +3,10 @@ using UnityEngine;
 
 public class UIManager : MonoBehaviour
 {
-	public enum RAY_ACTIVE_STATE { Never, Momentary, Repeat }
+	public enum RAY_ACTIVE_STATE { Inactive, Momentary, Constant }
 
 	public static UIManager instance;
-	public RAY_ACTIVE_STATE RayActive = RAY_ACTIVE_STATE.Never;
+	public RAY_ACTIVE_STATE RayActive = RAY_ACTIVE_STATE.Inactive;
 
 	void Awake() { instance = this; }
 	void OnDestroy() { if (instance == this) instance = null; }
