@@ -133,8 +133,8 @@ public class SplashScreen : MonoBehaviour {
 	void LoadTutorial(){
 		Profile.instance.Save(SaveKey.GAMEFLOW_FIRST_GAMEPLAY, 1, true);
 		// Starting currency for a new player; these overwrite any stored gold and crystals.
-		Profile.instance.Save(SaveKey.GOLD, 300, true);
-		Profile.instance.Save(SaveKey.CRYSTALS, 50, true);
+		Profile.instance.Save(SaveKey.GOLD, Constants.INITIAL_GOLD, true);
+		Profile.instance.Save(SaveKey.CRYSTALS, Constants.INITIAL_CRYSTAL, true);
 		MapInfoLoader.hint = Strings.PAUSE_TUTORIAL_HINT;
 		MapInfoLoader.victoryBonus = 10;
 		MapInfoLoader.isQuickMatch = false;
