@@ -71,13 +71,13 @@ public class AbstractScreenPlacement : MonoBehaviour
 		{
 			UIScrollList list = GetComponent<UIScrollList>();
 			
-			if (AutoScale && Screen.height < 640)
+			if (AutoScale && Screen.height < Constants.INTERFACE_RESOLUTION_HEIGHT)
 			{
 				// Dividing by height/640 enlarges the area on short screens, e.g. height 480 gives
 				// a factor of 640/480, about 1.33, so it still covers the same share after
 				// LateUpdate shrinks the object by 480/640.
-				tmpX = scrollViewArea.x * Screen.width * (1/((float)Screen.height/640));
-				tmpY = scrollViewArea.y * Screen.height * (1/((float)Screen.height/640));
+				tmpX = scrollViewArea.x * Screen.width * (1/((float)Screen.height/Constants.INTERFACE_RESOLUTION_HEIGHT));
+				tmpY = scrollViewArea.y * Screen.height * (1/((float)Screen.height/Constants.INTERFACE_RESOLUTION_HEIGHT));
 			}
 			else
 			{
@@ -226,8 +226,8 @@ public class AbstractScreenPlacement : MonoBehaviour
 		if (AutoScale && !scaled)
 		{
 			// teste totalmente empirico, porem funcional
-			if (AutoScale && Screen.height < 640)
-		    	gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x*((float)Screen.height/640), gameObject.transform.localScale.y*((float)Screen.height/640), gameObject.transform.localScale.z);
+			if (AutoScale && Screen.height < Constants.INTERFACE_RESOLUTION_HEIGHT)
+		    	gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x*((float)Screen.height/Constants.INTERFACE_RESOLUTION_HEIGHT), gameObject.transform.localScale.y*((float)Screen.height/Constants.INTERFACE_RESOLUTION_HEIGHT), gameObject.transform.localScale.z);
 			
 			scaled = true;
 		}

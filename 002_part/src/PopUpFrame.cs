@@ -184,9 +184,9 @@ public class PopUpFrame : MonoBehaviour
 		
 		// Shrinks the whole pop-up in proportion below a 640 pixel screen height. For example, 480
 		// high gives a scale of 0.75.
-		if(AutoScale && ScreenHeight < 640)
+		if(AutoScale && ScreenHeight < Constants.INTERFACE_RESOLUTION_HEIGHT)
 		{
-			gameObject.transform.localScale = new Vector3(ScreenHeight/640.0f,ScreenHeight/640.0f, 1.0f);
+			gameObject.transform.localScale = new Vector3(ScreenHeight/Constants.INTERFACE_RESOLUTION_HEIGHT,ScreenHeight/Constants.INTERFACE_RESOLUTION_HEIGHT, 1.0f);
 		}
 
 		// Detached at unit scale and pixel perfect so the sprite settles at its texture size.
