@@ -57,7 +57,7 @@ public class LanguageOption : MonoBehaviour
 	
 	void SelectLanguage()
 	{
-		(languagesList.GetItem(indexOfActiveLanguage) as IUIObject).gameObject.GetComponent<LanguageOption>().UnselectLanguage();
+		languagesList.GetItem(indexOfActiveLanguage).gameObject.GetComponent<LanguageOption>().UnselectLanguage();
 		
 		indexOfActiveLanguage = myIndex;
 		switchOn.localPosition = new Vector3(switchOn.localPosition.x, switchOn.localPosition.y, -1.0f);

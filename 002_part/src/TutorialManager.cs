@@ -950,7 +950,7 @@ public class TutorialManager : MonoBehaviour
 						Ray ray = Camera.main.ScreenPointToRay(InputController.instance.TouchPosition());
 						RaycastHit hit;
 						 
-						if (Physics.Raycast(ray, out hit, 1000, (int) InputController.instance.skillMask))
+						if (Physics.Raycast(ray, out hit, 1000, InputController.instance.skillMask))
 						{	
 							if (hit.transform.gameObject.layer == LayerMask.NameToLayer("Ground"))
 							{
