@@ -217,8 +217,7 @@ public class TutorialManager : MonoBehaviour
 	public void AwakeTutorial()
 	{
 		
-		GameObject[] objList = GameObject.FindGameObjectsWithTag("Tower");
-        foreach (GameObject tower in objList)
+        foreach (GameObject tower in GameObject.FindGameObjectsWithTag("Tower"))
         {
             if (tower.layer == LayerMask.NameToLayer("RedStructures"))
             {
@@ -330,8 +329,7 @@ public class TutorialManager : MonoBehaviour
 		// IncreaseSkillLevel and OnKilledTutorialMinion call it again to hide anything re-enabled.
 		Invoke("DisableButtons", 0.5f);
 
-		GameObject[] minionList = GameObject.FindGameObjectsWithTag("Minion");
-        foreach (GameObject minion in minionList)
+        foreach (GameObject minion in GameObject.FindGameObjectsWithTag("Minion"))
         {
             AttributesController newAC = minion.GetComponent<AttributesController>();
             newAC.hpMax = 15;
