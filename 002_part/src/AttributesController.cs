@@ -286,7 +286,7 @@ public class AttributesController : MonoBehaviour
     {
         // Heroes in a HUD slot (heroSlot > 0) stop levelling at 5; heroes with no slot have no cap
         // here.
-        if (heroSlot > 0 && levelCurrent >= 5)
+        if (heroSlot > 0 && levelCurrent >= Constants.MAX_LEVEL)
         {
             //Hard cap at level 5
             return;
@@ -686,7 +686,7 @@ public class AttributesController : MonoBehaviour
             // Awake.
             if (gameObject.tag == TAG_MINION)
             {
-                if (minionSide == 1)
+                if (minionSide == (int)AIStats.MinionSide.RED)
                 {
                     behavior.FsmVariables.GetFsmInt("myLayer").Value = redLayer;
                     myLayer = redLayer;
@@ -2025,7 +2025,7 @@ public class AttributesController : MonoBehaviour
     {
         // At level 5 or higher, experience is held one point below the threshold so it can never
         // trigger another level.
-        if(levelCurrent >= 5 && xpCurrent + bonusXP > xpNextLevel)
+        if(levelCurrent >= Constants.MAX_LEVEL && xpCurrent + bonusXP > xpNextLevel)
         {
             xpCurrent = xpNextLevel - 1;
         }

@@ -69,7 +69,7 @@ public class HeroStats : MonoBehaviour
 	// increase hero stats 
 	public void IncreaseStats()
 	{
-		if(levelCurrent >= 5)
+		if(levelCurrent >= Constants.MAX_LEVEL)
 			return;
 		
 		levelCurrent++;
