@@ -18,7 +18,7 @@ public class SpawnMinion : MonoBehaviour {
 	private int totalRedReady;
 	private int totalBlueReady;
 	public AttributesController[] totalMinions;
-	private int cont;
+	private int spawnIndex;
 	public bool canSpawn = false;
 	public bool canTimerSpawn = false;
 	public float timerToSpawn = 0;
@@ -27,11 +27,11 @@ public class SpawnMinion : MonoBehaviour {
 	public int redMinionsReady;
 	public int blueMinionsReady;
 	private PlayMakerFSM fsm;
-	private bool doTriggerStay = false;
+	private bool runThisFrame = false;
 	private AIStats aiStats;
 	private int redSideLayer;
 	private int blueSideLayer;
-	private int totalSpawns;
+	private int spawnsPerLane;
 	private Vector3 spawnPointRedLaneA;
 	private Vector3 spawnPointRedLaneB;
 	private Vector3 spawnPointBlueLaneA;
@@ -44,12 +44,12 @@ public class SpawnMinion : MonoBehaviour {
 		redSideLayer = LayerMask.NameToLayer("RedSide");
 		
 		// Half of maxMinions per lane, rounded up: 10 gives 5 per lane, 11 gives 6.
-		int aux = Mathf.CeilToInt(maxMinions/2f);
+		int slotsPerLane = Mathf.CeilToInt(maxMinions/2f);
 		
-		laneA_Red = new Transform[aux];
-		laneA_Blue = new Transform[aux];
-		laneB_Blue = new Transform[aux];
-		laneB_Red = new Transform[aux];
+		laneA_Red = new Transform[slotsPerLane];
+		laneA_Blue = new Transform[slotsPerLane];
+		laneB_Blue = new Transform[slotsPerLane];
+		laneB_Red = new Transform[slotsPerLane];
 	}
 	
 	/**
@@ -57,10 +57,10 @@ public class SpawnMinion : MonoBehaviour {
 	 * para usar com o controle de tempo em timertoSpawn
 	**/
 	private void PopulaTotalMinions(){
-		GameObject[] aux = GameObject.FindGameObjectsWithTag(TAG_MINION);
-		totalMinions = new AttributesController[aux.Length];
-		for (int i = 0; i < aux.Length; i++) {
-			totalMinions[i] = aux[i].GetComponent<AttributesController>();
+		GameObject[] minionObjects = GameObject.FindGameObjectsWithTag(TAG_MINION);
+		totalMinions = new AttributesController[minionObjects.Length];
+		for (int i = 0; i < minionObjects.Length; i++) {
+			totalMinions[i] = minionObjects[i].GetComponent<AttributesController>();
 		}
 	}
 	
@@ -123,23 +123,23 @@ public class SpawnMinion : MonoBehaviour {
 	/// counted.
 	/// </summary>
 	public int PopulaMinion(AttributesController minion){
-		totalSpawns = Mathf.CeilToInt(maxMinions/2f);
+		spawnsPerLane = Mathf.CeilToInt(maxMinions/2f);
 		if(minion.minionSide == (int)AIStats.MinionSide.RED){
 			if (totalRedReady < maxMinions && minion.readyToSpawn){
-				if (totalRedReady < totalSpawns){
+				if (totalRedReady < spawnsPerLane){
 					Spawn(minion, false, 1, totalRedReady);
-				} else if (totalRedReady >= totalSpawns && totalRedReady < maxMinions){
-					Spawn(minion, false, 2, totalRedReady-totalSpawns);
+				} else if (totalRedReady >= spawnsPerLane && totalRedReady < maxMinions){
+					Spawn(minion, false, 2, totalRedReady-spawnsPerLane);
 				}
 				totalRedReady++;
 			}
 		}
 		else if(minion.minionSide == (int)AIStats.MinionSide.BLUE){
 			if (totalBlueReady < maxMinions && minion.readyToSpawn){
-				if (totalBlueReady < totalSpawns){
+				if (totalBlueReady < spawnsPerLane){
 					Spawn(minion, true, 1, totalBlueReady);
-				} else if (totalBlueReady >= totalSpawns && totalBlueReady < maxMinions){
-					Spawn(minion, true, 2, totalBlueReady-totalSpawns);
+				} else if (totalBlueReady >= spawnsPerLane && totalBlueReady < maxMinions){
+					Spawn(minion, true, 2, totalBlueReady-spawnsPerLane);
 				}
 				totalBlueReady++;
 			}
@@ -154,21 +154,21 @@ public class SpawnMinion : MonoBehaviour {
 
 		// GetComponentsInChildren includes the parent itself at index 0, so copying starts at
 		// index 1; each group needs at least maxMinions/2 (rounded up) child points or this throws.
-		Transform[] transf = transform.Find(SPAWN_POINTS_LANE_BLUE_A).GetComponentsInChildren<Transform>();
+		Transform[] points = transform.Find(SPAWN_POINTS_LANE_BLUE_A).GetComponentsInChildren<Transform>();
 		for (int i = 1; i <= laneA_Blue.Length; i++) {
-			laneA_Blue[i-1] = transf[i];
+			laneA_Blue[i-1] = points[i];
 		}
-		transf = transform.Find(SPAWN_POINTS_LANE_BLUE_B).GetComponentsInChildren<Transform>();
+		points = transform.Find(SPAWN_POINTS_LANE_BLUE_B).GetComponentsInChildren<Transform>();
 		for (int i = 1; i <= laneB_Blue.Length; i++) {
-			laneB_Blue[i-1] = transf[i];
+			laneB_Blue[i-1] = points[i];
 		}
-		transf = transform.Find(SPAWN_POINTS_LANE_RED_A).GetComponentsInChildren<Transform>();
+		points = transform.Find(SPAWN_POINTS_LANE_RED_A).GetComponentsInChildren<Transform>();
 		for (int i = 1; i <= laneA_Red.Length; i++) {
-			laneA_Red[i-1] = transf[i];
+			laneA_Red[i-1] = points[i];
 		}
-		transf = transform.Find(SPAWN_POINTS_LANE_RED_B).GetComponentsInChildren<Transform>();
+		points = transform.Find(SPAWN_POINTS_LANE_RED_B).GetComponentsInChildren<Transform>();
 		for (int i = 1; i <= laneB_Red.Length; i++) {
-			laneB_Red[i-1] = transf[i];
+			laneB_Red[i-1] = points[i];
 		}
 	}
 
@@ -229,24 +229,24 @@ public class SpawnMinion : MonoBehaviour {
 		{
 			// Flipping this each frame makes the spawning logic run only every other frame, so one
 			// minion is placed per two frames.
-			doTriggerStay = !doTriggerStay;
-			if (doTriggerStay)
+			runThisFrame = !runThisFrame;
+			if (runThisFrame)
 			{
 				if (canSpawn)
 				{
-					if (cont < totalMinions.Length)
+					if (spawnIndex < totalMinions.Length)
 					{
-						// Setting cont to 100 pushes it past the list so the next pass ends the
+						// Setting spawnIndex to 100 pushes it past the list so the next pass ends the
 						// wave; this assumes fewer than 100 minions.
-						if (PopulaMinion(totalMinions[cont]) < 2 * maxMinions)
-							cont++;
+						if (PopulaMinion(totalMinions[spawnIndex]) < 2 * maxMinions)
+							spawnIndex++;
 						else
-							cont = 100;
+							spawnIndex = 100;
 					}
 					else
 					{
 						canSpawn = false;
-						cont = 0;
+						spawnIndex = 0;
 					}
 				}
 
