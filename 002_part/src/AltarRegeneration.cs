@@ -49,59 +49,59 @@ public class AltarRegeneration : MonoBehaviour {
 	
 	public void SkillPass1()
 	{
-		foreach(GameObject objectA in team)
+		foreach(GameObject hero in team)
 		{
 			// info importante: objetos removidos do team, mas que possuem trigger ainda
 			// sao removidos pelo fixed update
-			if(objectA.layer == LayerMask.NameToLayer("Morto"))
+			if(hero.layer == LayerMask.NameToLayer("Morto"))
 			{
 				continue;
 			}
 			
-			AttributesController attb = objectA.GetComponent<AttributesController>();
+			AttributesController attributes = hero.GetComponent<AttributesController>();
 			// set hp
-			attb.ApplyHpCurrent((attb.hpMax/50) * effectHP);
+			attributes.ApplyHpCurrent((attributes.hpMax/50) * effectHP);
 			
-			if(attb.hpCurrent >= attb.hpMax)
+			if(attributes.hpCurrent >= attributes.hpMax)
 			{
 				// moba-bot mode
-				if(!attb.isPlayer)
+				if(!attributes.isPlayer)
 				{
 					// muda target de acordo com a lane
-					if(attb.LaneNumber == 1)
+					if(attributes.LaneNumber == 1)
 					{
-						if(objectA.gameObject.layer == LayerMask.NameToLayer("BlueSide"))
+						if(hero.gameObject.layer == LayerMask.NameToLayer("BlueSide"))
 						{
 							// The shared FSM target object is moved to the first waypoint of the
 							// bot's own lane and colour, then the bot switches to finding minions.
-							attb.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneA.blueWaypoints[0].transform.position;
+							attributes.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneA.blueWaypoints[0].transform.position;
 						}
 						else 
 						{
-							attb.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneA.redWaypoints[0].transform.position;	
+							attributes.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneA.redWaypoints[0].transform.position;	
 						}
 					}
-					else if(attb.LaneNumber == 2)
+					else if(attributes.LaneNumber == 2)
 					{
-						if(objectA.gameObject.layer == LayerMask.NameToLayer("BlueSide"))
+						if(hero.gameObject.layer == LayerMask.NameToLayer("BlueSide"))
 						{
-							attb.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneB.blueWaypoints[0].transform.position;
+							attributes.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneB.blueWaypoints[0].transform.position;
 						}
 						else 
 						{
-							attb.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneB.redWaypoints[0].transform.position;	
+							attributes.behavior.FsmVariables.GetFsmGameObject("target").Value.transform.position = laneB.redWaypoints[0].transform.position;	
 						}
 					}
 					
 					// muda comportamento
-					objectA.GetComponent<Brain>().SetFindMinions();
+					hero.GetComponent<Brain>().SetFindMinions();
 				}
 			}
 			else
 			{
 				// deixa personagem sem alvo
-				if(!attb.isPlayer)
-					objectA.GetComponent<Brain>().SetIdle();
+				if(!attributes.isPlayer)
+					hero.GetComponent<Brain>().SetIdle();
 			}
 		}
 	}
@@ -180,12 +180,12 @@ public class AltarRegeneration : MonoBehaviour {
 			{
 				toRemove = null;
 				
-				foreach(GameObject objectB in team)
+				foreach(GameObject hero in team)
 				{
 					// verifica distancia
-					if(Vector3.Distance(objectB.transform.position, transform.position) > radius)
+					if(Vector3.Distance(hero.transform.position, transform.position) > radius)
 					{
-						toRemove = objectB;
+						toRemove = hero;
 						break;
 					}
 				}
