@@ -162,7 +162,7 @@ public class AttributesController : MonoBehaviour
     
     private Transform myTransform;
 
-    private int random;
+    private int randomSkill;
 
     [HideInInspector]
     public SkillController skillController;
@@ -554,12 +554,12 @@ public class AttributesController : MonoBehaviour
             }
             else
             {
-                GameObject targetsOpponent = GameObject.Find("Targets");
+                GameObject targets = GameObject.Find("Targets");
                 if (transform.Find("target") != null)
                 {
                     target = transform.Find("target").gameObject;
                     behavior.FsmVariables.GetFsmGameObject("target").Value = target;
-                    target.transform.parent = targetsOpponent.transform;
+                    target.transform.parent = targets.transform;
                 }
             }
 
@@ -663,10 +663,10 @@ public class AttributesController : MonoBehaviour
                         {
                             // Range with ints excludes the upper bound, so only 0, 1 and 2 are
                             // drawn.
-                            random = UnityEngine.Random.Range(0, 3);
-                            if (skillController.CheckLevelUp(random))
+                            randomSkill = UnityEngine.Random.Range(0, 3);
+                            if (skillController.CheckLevelUp(randomSkill))
                             {
-                                skillController.LevelUpSkill(random);
+                                skillController.LevelUpSkill(randomSkill);
                             }
                         }
                     }
@@ -1475,15 +1475,15 @@ public class AttributesController : MonoBehaviour
     /// Set cooldown to an ability
     /// </summary>
     /// <param name="indexSkill">Index of skill</param>
-    /// <param name="coollingTime">Cooling time</param>
-    public void SetCooldown(int indexSkill, float coollingTime)
+    /// <param name="coolingTime">Cooling time</param>
+    public void SetCooldown(int indexSkill, float coolingTime)
     {
         // A negative index is ignored; any other index must be inside the cooldown and skill
         // arrays.
         if (indexSkill >= 0)
         {
             cooldownSkills[indexSkill] = 0;
-            cooldownToCast[indexSkill] = coollingTime;
+            cooldownToCast[indexSkill] = coolingTime;
             skillController.skillState[indexSkill] = SkillController.state.InCooldown;
         }
     }
@@ -1802,10 +1802,10 @@ public class AttributesController : MonoBehaviour
             targetOpponent = behavior.Fsm.GetFsmGameObject("Opponent").Value;
             if (targetOpponent != null)
             {
-                bool isOpponentVisible = targetOpponent.GetComponent<AttributesController>().behavior.FsmVariables.GetFsmBool("isValid").Value;
+                bool isOpponentValid = targetOpponent.GetComponent<AttributesController>().behavior.FsmVariables.GetFsmBool("isValid").Value;
                 // Melee damage only lands while the opponent's FSM reports isValid; the opponent's
                 // own armor is applied in DoDamage.
-                if (isOpponentVisible)
+                if (isOpponentValid)
                 {
                     //passa para o oponente o dano que o ataque deu a ele... 
                     targetOpponent.GetComponent<AttributesController>().DoDamage(behavior.Fsm.Variables.GetFsmInt("damage").Value);
