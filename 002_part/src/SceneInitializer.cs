@@ -154,12 +154,12 @@ public class SceneInitializer : MonoBehaviour {
 	public void InitializeScene(){
 		
 		if(MapInfoLoader.primaryObjective == MapInfoLoader.PrimaryObjective.TUTORIAL){
-			Object[] itemExpenses = Resources.LoadAll("Heroes", typeof(GameObject));
+			Object[] heroPrefabs = Resources.LoadAll("Heroes", typeof(GameObject));
 			// Slot 0 takes whichever asset LoadAll returns first, and slots 1 and 2 are matched by
 			// name. Heroes01 must already hold three entries, because slots are assigned by index,
 			// not added.
-			Heroes01[0] = itemExpenses[0] as GameObject;
-			foreach(Object go in itemExpenses)
+			Heroes01[0] = heroPrefabs[0] as GameObject;
+			foreach(Object go in heroPrefabs)
 				if(go.name == "02Paladin")
 					Heroes01[1] = go as GameObject;
 				else if(go.name == "03Soultaker")
@@ -174,12 +174,12 @@ public class SceneInitializer : MonoBehaviour {
 			int heroPosTwo = Profile.instance.RestoreInt(SaveKey.PLAYER_HERO_2);
 			int heroPosThree = Profile.instance.RestoreInt(SaveKey.PLAYER_HERO_3);
 			
-			Object[] itemExpenses = Resources.LoadAll("Heroes", typeof(GameObject));
+			Object[] heroPrefabs = Resources.LoadAll("Heroes", typeof(GameObject));
 			// The saved values are indexes into the LoadAll result. Adding, removing or renaming
 			// prefabs under Resources/Heroes changes which hero an existing save points to.
-			Heroes01[0] = itemExpenses[heroPosOne] as GameObject;
-			Heroes01[1] = itemExpenses[heroPosTwo] as GameObject;
-			Heroes01[2] = itemExpenses[heroPosThree] as GameObject;
+			Heroes01[0] = heroPrefabs[heroPosOne] as GameObject;
+			Heroes01[1] = heroPrefabs[heroPosTwo] as GameObject;
+			Heroes01[2] = heroPrefabs[heroPosThree] as GameObject;
 			
 			aiStats = GameObject.Find("AIStats").GetComponent<AIStats>();
 		}		
@@ -215,8 +215,8 @@ public class SceneInitializer : MonoBehaviour {
 				if(heroLevel > Heroes01[i].GetComponent<AttributesController>().levelCurrent){
 					// Replays level-ups from the prefab's level. For example, a saved level of 5
 					// on a level-1 prefab calls IncreaseStats 4 times.
-					int norm = heroLevel - Heroes01[i].GetComponent<AttributesController>().levelCurrent;
-					for(int j = 0; j < norm; j++){
+					int levelUps = heroLevel - Heroes01[i].GetComponent<AttributesController>().levelCurrent;
+					for(int j = 0; j < levelUps; j++){
 						Heroes01[i].GetComponent<AttributesController>().IncreaseStats();
 					}
 				}
@@ -615,9 +615,9 @@ public class SceneInitializer : MonoBehaviour {
 			}
 			
 			if(GameObject.Find("WaitingPopUp") != null){
-				PopUpFrame pin = GameObject.Find("WaitingPopUp").GetComponent<PopUpFrame>();
-				pin.anchor = PopUpFrame.PopUpAnchor.UPPER_CENTER;
-				pin.useBlackScreen = false;
+				PopUpFrame waitingPopUp = GameObject.Find("WaitingPopUp").GetComponent<PopUpFrame>();
+				waitingPopUp.anchor = PopUpFrame.PopUpAnchor.UPPER_CENTER;
+				waitingPopUp.useBlackScreen = false;
 			}
 			TutorialManager.instance.AwakeTutorial();
 		}else{
