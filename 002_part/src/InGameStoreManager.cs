@@ -81,9 +81,9 @@ public class InGameStoreManager : MonoBehaviour {
 			panelManager = GetComponent<UIPanelManager>();
 			itemInformation = GetComponentInChildren<ItemInformationInGame>();
 			
-			notEnoughCash = (PopUpFrame) GameObject.Find("NotEnoughCash").GetComponent<PopUpFrame>();
+			notEnoughCash = GameObject.Find("NotEnoughCash").GetComponent<PopUpFrame>();
 			
-			options = (Options) GameObject.Find("Pause").GetComponent<Options>();
+			options = GameObject.Find("Pause").GetComponent<Options>();
 			if(GameObject.Find("Analytics") != null){
 				analytics = GameObject.Find("Analytics").GetComponent<Analytics>();
 			}

@@ -195,7 +195,7 @@ public class ItemManager : MonoBehaviour {
 		for (int i = 0; i < lstItens.Count; i++)
 		{
 			// The prefab reference is replaced with an off-screen instance.
-			lstItens[i] = (GameObject)Object.Instantiate((GameObject)lstItens[i], disposePosition, Quaternion.identity);
+			lstItens[i] = (GameObject)Object.Instantiate(lstItens[i], disposePosition, Quaternion.identity);
 			lstItens[i].SendMessage("StartMe", SendMessageOptions.DontRequireReceiver);
 			
 			normalIcons.Add(lstItens[i].GetComponent<Skill>().picture);
@@ -492,7 +492,7 @@ public class ItemManager : MonoBehaviour {
 		
 		for(int i = 0; i < lstItens.Count; i++)
 		{
-			lstItens[i] = (GameObject)Object.Instantiate((GameObject)lstItens[i], disposePosition, Quaternion.identity);
+			lstItens[i] = (GameObject)Object.Instantiate(lstItens[i], disposePosition, Quaternion.identity);
 			
 			ItemSlot[i].SetActiveRecursively(true);
 			
