@@ -203,9 +203,9 @@ public class InGameStoreManager : MonoBehaviour {
 			for(int i = 0; i < ItemManager.instance.lstItens.Count; i++){
 				// HUD slots are found by name, Item01Slot and so on, so only indexes 0 to 8 match
 				// this pattern.
-				Transform JSkill = GameObject.Find("Item0" + (i + 1) + "Slot").transform;
-				Renderer JImage = JSkill.FindChild("Icon").renderer;
-				JImage.material.mainTexture = ItemManager.instance.lstItens[i].GetComponent<Skill>().picture;
+				Transform slot = GameObject.Find("Item0" + (i + 1) + "Slot").transform;
+				Renderer slotIcon = slot.FindChild("Icon").renderer;
+				slotIcon.material.mainTexture = ItemManager.instance.lstItens[i].GetComponent<Skill>().picture;
 				// To make the item normal after buying it
 				if(ItemManager.instance.itemQuantity.Count <= i){
 					ItemManager.instance.itemQuantity.Add(Profile.instance.RestoreInt(SaveKey.ITEM_QUANTITY_PREFIX + ItemManager.instance.lstItens[i].GetComponent<Skill>().sName));
@@ -233,7 +233,7 @@ public class InGameStoreManager : MonoBehaviour {
 				}else{
 					ItemManager.instance.ItemIcons[i].mainTexture = ItemManager.instance.normalIcons[i];
 				}
-				SpriteText qText = JSkill.FindChild ("Quantity").GetComponent<SpriteText>();
+				SpriteText qText = slot.FindChild ("Quantity").GetComponent<SpriteText>();
 				qText.Text = ItemManager.instance.itemQuantity[i].ToString();
 			}
 		}

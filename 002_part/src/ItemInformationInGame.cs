@@ -33,19 +33,19 @@ public class ItemInformationInGame : MonoBehaviour {
 			// prefab's component.
 			skillTemp.ItemAutoID = Profile.instance.RestoreInt(skillTemp.sName + SaveKey.ITEM_TEMP_AUTOID);
 			
-			// bCreate becomes true when an item with the same sName is already in the store, and
+			// alreadyInStore becomes true when an item with the same sName is already in the store, and
 			// only then is creation skipped.
-			bool bCreate = false;
+			bool alreadyInStore = false;
 			foreach(GameObject skill in InGameStoreManager.instance.inGameStoreItems)
 			{
 				if(skillTemp.sName == skill.GetComponent<Skill>().sName)
 				{
-					bCreate = true;
+					alreadyInStore = true;
 					break;
 				}
 			}
 			
-			if(!bCreate){
+			if(!alreadyInStore){
 				// Placed far off-screen so the copy is never seen.
 				GameObject tempSkillPrefab = (GameObject)Object.Instantiate(skillPrefab, new Vector3(-5000f,-5000f,-5000f),Quaternion.identity);
 				InGameStoreManager.instance.inGameStoreItems.Add(tempSkillPrefab);

@@ -157,7 +157,7 @@ public class ItemManager : MonoBehaviour {
 	
 	public void StartMe()
 	{ 
-		Object[] paths = Resources.LoadAll ("Items", typeof(GameObject));
+		Object[] itemPrefabs = Resources.LoadAll ("Items", typeof(GameObject));
 		
 		// Resets lists
 		lstItens = new List<GameObject>();
@@ -180,7 +180,7 @@ public class ItemManager : MonoBehaviour {
 				
 				// The saved value is an index into LoadAll("Items"), the same order the shop used
 				// for ItemAutoID.
-				lstItens.Add(paths[Profile.instance.RestoreInt(SaveKey.PLAYER_TAKEN_ITEM_PREFIX + i)] as GameObject);
+				lstItens.Add(itemPrefabs[Profile.instance.RestoreInt(SaveKey.PLAYER_TAKEN_ITEM_PREFIX + i)] as GameObject);
 				itemQuantity.Add(Profile.instance.RestoreInt(SaveKey.ITEM_QUANTITY_PREFIX + lstItens[i].GetComponent<Skill>().sName));
 				
 				quantityText[i].Text = itemQuantity[i].ToString();
