@@ -655,7 +655,7 @@ public class PostMatch : MonoBehaviour {
 		}
 
 		//gold
-		float goldAchievement = (float)Profile.instance.RestoreInt(SaveKey.ACHIEVEMENT_GOLD_AMOUNT);
+		float goldAchievement = Profile.instance.RestoreInt(SaveKey.ACHIEVEMENT_GOLD_AMOUNT);
 		// The thresholds are 1 gold for the first achievement and 25000 for the second. Both are
 		// checked against the stored gold amount.
 		GameCenter.instance.CheckAchievement(new GameCenterAchievementData("lh_gold_1", SaveKey.ACHIEVEMENT_GOLD_1, goldAchievement, 1, Strings.ACHIEVEMENT_GOLD_1, false));
