@@ -30,7 +30,7 @@ public class SkillEffect : MonoBehaviour
     this.redSideLayer = LayerMask.NameToLayer("RedSide");
     // When the skill has no hero yet, skillHero stays unset until SetHero is called, and
     // ApplyEffectCurrent reads skillHero rather than skill.hero.
-    if (!((UnityEngine.Object) this.skill.hero != (UnityEngine.Object) null))
+    if (!(this.skill.hero != null))
       return;
     this.skillHero = this.skill.hero;
     this.skillHeroAttributes = this.skill.hero.GetComponent<AttributesController>();
@@ -66,7 +66,7 @@ public class SkillEffect : MonoBehaviour
     // adds 2 and 3.5 adds 4.
     if (this.targetType == SkillEffect.typeTarget.AllyTeam || this.targetType == SkillEffect.typeTarget.EnemyTeam)
     {
-      if ((UnityEngine.Object) agent != (UnityEngine.Object) this.skill.hero && agent.layer == targetLayer)
+      if (agent != this.skill.hero && agent.layer == targetLayer)
       {
         if (this.attributeType == SkillEffect.typeAttribute.hpMaxBuff)
           this.agentAttributes.hpMaxBuff += Convert.ToInt32(this.effectValue[this.skill.indexLevel]);
@@ -82,7 +82,7 @@ public class SkillEffect : MonoBehaviour
           this.agentAttributes.abilityRegenerationBuff += this.effectValue[this.skill.indexLevel];
       }
     }
-    else if (this.targetType == SkillEffect.typeTarget.Hero && (UnityEngine.Object) agent == (UnityEngine.Object) this.skill.hero)
+    else if (this.targetType == SkillEffect.typeTarget.Hero && agent == this.skill.hero)
     {
       if (this.attributeType == SkillEffect.typeAttribute.hpMaxBuff)
         this.agentAttributes.hpMaxBuff += Convert.ToInt32(this.effectValue[this.skill.indexLevel]);
@@ -117,7 +117,7 @@ public class SkillEffect : MonoBehaviour
     this.agentAttributes = agent.GetComponent<AttributesController>();
     if (this.targetType == SkillEffect.typeTarget.AllyTeam || this.targetType == SkillEffect.typeTarget.EnemyTeam)
     {
-      if ((UnityEngine.Object) agent != (UnityEngine.Object) this.skill.hero && agent.layer == this.layer)
+      if (agent != this.skill.hero && agent.layer == this.layer)
       {
         if (this.attributeType == SkillEffect.typeAttribute.hpMaxBuff)
           this.agentAttributes.hpMaxBuff += Convert.ToInt32(this.effectValue[this.skill.indexLevel]) * -1;
@@ -133,7 +133,7 @@ public class SkillEffect : MonoBehaviour
           this.agentAttributes.abilityRegenerationBuff += this.effectValue[this.skill.indexLevel] * -1f;
       }
     }
-    else if (this.targetType == SkillEffect.typeTarget.Hero && (UnityEngine.Object) agent == (UnityEngine.Object) this.skill.hero)
+    else if (this.targetType == SkillEffect.typeTarget.Hero && agent == this.skill.hero)
     {
       if (this.attributeType == SkillEffect.typeAttribute.hpMaxBuff)
         this.agentAttributes.hpMaxBuff += Convert.ToInt32(this.effectValue[this.skill.indexLevel]) * -1;
@@ -251,7 +251,7 @@ public class SkillEffect : MonoBehaviour
         this.StunEffect(agent.GetComponent<AttributesController>());
       return;
     }
-    if (this.targetType != SkillEffect.typeTarget.Hero || !((UnityEngine.Object) agent == (UnityEngine.Object) this.skill.hero))
+    if (this.targetType != SkillEffect.typeTarget.Hero || !(agent == this.skill.hero))
       return;
     if (this.attributeType == SkillEffect.typeAttribute.hpCurrent)
       agent.GetComponent<AttributesController>().ApplyHpCurrent(Convert.ToInt32(this.effectValue[this.skill.indexLevel]));
@@ -287,7 +287,7 @@ public class SkillEffect : MonoBehaviour
         return;
       foreach (GameObject agent in this.team)
       {
-        if (!((UnityEngine.Object) agent == (UnityEngine.Object) this.skillHero))
+        if (!(agent == this.skillHero))
         {
           if (this.attributeType == SkillEffect.typeAttribute.hpCurrent)
             agent.GetComponent<AttributesController>().ApplyHpCurrent(Convert.ToInt32(this.effectValue[this.skill.indexLevel]));
