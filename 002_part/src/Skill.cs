@@ -343,7 +343,7 @@ public class Skill : MonoBehaviour {
 			
 			if (InputController.instance.TouchStart()) {
 				touchStart = true;
-				if((bool)feedbackLine)
+				if(feedbackLine)
 					feedbackEffectLine.active = true;
 			}		
 			// While a touch is held, the area indicator follows the ray hit on skillMask and keeps
