@@ -302,9 +302,8 @@ public class SoultakerHornetNest : MonoBehaviour
 		{
 			bActivateSound = false;
 			
-			AttributesController attributesController = hero.GetComponent<AttributesController>();
 			// The cooldown starts only when the skill actually finishes, not at activation.
-			attributesController.SetCooldown(skill.indexSkill, cooldown[skill.indexLevel]);
+			hero.GetComponent<AttributesController>().SetCooldown(skill.indexSkill, cooldown[skill.indexLevel]);
 			
 			durationTimer = 0f;
 			timerEffect = 0f;

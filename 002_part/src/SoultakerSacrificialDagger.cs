@@ -359,8 +359,7 @@ public class SoultakerSacrificialDagger : MonoBehaviour
             casterEffect.position = disposePosition;
             casterEffectParticles.emit = false;
 			
-            AttributesController attributesController = hero.GetComponent<AttributesController>();
-		 	attributesController.SetCooldown(skill.indexSkill, cooldown[skill.indexLevel]);
+		 	hero.GetComponent<AttributesController>().SetCooldown(skill.indexSkill, cooldown[skill.indexLevel]);
 		
 			skill.ResetScriptz();
         }
