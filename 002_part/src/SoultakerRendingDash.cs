@@ -261,7 +261,7 @@ public class SoultakerRendingDash : MonoBehaviour
 			heroAttributesController.isInvisible = false;
 			
 			skillPosition.isWaveMoving = false;
-			transform.position = new Vector3(0f, -5000f, 0f);
+			transform.position = disposePosition;
 			
 			heroAttributesController.SetCooldown(skill.indexSkill, cooldown[skill.indexLevel]);
 			
