@@ -26,7 +26,7 @@ public class PillbugBurrow : MonoBehaviour
 	
 	private Vector3 disposePosition;
 	
-	private Rigidbody heroRigidy;
+	private Rigidbody heroRigidbody;
 	
 	public float[] duration;
 	
@@ -95,7 +95,7 @@ public class PillbugBurrow : MonoBehaviour
 		
 		heroChase  = hero.GetComponent<Interaction_Chase>();
 		
-		heroRigidy = hero.GetComponent<Rigidbody>();
+		heroRigidbody = hero.GetComponent<Rigidbody>();
 
 		pileParent = heroTransform.FindChild("Graphics/burrow_pile_pivot");
 			
@@ -265,7 +265,7 @@ public class PillbugBurrow : MonoBehaviour
 		
 		isUnder = false;
 		didBurrow = true;
-		heroRigidy.isKinematic = true;
+		heroRigidbody.isKinematic = true;
 		hero.SendMessage("ClearChaseTarget", SendMessageOptions.DontRequireReceiver);
 		
 		pile.Play("armorIn");
@@ -320,7 +320,7 @@ public class PillbugBurrow : MonoBehaviour
 	
 	private void Finished()
 	{
-		heroRigidy.isKinematic = false;
+		heroRigidbody.isKinematic = false;
 		// Sends this event to the behaviour FSM so any pending navigation is cancelled before
 		// idling.
 		skill.heroAttributes.behavior.Fsm.Event("OnNavigationRequestFailed");

@@ -41,7 +41,7 @@ public class PillbugChakram : MonoBehaviour {
 	/// Hard limit on flight time; once reached, ResetScript runs even if targets remain, so a chase
 	/// that never connects still ends and starts the cooldown.
 	/// </summary>
-	private float crakramTimeout = 3f;
+	private float chakramTimeout = 3f;
 	private int hitIndex = 0;
 
 	private bool chakramMoving = false;
@@ -217,7 +217,7 @@ public class PillbugChakram : MonoBehaviour {
 			if (chakramMoving) {
 				chakramTimerTimeout += Time.deltaTime;
 				
-				if (chakramTimerTimeout >= crakramTimeout) {
+				if (chakramTimerTimeout >= chakramTimeout) {
 					chakramMoving = false;
 					ResetScript();
 				} else {

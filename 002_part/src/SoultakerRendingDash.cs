@@ -25,7 +25,7 @@ public class SoultakerRendingDash : MonoBehaviour
     public Animation[] blades = new Animation[2];
 
     private int skillIndex = -1;
-    private Collider heroColider;
+    private Collider heroCollider;
     private Vector3 target;
     private bool isChasing;
     
@@ -77,7 +77,7 @@ public class SoultakerRendingDash : MonoBehaviour
             heroAnimation = hero.transform.FindChild("Graphics").GetComponent<Animation>();
 			heroTransform = hero.transform;
             heroAttributesController = hero.GetComponent<AttributesController>();
-			heroColider = hero.GetComponent<Collider>();
+			heroCollider = hero.GetComponent<Collider>();
             
             isChasing = false;
 
@@ -153,7 +153,7 @@ public class SoultakerRendingDash : MonoBehaviour
         skillPosition.StartWave();
         // The hero's collider is off during the dash so the hero can be moved straight along the
         // wave.
-        heroColider.enabled = false;
+        heroCollider.enabled = false;
         target = skillPosition.tmpLocation;
         UpdateAlpha(0.5f);
         blades[0].SendMessage(ACTIVATE, SendMessageOptions.DontRequireReceiver);
@@ -218,7 +218,7 @@ public class SoultakerRendingDash : MonoBehaviour
                 
                 isChasing = false;
                 heroAnimation.CrossFade("rending leap_end");
-				heroColider.enabled = true;
+				heroCollider.enabled = true;
 	
                 hero.rigidbody.isKinematic = true;
 	
@@ -251,7 +251,7 @@ public class SoultakerRendingDash : MonoBehaviour
 			blades[1].SendMessage(DEACTIVATE, SendMessageOptions.DontRequireReceiver);
 			blades[0].SendMessage(DEACTIVATE, SendMessageOptions.DontRequireReceiver);
 			
-			heroColider.enabled = true;
+			heroCollider.enabled = true;
 			// Physics is returned to the hero only here; the dash end keeps the hero kinematic
 			// until the finish delay passes.
 			hero.rigidbody.isKinematic = false;
@@ -287,7 +287,7 @@ public class SoultakerRendingDash : MonoBehaviour
             
             isChasing = false;
             heroAnimation.CrossFade("rending leap_end");
-			heroColider.enabled = true;
+			heroCollider.enabled = true;
 
             hero.rigidbody.isKinematic = true;
 
