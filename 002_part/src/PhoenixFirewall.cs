@@ -218,9 +218,9 @@ public class PhoenixFirewall : MonoBehaviour {
 		{
 			if(skillTargets.audio.clip != null)
 				AudioManager.instance.FadeOutSource(skillTargets.audio);
-			foreach (Transform TrailTarget in fireplace)
+			foreach (Transform place in fireplace)
 			{
-				TrailTarget.position = disposePosition;
+				place.position = disposePosition;
 			}
 			
 			iTween.FadeTo(burnFloor[0].gameObject, iTween.Hash("alpha", 0, "time", 2, "delay", 1f, "oncomplete", "FinishSkill", "oncompletetarget", gameObject));
@@ -235,9 +235,9 @@ public class PhoenixFirewall : MonoBehaviour {
 	{
 		if(!isUsed)
 			return;
-		foreach (Transform BurnTarget in burnFloor)
+		foreach (Transform floor in burnFloor)
 		{
-			BurnTarget.position = disposePosition;
+			floor.position = disposePosition;
 		}
 			
 		ResetScript();

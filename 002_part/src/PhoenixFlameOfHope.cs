@@ -245,9 +245,9 @@ public class PhoenixFlameOfHope : MonoBehaviour {
 			
 		// Same clamp for everyone still in range when the buff ends. The list is cleared
 		// afterwards, so a later UnsetTarget finds nothing left to clamp.
-		foreach (Transform hero in lstHeroes)
+		foreach (Transform ally in lstHeroes)
 		{
-			affectedAtt = hero.GetComponent<AttributesController>();
+			affectedAtt = ally.GetComponent<AttributesController>();
 			if(affectedAtt.hpCurrent > affectedAtt.hpMax)
 			{
 				affectedAtt.hpCurrent = affectedAtt.hpMax;
