@@ -17,7 +17,7 @@ public class PhoenixFlameOfHope : MonoBehaviour {
 	private Skill skill;
 	
 	private Renderer heroRenderer;
-	private Material standardTexture;
+	private Material standardMaterial;
 
 	private const string ACTIVATE = "Activate";
 	private const string DEACTIVATE = "Deactivate";
@@ -101,7 +101,7 @@ public class PhoenixFlameOfHope : MonoBehaviour {
 		heroRenderer = hero.GetComponentInChildren<SkinnedMeshRenderer>().renderer;
 		// Kept so that Debuff and ResetScript can put the hero's own material back after
 		// SkillPass2 swaps it.
-		standardTexture = heroRenderer.material;
+		standardMaterial = heroRenderer.material;
 		
 		myTransform = transform;
 		// Parking spot far below the level, used instead of disabling objects.
@@ -149,7 +149,7 @@ public class PhoenixFlameOfHope : MonoBehaviour {
 	private void SkillPass2()
 	{
 		didPass2 = true;
-		// The hero shows effectTexture until Debuff or ResetScript restores standardTexture.
+		// The hero shows effectTexture until Debuff or ResetScript restores standardMaterial.
 		heroRenderer.material = effectTexture;
 		skill.ApplyEffectCurrent();
 		skill.exitSkillState = true;
@@ -266,7 +266,7 @@ public class PhoenixFlameOfHope : MonoBehaviour {
 			heroAttributesController.hpCurrent = heroAttributesController.hpMax;
 		
 		heroAttributesController.RefreshHPLabel();
-		heroRenderer.material = standardTexture;
+		heroRenderer.material = standardMaterial;
 	}
 	
 	public void DeactiveBirds()
@@ -312,7 +312,7 @@ public class PhoenixFlameOfHope : MonoBehaviour {
 			
 			skillPosition.updatePosition = false;
 			myTransform.position = disposePosition;
-			heroRenderer.material = standardTexture;
+			heroRenderer.material = standardMaterial;
 			effect.BroadcastMessage(DEACTIVATE,SendMessageOptions.DontRequireReceiver);
 
 			// The cooldown starts only when the skill has run fully. The branch below, where the
