@@ -88,8 +88,8 @@ public class SkillController : MonoBehaviour {
 			skill[i].GetComponent<Skill>().hero = gameObject; // define useHero pra gameObject aqui (olha skillPosition, usehero = hero)
 			normalIcons[i] = attributes.heroStats.skillPicture[i];
 			grayIcons[i] = attributes.heroStats.sepiaSkillPicture[i];
-			if (i==3) maxSkillLevels[i] = 6;
-			else maxSkillLevels[i] = 8;
+			if (i==3) maxSkillLevels[i] = Constants.MAX_SKILL_ULTIMATE_LEVEL;
+			else maxSkillLevels[i] = Constants.MAX_SKILL_LEVEL;
 		}
 	}
 
@@ -102,8 +102,8 @@ public class SkillController : MonoBehaviour {
 
 			normalIcons[i] = attributes.heroStats.skillPicture[i];
 			grayIcons[i] = attributes.heroStats.sepiaSkillPicture[i];
-			if (i==3) maxSkillLevels[i] = 6;
-			else maxSkillLevels[i] = 8;
+			if (i==3) maxSkillLevels[i] = Constants.MAX_SKILL_ULTIMATE_LEVEL;
+			else maxSkillLevels[i] = Constants.MAX_SKILL_LEVEL;
 		}
 	}
 
@@ -115,9 +115,9 @@ public class SkillController : MonoBehaviour {
 		if (attributes.skillPoints <=0)
 			return false;
 		if (skillIndex == 3) {
-			if (attributes.levelCurrent >= 5 * (skillLevels[skillIndex] + 1) && skillLevels[skillIndex] < 6 && attributes.skillPoints >0) 
+			if (attributes.levelCurrent >= 5 * (skillLevels[skillIndex] + 1) && skillLevels[skillIndex] < Constants.MAX_SKILL_ULTIMATE_LEVEL && attributes.skillPoints >0) 
 				return true;
-		}else if (attributes.levelCurrent >= 2 * (skillLevels[skillIndex]) + 1 && skillLevels[skillIndex] < 8 && attributes.skillPoints > 0)
+		}else if (attributes.levelCurrent >= 2 * (skillLevels[skillIndex]) + 1 && skillLevels[skillIndex] < Constants.MAX_SKILL_LEVEL && attributes.skillPoints > 0)
 			return true;
 		return false;
 	}
@@ -130,7 +130,7 @@ public class SkillController : MonoBehaviour {
 		if (attributes.skillPoints <=0)
 			return;
 		if (skillIndex == 3) {
-			if (attributes.levelCurrent >= 5 * (skillLevels[skillIndex] + 1) && skillLevels[skillIndex] < 6 && attributes.skillPoints >0) {
+			if (attributes.levelCurrent >= 5 * (skillLevels[skillIndex] + 1) && skillLevels[skillIndex] < Constants.MAX_SKILL_ULTIMATE_LEVEL && attributes.skillPoints >0) {
 				attributes.skillPoints --;
 				if (attributes.isPlayer && attributes.skillPoints > 0)
 					SceneInitializer.instance.ShowMessage (attributes.skillPoints + Strings.EVENT_FEEDBACK_INCREASE_SKILL_LEVEL);
@@ -138,7 +138,7 @@ public class SkillController : MonoBehaviour {
 				skill[skillIndex].GetComponent<Skill>().indexLevel = skillLevels[skillIndex] - 1;
 				attributes.nextUltimateSkill += 5;
 			}
-		}else if (attributes.levelCurrent >= 2 * (skillLevels[skillIndex])+1 && skillLevels[skillIndex] < 8 && attributes.skillPoints > 0){
+		}else if (attributes.levelCurrent >= 2 * (skillLevels[skillIndex])+1 && skillLevels[skillIndex] < Constants.MAX_SKILL_LEVEL && attributes.skillPoints > 0){
 			attributes.skillPoints --;
 			if (attributes.isPlayer && attributes.skillPoints > 0)
 				SceneInitializer.instance.ShowMessage (attributes.skillPoints + Strings.EVENT_FEEDBACK_INCREASE_SKILL_LEVEL);
