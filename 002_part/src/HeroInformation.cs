@@ -48,7 +48,7 @@ public class HeroInformation : MonoBehaviour
 		
 		// Insert index for the featured card: just after the unlock-all card when it is listed,
 		// so the featured hero is placed after it; otherwise 0.
-		int unlobk = 0;
+		int featuredInsertIndex = 0;
 		bool allUnlocked = false;
 		
 		if(buyFullVersionListObject != null)
@@ -63,7 +63,7 @@ public class HeroInformation : MonoBehaviour
 				IUIListObject obj = scrollList.CreateItem(unlockAllHeroesTemplate);
 				unlockTemplate = obj.gameObject.GetComponent<UnlockHeroesTemplate>();
 				
-				unlobk = scrollList.Count;
+				featuredInsertIndex = scrollList.Count;
 			}
 			else
 				allUnlocked = true;
@@ -133,18 +133,18 @@ public class HeroInformation : MonoBehaviour
 		{
 			// IndexOf is the position in heroStatsList, which matches the indices saved as
 			// LAST_FEATURED_HERO above.
-			int heroCount = heroStatsList.IndexOf(stats);
+			int heroIndex = heroStatsList.IndexOf(stats);
 			if((Constants.VERSION == Constants.VERSIONS.FREE && (stats.crystals != 0 || stats.gold != 0 || stats.playable || stats.comingSoon)) ||
 			  	(Constants.VERSION == Constants.VERSIONS.PREMIUM && (stats.premiumGold != 0 || stats.playable || stats.comingSoon)) ||
 			 	(Constants.VERSION == Constants.VERSIONS.PREMIUM_DOWNLOADED && (stats.crystals != 0 || stats.gold != 0 || stats.playable || stats.comingSoon)))
 			{
 				IUIListObject newHero;
-				if(newFeatured && Profile.instance.RestoreInt(SaveKey.LAST_FEATURED_HERO) == heroCount)
+				if(newFeatured && Profile.instance.RestoreInt(SaveKey.LAST_FEATURED_HERO) == heroIndex)
 				{	
 					wasFeatured = true;
 					// Only the featured hero is inserted at a fixed index; the others are appended
 					// in list order.
-					newHero = scrollList.CreateItem(heroTemplate, unlobk);
+					newHero = scrollList.CreateItem(heroTemplate, featuredInsertIndex);
 				}
 				else
 					newHero = scrollList.CreateItem(heroTemplate);
@@ -156,7 +156,7 @@ public class HeroInformation : MonoBehaviour
 					pillbugTemplate = newHero.gameObject.GetComponent<HeroSelectionTemplate>();
 				}
 				
-				newHero.gameObject.GetComponent<HeroSelectionTemplate>().SetTemplate(stats, heroCount, wasFeatured);
+				newHero.gameObject.GetComponent<HeroSelectionTemplate>().SetTemplate(stats, heroIndex, wasFeatured);
 				wasFeatured = false;
 			}
 		}
