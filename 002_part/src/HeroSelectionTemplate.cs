@@ -14,7 +14,7 @@ public class HeroSelectionTemplate : MonoBehaviour
 	public UIProgressBar damageBar;
 	public UIProgressBar rangeBar;
 	
-	private SetUpMatch setupMatchGO;
+	private SetUpMatch setupMatch;
 	
 	public SpriteText heroName;
 	public SpriteText heroLevel;
@@ -160,7 +160,7 @@ public class HeroSelectionTemplate : MonoBehaviour
 			}	
 		}
 		
-		setupMatchGO = GameObject.Find("SetUpMatchManager").GetComponent<SetUpMatch>();
+		setupMatch = GameObject.Find("SetUpMatchManager").GetComponent<SetUpMatch>();
 		
 		// set GUI
 		gameObject.SetActiveRecursively(true);
@@ -293,7 +293,7 @@ public class HeroSelectionTemplate : MonoBehaviour
 		if(myHeroStats.levelCurrent >= 5)
 			return;
 		
-		setupMatchGO.PlayClickSound();
+		setupMatch.PlayClickSound();
 		
 		if(Profile.instance.RestoreInt(SaveKey.CRYSTALS) >= myHeroStats.crystalLevelUp)
 		{	
@@ -325,13 +325,13 @@ public class HeroSelectionTemplate : MonoBehaviour
 			// instead of replacing them.
 			Profile.instance.Save(SaveKey.CRYSTALS, -myHeroStats.crystalLevelUp, false);
 			
-			if(myHeroStats.levelCurrent > setupMatchGO.accountLevel)
+			if(myHeroStats.levelCurrent > setupMatch.accountLevel)
 			{
-				setupMatchGO.accountLevel = myHeroStats.levelCurrent;
-				setupMatchGO.CheckEnableQuickMatch();
+				setupMatch.accountLevel = myHeroStats.levelCurrent;
+				setupMatch.CheckEnableQuickMatch();
 			}
 			
-			setupMatchGO.UpdateGold();
+			setupMatch.UpdateGold();
 			
 			// Recomputed from the new xpNextLevel and level, so the next level-up costs more.
 			myHeroStats.crystalLevelUp = (int)System.Math.Round((myHeroStats.xpNextLevel / 100.0f / ((myHeroStats.levelCurrent / 5.0f + 1) * 0.8f)),0) * 5;
@@ -347,11 +347,11 @@ public class HeroSelectionTemplate : MonoBehaviour
 			
 			Profile.instance.Save(SaveKey.HERO_LEVELUP_PURCHASED, 1, false);
 			
-			setupMatchGO.UpdatePlayerSlots();
+			setupMatch.UpdatePlayerSlots();
 		}
 		else
 		{
-			setupMatchGO.NotEnoughCrystalsPopUp();
+			setupMatch.NotEnoughCrystalsPopUp();
 		}
 	}
 	

@@ -19,7 +19,7 @@ public class MapInformation : MonoBehaviour {
     private MapInfoLoader.SecondaryObjective tempSecondaryObj;
     private HeroConfig tempHero;
     private bool hasSkills;
-    private SetUpMatch setupMatchGO;
+    private SetUpMatch setupMatch;
 	public GameObject lastItem;
 	public GameObject buyFullVersionListObject;
 
@@ -27,7 +27,7 @@ public class MapInformation : MonoBehaviour {
 	{
 		// Requires an object named SetUpMatchManager with a SetUpMatch component in the scene;
 		// otherwise this throws before any stage is read.
-		this.setupMatchGO = GameObject.Find("SetUpMatchManager").GetComponent<SetUpMatch>();
+		this.setupMatch = GameObject.Find("SetUpMatchManager").GetComponent<SetUpMatch>();
 
         this.hasSkills = false;
         this.scrollList = this.GetComponent<UIScrollList>();
@@ -418,11 +418,11 @@ public class MapInformation : MonoBehaviour {
             // read replaces the earlier ones in SetUpMatch.
             if (mapAttr.primaryObjective == MapInfoLoader.PrimaryObjective.TUTORIAL)
                 {
-                    this.setupMatchGO.tutorialMap = mapAttr;
+                    this.setupMatch.tutorialMap = mapAttr;
                 }
                 else if (mapAttr.isQuickMatch)
                 {
-                    setupMatchGO.quickMatchMap = mapAttr;
+                    setupMatch.quickMatchMap = mapAttr;
                 }
                 else
                 {

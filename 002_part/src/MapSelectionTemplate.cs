@@ -29,7 +29,7 @@ public class MapSelectionTemplate : MonoBehaviour {
 	// Flags
     public bool isLocked;
 	
-	private SetUpMatch setupMatchGO;
+	private SetUpMatch setupMatch;
 	
 	public MapsAttributesController GetAttributes()
 	{
@@ -39,7 +39,7 @@ public class MapSelectionTemplate : MonoBehaviour {
 	public void SetMap(MapsAttributesController attributes)
 	{
 		// Requires an object named SetUpMatchManager with a SetUpMatch component in the scene.
-		this.setupMatchGO = GameObject.Find("SetUpMatchManager").GetComponent<SetUpMatch>();
+		this.setupMatch = GameObject.Find("SetUpMatchManager").GetComponent<SetUpMatch>();
 
         // The hidden objectives button covers the upper half of the image area and catches taps
         // without being drawn.
@@ -93,12 +93,12 @@ public class MapSelectionTemplate : MonoBehaviour {
 					// Each card whose previous stage is cleared overwrites mapListIndex, so the
 					// last such card in list order sets the default selection. In the demo, cards
 					// past id 2 are excluded.
-					this.setupMatchGO.mapListIndex = attributes.listIndex;
+					this.setupMatch.mapListIndex = attributes.listIndex;
 				}
 			}
 		}else{
 			// Loads in the initial map
-			this.setupMatchGO.mapListIndex = 0;
+			this.setupMatch.mapListIndex = 0;
 		}
 
 		// A stage whose own main objective is already cleared stays unlocked, whatever the state
