@@ -12,10 +12,10 @@ public class ItemInformation : MonoBehaviour {
 	public ItemPackage[] powerUpPacks;
 	
 	// Win/Lose message item
-	private string indexWinItem1;
-	private string indexWinItem2;
-	private string indexLoseItem1;
-	private string indexLoseItem2;
+	private string winItemName1;
+	private string winItemName2;
+	private string loseItemName1;
+	private string loseItemName2;
 	private int tempIndex1;
 	private int tempIndex2;
 	private bool foundWinItem1 = false;
@@ -39,7 +39,7 @@ public class ItemInformation : MonoBehaviour {
 			list.CreateItem(buyFullVersionListObject);
 		}
 		
-		Object[] paths = Resources.LoadAll ("Items", typeof(GameObject));
+		Object[] itemPrefabs = Resources.LoadAll ("Items", typeof(GameObject));
 		
 		
 		// Select of random win/lose items
@@ -56,42 +56,42 @@ public class ItemInformation : MonoBehaviour {
 			} while(tempIndex1 == tempIndex2);
 		}
 		
-		indexWinItem1  = Constants.WIN_RANDOM_ITEMS[tempIndex1];
-		indexWinItem2  = Constants.WIN_RANDOM_ITEMS[tempIndex2];
-		indexLoseItem1 = Constants.LOSE_RANDOM_ITEMS[tempIndex1];
-		indexLoseItem2 = Constants.LOSE_RANDOM_ITEMS[tempIndex2];
+		winItemName1  = Constants.WIN_RANDOM_ITEMS[tempIndex1];
+		winItemName2  = Constants.WIN_RANDOM_ITEMS[tempIndex2];
+		loseItemName1 = Constants.LOSE_RANDOM_ITEMS[tempIndex1];
+		loseItemName2 = Constants.LOSE_RANDOM_ITEMS[tempIndex2];
 		
 		// Get all item prefabs and instantiate
-		for(int i = 0; i < paths.Length; i++) {
-			Skill item = (paths[i] as GameObject).GetComponent<Skill>();
+		for(int i = 0; i < itemPrefabs.Length; i++) {
+			Skill item = (itemPrefabs[i] as GameObject).GetComponent<Skill>();
 			// The ID is the item's position in the LoadAll result. It is saved so other scenes can
 			// look it up, and Strings.ITEM_DESCRIPTION is indexed by it, so both must follow the
 			// same order.
 			item.ItemAutoID = i;
 			Profile.instance.Save(item.sName + SaveKey.ITEM_TEMP_AUTOID, i, true);
 			
-			if(indexWinItem1 == item.sName)
+			if(winItemName1 == item.sName)
 			{
 				MapInfoLoader.itemWinName1 = Strings.ITEM_DESCRIPTION[item.ItemAutoID].ItemName;
 				MapInfoLoader.itemWinIcon1 = item.picture;
 				MapInfoLoader.itemWinDesc1 = Strings.ITEM_DESCRIPTION[item.ItemAutoID].ItemHint;
 				foundWinItem1 = true;
 			}
-			if(indexWinItem2 == item.sName)
+			if(winItemName2 == item.sName)
 			{
 				MapInfoLoader.itemWinName2 = Strings.ITEM_DESCRIPTION[item.ItemAutoID].ItemName;
 				MapInfoLoader.itemWinIcon2 = item.picture;
 				MapInfoLoader.itemWinDesc2 = Strings.ITEM_DESCRIPTION[item.ItemAutoID].ItemHint;
 				foundWinItem2 = true;
 			}
-			if(indexLoseItem1 == item.sName)
+			if(loseItemName1 == item.sName)
 			{
 				MapInfoLoader.itemLoseName1 = Strings.ITEM_DESCRIPTION[item.ItemAutoID].ItemName;
 				MapInfoLoader.itemLoseIcon1 = item.picture;
 				MapInfoLoader.itemLoseDesc1 = Strings.ITEM_DESCRIPTION[item.ItemAutoID].ItemHint;
 				foundLoseItem1 = true;
 			}
-			if(indexLoseItem2 == item.sName)
+			if(loseItemName2 == item.sName)
 			{
 				MapInfoLoader.itemLoseName2 = Strings.ITEM_DESCRIPTION[item.ItemAutoID].ItemName;
 				MapInfoLoader.itemLoseIcon2 = item.picture;
@@ -148,13 +148,13 @@ public class ItemInformation : MonoBehaviour {
 				isFeatured = false;
 				
 				// We add it to a dictionary so we can more reliably access it later on
-				templateDict.Add(paths[i].name, newItem.gameObject.GetComponent<ItemTemplate>());
+				templateDict.Add(itemPrefabs[i].name, newItem.gameObject.GetComponent<ItemTemplate>());
 			} else {
 				// A suggested item that is not listed is not featured in its place.
 				foundWinItem1 = foundWinItem2 = foundLoseItem1 = foundLoseItem2 = false;
 			}
 			
-			paths[i] = null;
+			itemPrefabs[i] = null;
 		}
 		
 		// The packs below are inserted at index 0, so they sit above the featured items in reverse
@@ -173,7 +173,7 @@ public class ItemInformation : MonoBehaviour {
 			}
 		}
 		
-		paths = null;
+		itemPrefabs = null;
 	}
 	
 	private void UpdatePrice(IAP.PackageInfo packInfo) {
