@@ -76,7 +76,7 @@ public class ItemPackage : MonoBehaviour
 		{
 			float normaPrice = totalCrystals*Constants.crystalCurrency;
 			// Percent saved against the crystal value, e.g. normal 10.0 and price 7.5 give 25.
-			int discount = Mathf.RoundToInt((float)((normaPrice-price)/normaPrice)*100);
+			int discount = Mathf.RoundToInt(((normaPrice-price)/normaPrice)*100);
 			
 			Constants.itemPackCrystalCurrency[index] = currencySymbol+price.ToString()
 										+"  ("+discount.ToString()+Strings.IAP_DISCOUNT+")";
