@@ -74,9 +74,9 @@ public class ItemPackage : MonoBehaviour
 		// A zero price means no store price arrived yet, so the label keeps its buy text.
 		if(price != 0.0f)
 		{
-			float normaPrice = totalCrystals*Constants.crystalCurrency;
+			float normalPrice = totalCrystals*Constants.crystalCurrency;
 			// Percent saved against the crystal value, e.g. normal 10.0 and price 7.5 give 25.
-			int discount = Mathf.RoundToInt(((normaPrice-price)/normaPrice)*100);
+			int discount = Mathf.RoundToInt(((normalPrice-price)/normalPrice)*100);
 			
 			Constants.itemPackCrystalCurrency[index] = currencySymbol+price.ToString()
 										+"  ("+discount.ToString()+Strings.IAP_DISCOUNT+")";
