@@ -712,7 +712,7 @@ public class SetUpMatch : MonoBehaviour
 		{
 			if(selectedHeroes[indexHero].card.skillsDesc[i].sPicture != null)
 			{
-				skillIcons[i].SetTexture("_MainTex", (Texture)selectedHeroes[indexHero].card.skillsDesc[i].sPicture);
+				skillIcons[i].SetTexture("_MainTex", selectedHeroes[indexHero].card.skillsDesc[i].sPicture);
 			}
 			if(i < 3)
 			{
