@@ -718,11 +718,11 @@ public class SetUpMatch : MonoBehaviour
 			{
 				// The first three skills scale against level 8, the fourth against level 6. For
 				// example, level 4 fills half a bar in slots 0–2 and two thirds in slot 3.
-				skillsBars[i].Value = (float)selectedHeroes[indexHero].card.skillsDesc[i].sLevel / 8;
+				skillsBars[i].Value = (float)selectedHeroes[indexHero].card.skillsDesc[i].sLevel / Constants.MAX_SKILL_LEVEL;
 			}
 			else
 			{
-				skillsBars[i].Value = (float)selectedHeroes[indexHero].card.skillsDesc[i].sLevel / 6;
+				skillsBars[i].Value = (float)selectedHeroes[indexHero].card.skillsDesc[i].sLevel / Constants.MAX_SKILL_ULTIMATE_LEVEL;
 			}
 			
 			popUpSkills[i].CreatePopUp(selectedHeroes[indexHero].card.skillsDesc[i].sName, selectedHeroes[indexHero].card.skillsDesc[i].sDescription, 300.0f);
