@@ -276,7 +276,7 @@ public class HeroSelectionTemplate : MonoBehaviour
 		heroLevel.Text = Strings.HUD_LV + myHeroStats.levelCurrent;
 		featured.localPosition = new Vector3(featured.localPosition.x, featured.localPosition.y, -3000);
 		
-		if(myHeroStats.levelCurrent < 5)
+		if(myHeroStats.levelCurrent < Constants.MAX_LEVEL)
 		{
 			levelUpHeroButton.localPosition = new Vector3(levelUpHeroButton.localPosition.x, levelUpHeroButton.localPosition.y, -2);
 			levelUpPrice.Text = myHeroStats.crystalLevelUp.ToString();
@@ -290,7 +290,7 @@ public class HeroSelectionTemplate : MonoBehaviour
 	/// </summary>
 	private void LevelUpCharacter()
 	{
-		if(myHeroStats.levelCurrent >= 5)
+		if(myHeroStats.levelCurrent >= Constants.MAX_LEVEL)
 			return;
 		
 		setupMatch.PlayClickSound();
@@ -338,7 +338,7 @@ public class HeroSelectionTemplate : MonoBehaviour
 			
 			levelUpPrice.Text = myHeroStats.crystalLevelUp.ToString();	
 			
-			if(myHeroStats.levelCurrent >= 5)
+			if(myHeroStats.levelCurrent >= Constants.MAX_LEVEL)
 			{
 				levelUpHeroButton.localPosition = new Vector3(levelUpHeroButton.localPosition.x, levelUpHeroButton.localPosition.y, -3000);
 				levelUpPrice.Text = string.Empty;
