@@ -176,11 +176,11 @@ public class HeroSelectionTemplate : MonoBehaviour
 		
 		// Bars scale each stat into 0..1 against fixed ranges, e.g. movement 75..160, damage
 		// 7..52, HP 80..510. Values outside these ranges give bar values outside 0..1.
-		movementBar.Value = (myHeroStats.movement - 75) / 85;
-		armorBar.Value = myHeroStats.armor / 22;
-		damageBar.Value = (myHeroStats.damage - 7) / 45;
-		rangeBar.Value = (myHeroStats.attackRange - 2.5f) / 12.5f;
-		hpBar.Value = (myHeroStats.hpMax - 80f) / 430f;
+		movementBar.Value = (myHeroStats.movement - Constants.MIN_MOVEMENT) / (Constants.MAX_MOVEMENT - Constants.MIN_MOVEMENT);
+		armorBar.Value = myHeroStats.armor / Constants.MAX_ARMOR;
+		damageBar.Value = (myHeroStats.damage - Constants.MIN_DAMAGE) / (Constants.MAX_DAMAGE - Constants.MIN_DAMAGE);
+		rangeBar.Value = (myHeroStats.attackRange - Constants.MIN_RANGE) / (Constants.MAX_RANGE - Constants.MIN_RANGE);
+		hpBar.Value = (myHeroStats.hpMax - Constants.MIN_HP) / (Constants.MAX_HP - Constants.MIN_HP);
 		
 		price.Text = string.Empty;
 		
@@ -315,11 +315,11 @@ public class HeroSelectionTemplate : MonoBehaviour
 			heroArmor.Text = ((int)myHeroStats.armor).ToString();
 			heroRange.Text = ((int)myHeroStats.attackRange).ToString();
 			
-			movementBar.Value = (myHeroStats.movement - 75) / 85;
-			armorBar.Value = myHeroStats.armor / 22;
-			damageBar.Value = (myHeroStats.damage - 7) / 45;
-			rangeBar.Value = (myHeroStats.attackRange - 2.5f) / 12.5f;
-			hpBar.Value = (myHeroStats.hpMax - 80f) / 430f;
+			movementBar.Value = (myHeroStats.movement - Constants.MIN_MOVEMENT) / (Constants.MAX_MOVEMENT - Constants.MIN_MOVEMENT);
+			armorBar.Value = myHeroStats.armor / Constants.MAX_ARMOR;
+			damageBar.Value = (myHeroStats.damage - Constants.MIN_DAMAGE) / (Constants.MAX_DAMAGE - Constants.MIN_DAMAGE);
+			rangeBar.Value = (myHeroStats.attackRange - Constants.MIN_RANGE) / (Constants.MAX_RANGE - Constants.MIN_RANGE);
+			hpBar.Value = (myHeroStats.hpMax - Constants.MIN_HP) / (Constants.MAX_HP - Constants.MIN_HP);
 			
 			// Save with a negative value and false appears to subtract from the stored crystals
 			// instead of replacing them.
