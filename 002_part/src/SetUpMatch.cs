@@ -161,7 +161,7 @@ public class SetUpMatch : MonoBehaviour
 			analytics = GameObject.Find("Analytics").GetComponent<Analytics>();
 		}
 	
-		// This is added for auto hero selection
+		// Heroes for auto hero selection; Start fills them once the hero list is sorted
 		defaultSelectedHeroes = new HeroStats[] { emptyPlayer, emptyPlayer, emptyPlayer };
 	}
 	
