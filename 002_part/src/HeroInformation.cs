@@ -69,10 +69,10 @@ public class HeroInformation : MonoBehaviour
 				allUnlocked = true;
 		}
 		
-		UnityEngine.Object[] os = Resources.LoadAll("HeroesStats", typeof(GameObject));
-		for(int i=0; i<os.Length; i++)
+		UnityEngine.Object[] heroPrefabs = Resources.LoadAll("HeroesStats", typeof(GameObject));
+		for(int i=0; i<heroPrefabs.Length; i++)
 		{
-			GameObject obj = os[i] as GameObject;
+			GameObject obj = heroPrefabs[i] as GameObject;
 			HeroStats stats = obj.GetComponent<HeroStats>();
 			// Which heroes are listed depends on the version: free needs a crystal or gold price,
 			// premium needs a premium gold price, downloaded premium also keeps coming-soon
@@ -172,7 +172,7 @@ public class HeroInformation : MonoBehaviour
 			pillbugUIListObject = scrollList.CreateItem(pillbugUnlockCard, 1);
 		}
 		
-		os = null;
+		heroPrefabs = null;
 		// The cards keep their own HeroStats copies, so the loaded list is not needed after this.
 		heroStatsList.Clear();
 	}

@@ -154,7 +154,7 @@ public class HeroSelectionTemplate : MonoBehaviour
 		// would through live level-ups.
 		if(loadCurrentLevel > myHeroStats.levelCurrent)
 		{
-			for(int i=0, iloadCountLevel = loadCurrentLevel - myHeroStats.levelCurrent; i < iloadCountLevel; i++)
+			for(int i=0, levelsGained = loadCurrentLevel - myHeroStats.levelCurrent; i < levelsGained; i++)
 			{
 				myHeroStats.IncreaseStats();
 			}	
